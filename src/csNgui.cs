@@ -1,6 +1,68 @@
 using UnityEngine;
 
 public partial class csNgui : MonoBehaviour {
+	public GameObject objWorldScean;
+	public GameObject objSelectScean;
+	public GameObject objBattleScean;
+	public GameObject objMenuScean;
+	public GameObject objBattleGeneralsScean;
+	public GameObject objAnchor;
+	public GameObject objData;
+	public GameObject objLandData;
+	public GameObject objLocal;
+	public GameObject objSaveData;
+
+	public int[] nNGUIGeneralsIndex = new int[5];
+	public int nGameVictory;
+	public int nGeneralsSelect;
+	public int nScean;
+	public int nTankAni;
+	public string sGeneralsSelect;
+	internal string sGeneralsSelectBefore;
+
+	public float fTankStartX, fTankStartY, fTankEndX, fTankEndY, fTankMoveX, fTankMoveY;
+	public float fSceanSpeed;
+	public float fVSSceanSpeed;
+	public float fTrunSpeed;
+	internal float m_lastTime;
+	internal bool bTestMode;
+
+	void Start()
+	{
+		//저장된 언어 적용, 없으면 언어 선택
+		int nLang = objSaveData.GetComponent<csSaveData>().LoadCheckLanguage();
+		if(nLang == 1) objLocal.GetComponent<csLocal>().Korean();
+		else if(nLang == 2) objLocal.GetComponent<csLocal>().English();
+		else if(nLang == 3) objLocal.GetComponent<csLocal>().Japanese();
+		else f4_Language();
+	}
+
+	//장수 얼굴 스프라이트 이름 (번호는 1부터)
+	string FaceName(int nGeneralsId)
+	{
+		return "m" + nGeneralsId.ToString("00");
+	}
+
+	//군주를 그 지역 장수 목록 0번에 넣고 나머지는 뒤로 민다
+	void KingAddLand(int nLand, int nKingId)
+	{
+		int[] nList = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals;
+		System.Array.Copy(nList, 0, nList, 1, nList.Length-1);
+		nList[0] = nKingId;
+	}
+
+	//장수를 그 지역 목록에서 빼고 빈칸 없이 당긴다
+	void GeneralsDelLand(int nLand, int nGeneralsId)
+	{
+		int[] nList = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals;
+		int n = 0;
+		for(int i=0; i<nList.Length; i++)
+		{
+			if(nList[i] != 0 && nList[i] != nGeneralsId) nList[n++] = nList[i];
+		}
+		for(; n<nList.Length; n++) nList[n] = 0;
+	}
+
 	#region //최초실행 기능함수
 
 	//왕과 장수의 성향값을 반환

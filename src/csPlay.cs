@@ -1,0 +1,122 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+// 전장 (object "csPlay"): 13x12 = 156 타일, 유닛 15개
+public class csPlay : MonoBehaviour {
+
+	public GameObject red00, red01, red02, red03, red04;
+	public GameObject blue00, blue01, blue02, blue03, blue04;
+	public GameObject yel00, yel01, yel02, yel03, yel04;
+	public GameObject GUItextRed00, GUItextRed01, GUItextRed02, GUItextRed03, GUItextRed04;
+	public GameObject GUItextBlue00, GUItextBlue01, GUItextBlue02, GUItextBlue03, GUItextBlue04;
+	public GameObject GUItextYel00, GUItextYel01, GUItextYel02, GUItextYel03, GUItextYel04;
+
+	public int[] TileArr = new int[156];
+	public int[] TileGenerals = new int[156]; //타일 위의 전장 칸 번호, 5000 = 빈 타일
+	public int test;
+
+	public const int nTileWidth = 13;
+	public int[][] nTileLink = new int[156][]; //타일별 이웃 타일 (DKdata)
+
+	//시작 타일: 공격측은 왼쪽 끝, 방어측은 본성 앞
+	static readonly int[] nStartTile = { 78, 65, 91, 52, 104, 76, 62, 88, 63, 89 };
+
+	public csPlay()
+	{
+		for(int i=0; i<156; i++) TileGenerals[i] = 5000;
+	}
+
+	// TileArr로 전장 타일을 깔고 이웃 타일을 기억한다
+	internal void DKdata()
+	{
+		for(int i=0; i<156; i++)
+		{
+			GameObject objTile = new GameObject("prefTile" + i);
+			objTile.transform.parent = transform;
+			setXY(objTile.transform, i % nTileWidth, i / nTileWidth);
+
+			List<int> near = new List<int>();
+			if(i % nTileWidth > 0) near.Add(i-1);
+			if(i % nTileWidth < nTileWidth-1) near.Add(i+1);
+			if(i >= nTileWidth) near.Add(i-nTileWidth);
+			if(i+nTileWidth < 156) near.Add(i+nTileWidth);
+			nTileLink[i] = near.ToArray();
+		}
+	}
+
+	internal void setX(Transform t, float x)
+	{
+		t.position = new Vector3(x, t.position.y, t.position.z);
+	}
+
+	internal void setXY(Transform t, float x, float y)
+	{
+		t.position = new Vector3(x, y, t.position.z);
+	}
+
+	internal void rotXYZ(Transform t, float x, float y, float z)
+	{
+		t.eulerAngles = new Vector3(x, y, z);
+	}
+
+	GameObject Unit(int nSlot)
+	{
+		GameObject[] units = { red00, red01, red02, red03, red04, blue00, blue01, blue02, blue03, blue04, yel00, yel01, yel02, yel03, yel04 };
+		return units[nSlot];
+	}
+
+	GameObject UnitText(int nSlot)
+	{
+		GameObject[] texts = { GUItextRed00, GUItextRed01, GUItextRed02, GUItextRed03, GUItextRed04, GUItextBlue00, GUItextBlue01, GUItextBlue02, GUItextBlue03, GUItextBlue04, GUItextYel00, GUItextYel01, GUItextYel02, GUItextYel03, GUItextYel04 };
+		return texts[nSlot];
+	}
+
+	internal void UnitOnOff(int nSlot, bool bOn)
+	{
+		Unit(nSlot).SetActive(bOn);
+		UnitText(nSlot).SetActive(bOn);
+	}
+
+	//잡혔던 유닛을 되살림
+	internal void UnitLive(int nSlot)
+	{
+		UnitOnOff(nSlot, true);
+	}
+
+	internal void UnitAllAliveCheck()
+	{
+		for(int i=0; i<15; i++)
+		{
+			UnitOnOff(i, GameObject.Find("csData").GetComponent<csData>().nAlive[i] == 1);
+		}
+	}
+
+	//다음 전투의 유닛을 시작 타일에 놓는다
+	internal void UnitMoveReset(int nAttLand, int nDefLand)
+	{
+		csData data = GameObject.Find("csData").GetComponent<csData>();
+		for(int i=0; i<156; i++) TileGenerals[i] = 5000;
+		for(int i=0; i<15; i++)
+		{
+			if(i < 10 && data.nAlive[i] == 1 && data.nGeneralsIndex[i] > -1)
+			{
+				data.nGeneralsTileIndex[i] = nStartTile[i];
+				TileGenerals[nStartTile[i]] = i;
+				UnitMove(i, nStartTile[i]);
+			}
+			else
+			{
+				data.nGeneralsTileIndex[i] = 5000;
+				setX(Unit(i).transform, -10f);
+				setX(UnitText(i).transform, -10f);
+			}
+		}
+	}
+
+	//유닛과 글자를 타일 위치로 옮김
+	internal void UnitMove(int nSlot, int nTile)
+	{
+		setXY(Unit(nSlot).transform, nTile % nTileWidth, nTile / nTileWidth);
+		setXY(UnitText(nSlot).transform, nTile % nTileWidth, nTile / nTileWidth);
+	}
+}
