@@ -15,7 +15,7 @@ public static class GameScene
 		"3-2-9-2-EditGYN", "3-2-9-2-EditGYN-Final", "3-2-10-1-PrisonG", "3-3-1-DefenseG", "3-3-3-DefenseGenList",
 		"3-7-0-TrunEndYN", "3-8-1-NextKingSelectG", "3-8-1-NextKingSelectGYN", "3-8-1-PrisonerKingSelect",
 		"3-8-1-PrisonerSelect", "3-8-2-PrisonerSelectGem", "3-8-2-PrisonerSelectGemYN", "3-8-3-PrisonerBeheadYN",
-		"3-9-2-GemList", "3-9-3-GemChargeMoveYN" };
+		"3-9-2-GemList", "3-9-3-GemChargeMoveYN", "bn-cancel" };
 	static readonly string[] sBattleHidden = {
 		"3-0-AI-Block", "3-1-1:1battle", "3-1-1:1battle/dlg-1:1", "3-1-1:1battle/dlg-SpeechBubble1",
 		"3-1-1:1battle/dlg-SpeechBubble2", "3-1-1:1battle/VsBattleResult", "3-2-Battle", "3-3-Generals", "3-4-Turn/Turn-red",

@@ -141,7 +141,7 @@ public static class Program
 	static void Walk(GameObject go, string sPath, int nDepth, Dictionary<string, string> labels, HashSet<string> panels)
 	{
 		if (!go.activeSelf) return;
-		if (nDepth == 1) panels.Add(sPath);
+		if (nDepth < 2) panels.Add(sPath);
 		foreach (GameObject child in Engine.Children(go)) Walk(child, sPath + "/" + child.name, nDepth + 1, labels, panels);
 		UILabel label = Engine.Attached<UILabel>(go);
 		if (label != null) labels[sPath] = label.text;

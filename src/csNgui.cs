@@ -37,6 +37,18 @@ public partial class csNgui : MonoBehaviour {
 		else f4_Language();
 	}
 
+	void Update()
+	{
+		//이동, 출정할 금액과 군량: 슬라이더 x 지휘 지역의 금액, 군량
+		if(objData.GetComponent<csData>().sSceanState == "sSelectMoveLandGoldFood" || objData.GetComponent<csData>().sSceanState == "sSelectAttackLandGoldFood")
+		{
+			Transform tBox = objWorldScean.transform.FindChild(objData.GetComponent<csData>().sSceanState == "sSelectMoveLandGoldFood" ? "3-1-2-MoveGoldFood" : "3-2-2-AttackGoldFood");
+			int nLand = objData.GetComponent<csData>().nSelectMyLandCommand;
+			objData.GetComponent<csData>().nSelectMyGold = (int)(tBox.FindChild("sample-Progressive").FindChild("Slider").GetComponent<UISlider>().value * objLandData.GetComponent<csLandData>().nGold[nLand-1]);
+			objData.GetComponent<csData>().nSelectMyFood = (int)(tBox.FindChild("sample-Progressive2").FindChild("Slider").GetComponent<UISlider>().value * objLandData.GetComponent<csLandData>().nFood[nLand-1]);
+		}
+	}
+
 	//장수 얼굴 스프라이트 이름 (번호는 1부터)
 	string FaceName(int nGeneralsId)
 	{

@@ -45,3 +45,26 @@ public static class Game
 	public static csData Data { get { return GameObject.Find("csData").GetComponent<csData>(); } }
 	public static csLandData Land { get { return GameObject.Find("csLandData").GetComponent<csLandData>(); } }
 }
+
+public static class World
+{
+	// A new game in English with the English name set, as the ruler of land sLand ("07").
+	public static void NewGame(string sLand, string sPrefs = null)
+	{
+		Game.Start(sPrefs ?? Game.NewPrefs());
+		Game.Do("press English", "press f4_Language_Close", "press f1_0_1NewgameYN", "press f1_0_1NewgameYN_OK", "press f4_LanguageG02",
+			"click 4-" + sLand + "bn", "press f2_0_3_SelectKingOK", "wait 3");
+	}
+
+	public static int[] Generals(int nLand)
+	{
+		return Game.Land.cLandGenerialIndex[nLand - 1].nLandGenerals;
+	}
+
+	public static int Count(int[] nList)
+	{
+		int n = 0;
+		while (nList[n] != 0) n++;
+		return n;
+	}
+}
