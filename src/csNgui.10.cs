@@ -169,10 +169,10 @@ public partial class csNgui : MonoBehaviour {
 		nGeneralIndex = nNGUIGeneralsIndex[0];
 		nGeneralIndex2 = nNGUIGeneralsIndex[1];
 		
-		if (nGeneralIndex!=-1){
+		if (nGeneralIndex!=0){
 			objWorldScean.transform.FindChild("3-2-4-AttackYN").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralIndex-1];
 		}
-		if(nGeneralIndex2!=-1){
+		if(nGeneralIndex2!=0){
 			objWorldScean.transform.FindChild("3-2-4-AttackYN").transform.FindChild("Name2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralIndex2-1];
 		}
 		
@@ -265,7 +265,7 @@ public partial class csNgui : MonoBehaviour {
 			// target land, made 0-based the same way.
 			objData.GetComponent<csData>().nGeneralsIndex[i]=objLandData.GetComponent<csLandData>().cLandGenerialIndex[(objData.GetComponent<csData>().nSelectLand-1)].nLandGenerals[(i-5)]-1;
 
-			if ((objData.GetComponent<csData>().nGeneralsIndex[i]>-1)&&(objData.GetComponent<csData>().nGeneralsIndex[i]==0)){
+			if (objData.GetComponent<csData>().nGeneralsIndex[i]==-1){
 				objData.GetComponent<csData>().nAlive[i]=0;
 				objData.GetComponent<csData>().nGeneralsTileIndex[i]=5000;
 			}
@@ -347,7 +347,7 @@ public partial class csNgui : MonoBehaviour {
 		for (int i=5;i<10;i++){
 			objData.GetComponent<csData>().nGeneralsIndex[i]=objLandData.GetComponent<csLandData>().cLandGenerialIndex[(objData.GetComponent<csData>().nSelectLand-1)].nLandGenerals[(i-5)]-1;
 
-			if ((objData.GetComponent<csData>().nGeneralsIndex[i]>-1)&&(objData.GetComponent<csData>().nGeneralsIndex[i]==0)){
+			if (objData.GetComponent<csData>().nGeneralsIndex[i]==-1){
 				objData.GetComponent<csData>().nAlive[i]=0;
 				objData.GetComponent<csData>().nGeneralsTileIndex[i]=5000;
 			}

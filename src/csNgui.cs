@@ -37,17 +37,272 @@ public partial class csNgui : MonoBehaviour {
 		else f4_Language();
 	}
 
+	string sRunState = string.Empty;	//한번만 처리한 상태
+	const int nTankSteps = 30;	//탱크 이동 프레임 수
+
 	void Update()
 	{
+		csData data = objData.GetComponent<csData>();
+		string sState = data.sSceanState;
 		//이동, 출정할 금액과 군량: 슬라이더 x 지휘 지역의 금액, 군량
-		if(objData.GetComponent<csData>().sSceanState == "sSelectMoveLandGoldFood" || objData.GetComponent<csData>().sSceanState == "sSelectAttackLandGoldFood")
+		if(sState == "sSelectMoveLandGoldFood" || sState == "sSelectAttackLandGoldFood")
 		{
-			Transform tBox = objWorldScean.transform.FindChild(objData.GetComponent<csData>().sSceanState == "sSelectMoveLandGoldFood" ? "3-1-2-MoveGoldFood" : "3-2-2-AttackGoldFood");
-			int nLand = objData.GetComponent<csData>().nSelectMyLandCommand;
-			objData.GetComponent<csData>().nSelectMyGold = (int)(tBox.FindChild("sample-Progressive").FindChild("Slider").GetComponent<UISlider>().value * objLandData.GetComponent<csLandData>().nGold[nLand-1]);
-			objData.GetComponent<csData>().nSelectMyFood = (int)(tBox.FindChild("sample-Progressive2").FindChild("Slider").GetComponent<UISlider>().value * objLandData.GetComponent<csLandData>().nFood[nLand-1]);
+			Transform tBox = objWorldScean.transform.FindChild(sState == "sSelectMoveLandGoldFood" ? "3-1-2-MoveGoldFood" : "3-2-2-AttackGoldFood");
+			data.nSelectMyGold = (int)(tBox.FindChild("sample-Progressive").FindChild("Slider").GetComponent<UISlider>().value * objLandData.GetComponent<csLandData>().nGold[data.nSelectMyLandCommand-1]);
+			data.nSelectMyFood = (int)(tBox.FindChild("sample-Progressive2").FindChild("Slider").GetComponent<UISlider>().value * objLandData.GetComponent<csLandData>().nFood[data.nSelectMyLandCommand-1]);
+		}
+		else if(sState == "sSelectAttackLandMove")
+		{
+			BattleMarch();
+		}
+		else if(sState.StartsWith("sBattle"))
+		{
+			//내 지역이 아닌 쪽은 자동, 전체 자동이면 둘 다
+			data.bNpcRedAuto = objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectMyLandCommand] != data.nMyKingIndex+1 || data.nUnitAuto == 3;
+			data.bNpcBlueAuto = objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectLand] != data.nMyKingIndex+1 || data.nUnitAuto == 3;
+			if(sState != sRunState) BattleStep(sState);
+			if(sState == "sBattleRedTurn" && data.bNpcRedAuto) BattleAuto(true);
+			else if(sState == "sBattleBlueTurn" && data.bNpcBlueAuto) BattleAuto(false);
+			else if(sState == "sBattleRedTurnAttack" || sState == "sBattleBlueTurnAttack") BattleAttack();
+			else if((sState == "sBattleRedWin" || sState == "sBattleBlueWin") && data.bNpcRedAuto && data.bNpcBlueAuto && data.nUnitAuto != 3 && Time.time > m_lastTime + fSceanSpeed)
+			{
+				objBattleScean.transform.FindChild("bn-BattleEnd").GetComponent<csClickBattleEnd>().OnClick();
+			}
+		}
+		else if(sState == "sWorldAutoWarWait" && Time.time > m_lastTime + fTrunSpeed)
+		{
+			data.sSceanState = data.bLandAuto ? "sWorldAutoWar" : "sWorldLandInfo";
+		}
+		sRunState = sState;
+	}
+
+	#region //전투
+	//탱크가 공격 지역에서 방어 지역으로 간다
+	void BattleMarch()
+	{
+		Transform tTank = objWorldScean.transform.FindChild("0-Tank");
+		if(nScean == 0)
+		{
+			tTank.gameObject.SetActive(true);
+			nScean = 1;
+		}
+		if(nScean != 1) return;
+		nTankAni++;
+		fTankMoveX = fTankStartX + (fTankEndX - fTankStartX) * nTankAni / nTankSteps;
+		fTankMoveY = fTankStartY + (fTankEndY - fTankStartY) * nTankAni / nTankSteps;
+		GameObject.Find("csPlay").GetComponent<csPlay>().setXY(tTank, fTankMoveX, fTankMoveY);
+		if(nTankAni < nTankSteps) return;
+
+		GameObject.Find("csPlay").GetComponent<csPlay>().rotXYZ(tTank, 0, 0, 0);
+		tTank.gameObject.SetActive(false);
+		f0_MSG_War_Close();
+		//AI가 내 지역을 치면 방어 장수를 고른다 (f3_3_1_DefenseGYNOK가 이어감)
+		if(objLandData.GetComponent<csLandData>().nLandKingIdx[objData.GetComponent<csData>().nSelectLand] == objData.GetComponent<csData>().nMyKingIndex+1
+			&& objLandData.GetComponent<csLandData>().nLandKingIdx[objData.GetComponent<csData>().nSelectMyLandCommand] != objData.GetComponent<csData>().nMyKingIndex+1)
+		{
+			nScean = 2;
+			f0_AI_Block_Close();
+			f3_3_1_DefenseG();
+			return;
+		}
+		objWorldScean.SetActive(false);
+		ViewSelectLandNumber(true);
+		nScean = 0;
+		nTankAni = 0;
+		objData.GetComponent<csData>().sSceanState = "sBattleVStalk";
+	}
+
+	//상태마다 한번: 1:1 전투와 첫 턴
+	void BattleStep(string sState)
+	{
+		csData data = objData.GetComponent<csData>();
+		csLocal local = objLocal.GetComponent<csLocal>();
+		if(sState == "sBattleVStalk")
+		{
+			objBattleScean.SetActive(true);
+			GameObject.Find("csPlay").GetComponent<csPlay>().UnitMoveReset(data.nSelectMyLandCommand, data.nSelectLand);
+			GameObject.Find("csPlay").GetComponent<csPlay>().UnitAllAliveCheck();
+			//1:1 전투는 2번째 장수끼리, 없으면 대장
+			data.nBattleVsAttGenIndex = data.nGeneralsIndex[1] > -1 ? 1 : 0;
+			data.nBattleVsDefGenIndex = data.nGeneralsIndex[6] > -1 ? 6 : 5;
+			StartCoroutine(IEShowVsDlg01());
+		}
+		else if(sState == "sBattleVSfight")
+		{
+			int nAtt = data.nBattleVsAttGenIndex, nDef = data.nBattleVsDefGenIndex;
+			data.nBattleVsAttGenStr = data.nStr[data.nGeneralsIndex[nAtt]];
+			data.nBattleVsDefGenStr = data.nStr[data.nGeneralsIndex[nDef]];
+			int nWin = data.nBattleVsAttGenStr > data.nBattleVsDefGenStr ? nAtt : nDef;
+			int nLose = nWin == nAtt ? nDef : nAtt;
+			objBattleScean.transform.FindChild("3-1-1:1battle").FindChild("VsBattleResult").GetComponent<UILabel>().text = data.nBattleVsAttGenStr == data.nBattleVsDefGenStr ? local.sBMSG06
+				: "\"" + data.sName[data.nGeneralsIndex[nWin]] + local.sBMSG07 + "\"" + data.sName[data.nGeneralsIndex[nLose]] + local.sBMSG08;
+			StartCoroutine(IEBattleVSresult());
+		}
+		else if(sState == "sBattleVSEnd")
+		{
+			if(data.nBattleVsAttGenStr != data.nBattleVsDefGenStr)
+			{
+				int nLose = data.nBattleVsAttGenStr > data.nBattleVsDefGenStr ? data.nBattleVsDefGenIndex : data.nBattleVsAttGenIndex;
+				BattleCapture(nLose);
+				data.nBattleVsCaptiveGenIdx = data.nBattleCaptiveGenIdx[nLose];
+			}
+			data.nBattleVsCount++;
+			if(!BattleEndCheck()) StartCoroutine(IEBattleVSEnd());
+		}
+		else if(sState == "sBattleVSDataClear")
+		{
+			BattleTurn(true);
 		}
 	}
+
+	//턴 시작: 군량, 금액을 쓰고 이동력을 준다. 군량이 없으면 패배
+	void BattleTurn(bool bRed)
+	{
+		csData data = objData.GetComponent<csData>();
+		int nFirst = bRed ? 0 : 5;
+		if((bRed ? data.nBattleRedFood : data.nBattleBlueFood) <= 0)
+		{
+			BattleEnd(!bRed, bRed ? objLocal.GetComponent<csLocal>().sBMSG03 : objLocal.GetComponent<csLocal>().sBMSG04);
+			return;
+		}
+		int nMen = 0;
+		for(int i=nFirst; i<nFirst+5; i++) if(data.nAlive[i] == 1) nMen += data.nGeneralsTileMen[i];
+		if(bRed)
+		{
+			data.nBattleRedFood = System.Math.Max(0, data.nBattleRedFood - nMen/30);
+			data.nBattleRedGold = System.Math.Max(0, data.nBattleRedGold - nMen/300);
+		}
+		else
+		{
+			data.nBattleBlueFood = System.Math.Max(0, data.nBattleBlueFood - nMen/30);
+			data.nBattleBlueGold = System.Math.Max(0, data.nBattleBlueGold - nMen/300);
+		}
+		for(int i=nFirst; i<nFirst+5; i++)
+		{
+			//금액이 떨어진 공격측은 이동력 6
+			data.nGeneralsTileMoveNum[i] = (bRed && data.nBattleRedGold == 0) ? 6 : 8;
+			data.bBattleGenTurnEnd[i] = false;
+		}
+		data.sSceanState = "sBattleTurnWait";
+		StartCoroutine(bRed ? IETurnRed() : IETurnBlue());
+	}
+
+	//한 쪽 턴이 끝나면 상대 턴, 30턴이 지나면 방어측 승리
+	internal void BattleTurnEnd(bool bRed)
+	{
+		objBattleScean.transform.FindChild("bn-TurnEnd").gameObject.SetActive(false);
+		if(bRed)
+		{
+			BattleTurn(false);
+			return;
+		}
+		objData.GetComponent<csData>().nBattleTurn++;
+		if(objData.GetComponent<csData>().nBattleTurn > 30) BattleEnd(false, objLocal.GetComponent<csLocal>().sBMSG05);
+		else BattleTurn(true);
+	}
+
+	//자동: 한 프레임에 장수 하나. 옆에 적이 있으면 공격, 없으면 적(공격측은 본성)쪽으로 이동
+	void BattleAuto(bool bRed)
+	{
+		csData data = objData.GetComponent<csData>();
+		csPlay play = GameObject.Find("csPlay").GetComponent<csPlay>();
+		int nSlot = bRed ? data.nGeneralsIndexAutoplayRed : data.nGeneralsIndexAutoplayBlue;
+		if(nSlot < (bRed ? 0 : 5))
+		{
+			data.nGeneralsIndexAutoplayRed = 4;
+			data.nGeneralsIndexAutoplayBlue = 9;
+			BattleTurnEnd(bRed);
+			return;
+		}
+		if(bRed) data.nGeneralsIndexAutoplayRed--;
+		else data.nGeneralsIndexAutoplayBlue--;
+		if(data.nAlive[nSlot] != 1 || data.nGeneralsIndex[nSlot] < 0) return;
+
+		int nEnemy = play.EnemyNear(nSlot);
+		if(nEnemy > -1)
+		{
+			data.nBattleAttGenTileIndex = nSlot;
+			data.nBattleDefGenTileIndex = nEnemy;
+			data.nBattleAttGenMapIndex = data.nGeneralsTileIndex[nSlot];
+			data.nBattleDefGenMapIndex = data.nGeneralsTileIndex[nEnemy];
+			data.sSceanState = bRed ? "sBattleRedTurnAttack" : "sBattleBlueTurnAttack";
+			return;
+		}
+		int nTarget = bRed ? csLandData.nCastleTile : play.EnemyNearest(nSlot);
+		if(nTarget < 0) return;
+		int[] nDist = play.TileDistance(data.nGeneralsTileIndex[nSlot], data.nGeneralsTileMoveNum[nSlot]);
+		int nBest = data.nGeneralsTileIndex[nSlot];
+		for(int i=0; i<156; i++)
+		{
+			if(nDist[i] > 0 && play.TileGap(i, nTarget) < play.TileGap(nBest, nTarget)) nBest = i;
+		}
+		if(nBest != data.nGeneralsTileIndex[nSlot]) BattleMove(nSlot, nBest, nDist[nBest]);
+	}
+
+	//장수를 다른 타일로 옮긴다
+	internal void BattleMove(int nSlot, int nTile, int nCost)
+	{
+		csData data = objData.GetComponent<csData>();
+		csPlay play = GameObject.Find("csPlay").GetComponent<csPlay>();
+		play.TileGenerals[data.nGeneralsTileIndex[nSlot]] = 5000;
+		play.TileGenerals[nTile] = nSlot;
+		data.nGeneralsTileIndex[nSlot] = nTile;
+		data.nGeneralsTileMoveNum[nSlot] -= nCost;
+		play.UnitMove(nSlot, nTile);
+		BattleEndCheck();
+	}
+
+	//공격: 서로 상대 병사 x 무력 / 400 만큼 잃는다
+	void BattleAttack()
+	{
+		csData data = objData.GetComponent<csData>();
+		int nAtt = data.nBattleAttGenTileIndex, nDef = data.nBattleDefGenTileIndex;
+		int nAttMen = data.nGeneralsTileMen[nAtt], nDefMen = data.nGeneralsTileMen[nDef];
+		data.nGeneralsTileMen[nAtt] = System.Math.Max(0, nAttMen - nDefMen * data.nStr[data.nGeneralsIndex[nDef]] / 400);
+		data.nGeneralsTileMen[nDef] = System.Math.Max(0, nDefMen - nAttMen * data.nStr[data.nGeneralsIndex[nAtt]] / 400);
+		GameObject.Find("csSound").GetComponent<csSound>().Attack();
+		data.nGeneralsTileMoveNum[nAtt] = 0;
+		data.bBattleGenTurnEnd[nAtt] = true;
+		data.sSceanState = data.sSceanState == "sBattleRedTurnAttack" ? "sBattleRedTurn" : "sBattleBlueTurn";
+		if(data.nGeneralsTileMen[nDef] == 0) BattleCapture(nDef);
+		if(data.nGeneralsTileMen[nAtt] == 0) BattleCapture(nAtt);
+		BattleEndCheck();
+	}
+
+	//병사를 잃은 장수는 포로가 된다
+	void BattleCapture(int nSlot)
+	{
+		csData data = objData.GetComponent<csData>();
+		data.nAlive[nSlot] = 0;
+		GameObject.Find("csPlay").GetComponent<csPlay>().UnitOnOff(nSlot, false);
+		if(data.nGeneralsTileIndex[nSlot] < 156) GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[data.nGeneralsTileIndex[nSlot]] = 5000;
+		data.nGeneralsTileIndex[nSlot] = 5000;
+		data.nBattleCaptiveGenIdx[nSlot] = data.nGeneralsIndex[nSlot] + 1;
+	}
+
+	//대장이 잡히면 상대 승리, 공격측이 본성을 차지하면 공격측 승리
+	bool BattleEndCheck()
+	{
+		csData data = objData.GetComponent<csData>();
+		csLocal local = objLocal.GetComponent<csLocal>();
+		int nCastle = GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[csLandData.nCastleTile];
+		if(data.nAlive[0] == 0) BattleEnd(false, local.sBMSG11 + data.sName[data.nGeneralsIndex[0]] + local.sBMSG08);
+		else if(data.nAlive[5] == 0) BattleEnd(true, local.sBMSG11 + data.sName[data.nGeneralsIndex[5]] + local.sBMSG08);
+		else if(nCastle < 5) BattleEnd(true, "\"" + data.sName[data.nGeneralsIndex[nCastle]] + local.sBMSG09);
+		else return false;
+		return true;
+	}
+
+	void BattleEnd(bool bRedWin, string sMsg)
+	{
+		objData.GetComponent<csData>().sSceanState = bRedWin ? "sBattleRedWin" : "sBattleBlueWin";
+		objBattleScean.transform.FindChild("3-2-Battle").gameObject.SetActive(true);
+		objBattleScean.transform.FindChild("3-2-Battle").FindChild("VsBattleResult").GetComponent<UILabel>().text = sMsg + "\n" + objLocal.GetComponent<csLocal>().sBMSG10;
+		objBattleScean.transform.FindChild("bn-BattleEnd").gameObject.SetActive(true);
+		objBattleScean.transform.FindChild("bn-TurnEnd").gameObject.SetActive(false);
+		m_lastTime = Time.time;
+	}
+	#endregion
 
 	//장수 얼굴 스프라이트 이름 (번호는 1부터)
 	string FaceName(int nGeneralsId)

@@ -113,6 +113,64 @@ public class csPlay : MonoBehaviour {
 		}
 	}
 
+	//이동력 안에서 빈 타일로 갈 수 있는 거리 (갈 수 없으면 -1, 출발 타일 0)
+	internal int[] TileDistance(int nFrom, int nMove)
+	{
+		int[] nDist = new int[156];
+		for(int i=0; i<156; i++) nDist[i] = -1;
+		nDist[nFrom] = 0;
+		Queue<int> open = new Queue<int>();
+		open.Enqueue(nFrom);
+		while(open.Count > 0)
+		{
+			int nTile = open.Dequeue();
+			if(nDist[nTile] >= nMove) continue;
+			foreach(int nNext in nTileLink[nTile])
+			{
+				if(nDist[nNext] > -1 || TileGenerals[nNext] != 5000) continue;
+				nDist[nNext] = nDist[nTile] + 1;
+				open.Enqueue(nNext);
+			}
+		}
+		return nDist;
+	}
+
+	//두 타일 사이의 칸 수
+	internal int TileGap(int nA, int nB)
+	{
+		return System.Math.Abs(nA % nTileWidth - nB % nTileWidth) + System.Math.Abs(nA / nTileWidth - nB / nTileWidth);
+	}
+
+	bool Enemy(int nSlot, int nOther)
+	{
+		return nOther < 10 && (nSlot < 5) != (nOther < 5) && GameObject.Find("csData").GetComponent<csData>().nAlive[nOther] == 1;
+	}
+
+	//옆 타일의 적 장수 칸 번호, 없으면 -1
+	internal int EnemyNear(int nSlot)
+	{
+		int nTile = GameObject.Find("csData").GetComponent<csData>().nGeneralsTileIndex[nSlot];
+		if(nTile >= 156) return -1;
+		foreach(int nNext in nTileLink[nTile])
+		{
+			if(TileGenerals[nNext] != 5000 && Enemy(nSlot, TileGenerals[nNext])) return TileGenerals[nNext];
+		}
+		return -1;
+	}
+
+	//가장 가까운 적의 타일, 없으면 -1
+	internal int EnemyNearest(int nSlot)
+	{
+		csData data = GameObject.Find("csData").GetComponent<csData>();
+		int nBest = -1;
+		for(int i=0; i<10; i++)
+		{
+			if(Enemy(nSlot, i) && data.nGeneralsTileIndex[i] < 156 && (nBest < 0 || TileGap(data.nGeneralsTileIndex[nSlot], data.nGeneralsTileIndex[i]) < TileGap(data.nGeneralsTileIndex[nSlot], nBest)))
+				nBest = data.nGeneralsTileIndex[i];
+		}
+		return nBest;
+	}
+
 	//유닛과 글자를 타일 위치로 옮김
 	internal void UnitMove(int nSlot, int nTile)
 	{

@@ -68,3 +68,26 @@ public static class World
 		return n;
 	}
 }
+
+public static class Battle
+{
+	// The player's land 7 attacks land 8 with its first two generals.
+	public static void Attack()
+	{
+		World.NewGame("07");
+		Game.Do("click 4-07bn", "press f3_0_LandInfoMenuAttack", "press f3_2_1_AttackG_Toggle1", "press f3_2_1_AttackG_Toggle2", "press f3_2_1_AttackGOK",
+			"click 4-08bn", "press f3_2_2_AttackGoldFoodOK", "press f3_2_3_AttackGenListOK", "press f3_2_4_AttackYNOK");
+	}
+
+	// Frames until the state is reached.
+	public static void Until(string sState, int nFrames = 3000)
+	{
+		while (Game.Data.sSceanState != sState && nFrames-- > 0) Engine.Frame();
+		Assert.Equal(sState, Game.Data.sSceanState);
+	}
+
+	public static csPlay Play { get { return GameObject.Find("csPlay").GetComponent<csPlay>(); } }
+	public static csLocal Local { get { return GameObject.Find("csLocal").GetComponent<csLocal>(); } }
+
+	public static string Result { get { return Engine.Attached<UILabel>(Game.Find("BattleScean/3-2-Battle/VsBattleResult")).text; } }
+}
