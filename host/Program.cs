@@ -10,6 +10,7 @@ public static class Program
 {
 	static Dictionary<string, string> shownLabels = new Dictionary<string, string>();
 	static HashSet<string> shownPanels = new HashSet<string>();
+	static string sShownBoard = string.Empty;
 
 	public static int Main(string[] args)
 	{
@@ -136,6 +137,16 @@ public static class Program
 		}
 		shownLabels = labels;
 		shownPanels = panels;
+
+		// The battle board: each unit on the board at its tile, and the markers that can be touched.
+		string sBoard = string.Empty;
+		foreach (GameObject go in Engine.Children(GameObject.Find("csPlay")))
+		{
+			if (go.name.StartsWith("Pref")) sBoard += " " + go.name;
+			else if (go.name.StartsWith("Cube") && go.activeSelf && go.transform.position.x >= 0) sBoard += " " + go.name.Substring(10) + "@" + (go.transform.position.y * csPlay.nTileWidth + go.transform.position.x);
+		}
+		if (GameObject.Find("BattleScean") != null && sBoard != sShownBoard) Console.WriteLine("board:" + sBoard);
+		sShownBoard = sBoard;
 	}
 
 	static void Walk(GameObject go, string sPath, int nDepth, Dictionary<string, string> labels, HashSet<string> panels)

@@ -61,9 +61,15 @@ public partial class csNgui : MonoBehaviour {
 			data.bNpcRedAuto = objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectMyLandCommand] != data.nMyKingIndex+1 || data.nUnitAuto == 3;
 			data.bNpcBlueAuto = objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectLand] != data.nMyKingIndex+1 || data.nUnitAuto == 3;
 			if(sState != sRunState) BattleStep(sState);
+			if(data.bClickGenerals) BattleSelect();
 			if(sState == "sBattleRedTurn" && data.bNpcRedAuto) BattleAuto(true);
 			else if(sState == "sBattleBlueTurn" && data.bNpcBlueAuto) BattleAuto(false);
 			else if(sState == "sBattleRedTurnAttack" || sState == "sBattleBlueTurnAttack") BattleAttack();
+			else if(sState == "sBattleRedTurnMove" || sState == "sBattleBlueTurnMove")
+			{
+				data.sSceanState = sState == "sBattleRedTurnMove" ? "sBattleRedTurn" : "sBattleBlueTurn";
+				BattleMarkers(data.nSelectGenerals, false);
+			}
 			else if((sState == "sBattleRedWin" || sState == "sBattleBlueWin") && data.bNpcRedAuto && data.bNpcBlueAuto && data.nUnitAuto != 3 && Time.time > m_lastTime + fSceanSpeed)
 			{
 				objBattleScean.transform.FindChild("bn-BattleEnd").GetComponent<csClickBattleEnd>().OnClick();
@@ -199,6 +205,71 @@ public partial class csNgui : MonoBehaviour {
 		objData.GetComponent<csData>().nBattleTurn++;
 		if(objData.GetComponent<csData>().nBattleTurn > 30) BattleEnd(false, objLocal.GetComponent<csLocal>().sBMSG05);
 		else BattleTurn(true);
+	}
+
+	//내 턴에 내 장수를 누르면 정보창과 이동, 공격 표시타일. 다른 장수는 선택하지 않는다
+	void BattleSelect()
+	{
+		csData data = objData.GetComponent<csData>();
+		data.bClickGenerals = false;
+		int nSlot = data.nSelectGenerals;
+		if(data.nAlive[nSlot] != 1 || (nSlot < 5) != (data.sSceanState == "sBattleRedTurn"))
+		{
+			data.nSelectGenerals = data.nSelectGeneralsBefore;
+			data.sSelectGenerals = data.nSelectGenerals.ToString();
+			return;
+		}
+		GeneralsInfoView();
+		GeneralsInfoUpdate();
+		BattleMarkers(nSlot, true);
+	}
+
+	//표시타일을 지우고, 장수가 있으면 이동할 수 있는 빈 타일과 옆의 적 장수에 놓는다
+	void BattleMarkers(int nSlot, bool bMove)
+	{
+		csData data = objData.GetComponent<csData>();
+		csPlay play = GameObject.Find("csPlay").GetComponent<csPlay>();
+		for(int i=0; i<156; i++)
+		{
+			Destroy(GameObject.Find("PrefSelectTile"+i));
+			Destroy(GameObject.Find("PrefAttack"+i));
+		}
+		if(nSlot < 0 || data.nGeneralsTileIndex[nSlot] >= 156 || data.bBattleGenTurnEnd[nSlot]) return;
+		int nTile = data.nGeneralsTileIndex[nSlot];
+		int[] nDist = play.TileDistance(nTile, data.nGeneralsTileMoveNum[nSlot]);
+		for(int i=0; i<156; i++)
+		{
+			if(bMove && nDist[i] > 0) BattleMarker("PrefSelectTile", i).AddComponent<csClickTile>();
+		}
+		foreach(int nNext in play.nTileLink[nTile])
+		{
+			if(play.TileGenerals[nNext] != 5000 && play.Enemy(nSlot, play.TileGenerals[nNext])) BattleMarker("PrefAttack", nNext).AddComponent<csClickAttack>();
+		}
+	}
+
+	GameObject BattleMarker(string sName, int nTile)
+	{
+		GameObject objMark = new GameObject(sName + nTile);
+		objMark.transform.parent = GameObject.Find("csPlay").transform;
+		GameObject.Find("csPlay").GetComponent<csPlay>().setXY(objMark.transform, nTile % csPlay.nTileWidth, nTile / csPlay.nTileWidth);
+		return objMark;
+	}
+
+	//턴 종료 버튼: 확인창
+	void bn_TurnEnd()
+	{
+		if(objData.GetComponent<csData>().sSceanState != "sBattleRedTurn" && objData.GetComponent<csData>().sSceanState != "sBattleBlueTurn") return;
+		objData.GetComponent<csData>().sSceanState += "End";
+		objBattleScean.transform.FindChild("6_msgbox").GetComponent<TweenAlpha>().PlayForward();
+	}
+
+	//확인창 OK: 상대 턴으로
+	void bn_TurnEndOK()
+	{
+		if(objData.GetComponent<csData>().sSceanState != "sBattleRedTurnEnd" && objData.GetComponent<csData>().sSceanState != "sBattleBlueTurnEnd") return;
+		objBattleScean.transform.FindChild("6_msgbox").GetComponent<TweenAlpha>().PlayReverse();
+		BattleMarkers(-1, false);
+		BattleTurnEnd(objData.GetComponent<csData>().sSceanState == "sBattleRedTurnEnd");
 	}
 
 	//자동: 한 프레임에 장수 하나. 옆에 적이 있으면 공격, 없으면 적(공격측은 본성)쪽으로 이동

@@ -141,7 +141,7 @@ public class csPlay : MonoBehaviour {
 		return System.Math.Abs(nA % nTileWidth - nB % nTileWidth) + System.Math.Abs(nA / nTileWidth - nB / nTileWidth);
 	}
 
-	bool Enemy(int nSlot, int nOther)
+	internal bool Enemy(int nSlot, int nOther)
 	{
 		return nOther < 10 && (nSlot < 5) != (nOther < 5) && GameObject.Find("csData").GetComponent<csData>().nAlive[nOther] == 1;
 	}

@@ -18,7 +18,7 @@ public static class Game
 	{
 		PlayerPrefs.sFile = sPrefs;
 		GameScene.Build();
-		Random.InitState(1);
+		Random.InitState(0);
 		Engine.Frame();
 	}
 
