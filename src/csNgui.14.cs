@@ -389,6 +389,9 @@ public partial class csNgui : MonoBehaviour
 		for(int i=5;i<10;i++)
 		{
 			objData.GetComponent<csData>().nGeneralsIndex[i] = nNGUIGeneralsIndex[i-5]-1;
+			// The unit takes the chosen general's men; an empty slot stays off the field.
+			if(objData.GetComponent<csData>().nGeneralsIndex[i] > -1) objData.GetComponent<csData>().nGeneralsTileMen[i] = objData.GetComponent<csData>().nMen[objData.GetComponent<csData>().nGeneralsIndex[i]];
+			else objData.GetComponent<csData>().nAlive[i] = 0;
 		}
 		
 		// The list panel is hidden before its parent, so it starts hidden the next time the world

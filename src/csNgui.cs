@@ -70,7 +70,8 @@ public partial class csNgui : MonoBehaviour {
 				data.sSceanState = sState == "sBattleRedTurnMove" ? "sBattleRedTurn" : "sBattleBlueTurn";
 				BattleMarkers(data.nSelectGenerals, false);
 			}
-			else if((sState == "sBattleRedWin" || sState == "sBattleBlueWin") && data.bNpcRedAuto && data.bNpcBlueAuto && data.nUnitAuto != 3 && Time.time > m_lastTime + fSceanSpeed)
+			else if((sState == "sBattleRedWin" || sState == "sBattleBlueWin") && Time.time > m_lastTime + fSceanSpeed
+				&& objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectMyLandCommand] != data.nMyKingIndex+1 && objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectLand] != data.nMyKingIndex+1)
 			{
 				objBattleScean.transform.FindChild("bn-BattleEnd").GetComponent<csClickBattleEnd>().OnClick();
 			}
@@ -79,7 +80,44 @@ public partial class csNgui : MonoBehaviour {
 		{
 			data.sSceanState = data.bLandAuto ? "sWorldAutoWar" : "sWorldLandInfo";
 		}
+		else if(sState == "sWorldAutoWar")
+		{
+			AutoWar();
+		}
 		sRunState = sState;
+	}
+
+	int nAutoWarLand = 1;	//이번 달에 출정을 볼 다음 지역
+
+	//다른 군주들의 출정: 준비된 지역이 차례로 이웃한 다른 군주의 지역을 친다. 다 보면 달을 넘긴다
+	void AutoWar()
+	{
+		csData data = objData.GetComponent<csData>();
+		csLandData land = objLandData.GetComponent<csLandData>();
+		for(; nAutoWarLand < 43; nAutoWarLand++)
+		{
+			int nLand = nAutoWarLand;
+			if(!land.bAttackReadyLand[nLand] || land.nLandKingIdx[nLand] == data.nMyKingIndex+1) continue;
+			System.Collections.Generic.List<int> targets = new System.Collections.Generic.List<int>();
+			foreach(int nLink in land.cLandLinkIndex[nLand-1].nLandLinks)
+			{
+				if(land.nLandKingIdx[nLink] != land.nLandKingIdx[nLand]) targets.Add(nLink);
+			}
+			if(targets.Count == 0) continue;
+			nAutoWarLand++;
+			data.nSelectMyLandCommand = nLand;
+			data.nSelectLand = targets[Random.Range(0, targets.Count)];
+			data.sSelectLand = data.nSelectLand.ToString("00");
+			//AI_Sorting이 앞에 둔 강한 장수 5명, 금액과 군량의 절반
+			for(int i=0; i<300; i++) data.bSelectGeneralsNumber[i] = i < 5;
+			data.nSelectMyGold = land.nGold[nLand-1] / 2;
+			data.nSelectMyFood = land.nFood[nLand-1] / 2;
+			f3_2_4_AttackYNOK_AI();
+			return;
+		}
+		nAutoWarLand = 1;
+		data.bLandAuto = false;
+		EndAutoWar();
 	}
 
 	#region //전투
