@@ -15,13 +15,8 @@ public class csClickTile : MonoBehaviour
 			int nTile = System.Int32.Parse(gameObject.name.Substring(14));
 			int nCost = GameObject.Find("csPlay").GetComponent<csPlay>().TileDistance(GameObject.Find("csData").GetComponent<csData>().nGeneralsTileIndex[nSlot], GameObject.Find("csData").GetComponent<csData>().nGeneralsTileMoveNum[nSlot])[nTile];
 
-			// 이동 단계: 다음 프레임에 공격 표시타일을 놓는다
+			// 이동 단계: 다음 프레임에 표시타일을 지우고 공격 표시타일을 놓는다
 			GameObject.Find("csData").GetComponent<csData>().sSceanState = GameObject.Find("csData").GetComponent<csData>().sSceanState + "Move";
-			for (int i = 0; i < 156; i++)
-			{
-				Destroy(GameObject.Find("PrefSelectTile" + i));
-				Destroy(GameObject.Find("PrefAttack" + i));
-			}
 			GameObject.Find("Main Camera").GetComponent<csNgui>().BattleMove(nSlot, nTile, nCost);
 		}
 	}

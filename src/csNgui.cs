@@ -58,8 +58,10 @@ public partial class csNgui : MonoBehaviour {
 		else if(sState.StartsWith("sBattle"))
 		{
 			//내 지역이 아닌 쪽은 자동, 전체 자동이면 둘 다
-			data.bNpcRedAuto = objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectMyLandCommand] != data.nMyKingIndex+1 || data.nUnitAuto == 3;
-			data.bNpcBlueAuto = objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectLand] != data.nMyKingIndex+1 || data.nUnitAuto == 3;
+			bool bMyRed = objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectMyLandCommand] == data.nMyKingIndex+1;
+			bool bMyBlue = objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectLand] == data.nMyKingIndex+1;
+			data.bNpcRedAuto = !bMyRed || data.nUnitAuto == 3;
+			data.bNpcBlueAuto = !bMyBlue || data.nUnitAuto == 3;
 			if(sState != sRunState) BattleStep(sState);
 			if(data.bClickGenerals) BattleSelect();
 			if(sState == "sBattleRedTurn" && data.bNpcRedAuto) BattleAuto(true);
@@ -70,9 +72,9 @@ public partial class csNgui : MonoBehaviour {
 				data.sSceanState = sState == "sBattleRedTurnMove" ? "sBattleRedTurn" : "sBattleBlueTurn";
 				BattleMarkers(data.nSelectGenerals, false);
 			}
-			else if((sState == "sBattleRedWin" || sState == "sBattleBlueWin") && Time.time > m_lastTime + fSceanSpeed
-				&& objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectMyLandCommand] != data.nMyKingIndex+1 && objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectLand] != data.nMyKingIndex+1)
+			else if((sState == "sBattleRedWin" || sState == "sBattleBlueWin") && !bMyRed && !bMyBlue && Time.time > m_lastTime + fSceanSpeed)
 			{
+				//AI끼리의 전투는 스스로 끝낸다
 				objBattleScean.transform.FindChild("bn-BattleEnd").GetComponent<csClickBattleEnd>().OnClick();
 			}
 		}
