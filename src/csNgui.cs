@@ -291,7 +291,7 @@ public partial class csNgui : MonoBehaviour {
 	{
 		GameObject objMark = new GameObject(sName + nTile);
 		objMark.transform.parent = GameObject.Find("csPlay").transform;
-		GameObject.Find("csPlay").GetComponent<csPlay>().setXY(objMark.transform, nTile % csPlay.nTileWidth, nTile / csPlay.nTileWidth);
+		GameObject.Find("csPlay").GetComponent<csPlay>().setTile(objMark.transform, nTile);
 		return objMark;
 	}
 

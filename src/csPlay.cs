@@ -33,7 +33,7 @@ public class csPlay : MonoBehaviour {
 		{
 			GameObject objTile = new GameObject("prefTile" + i);
 			objTile.transform.parent = transform;
-			setXY(objTile.transform, i % nTileWidth, i / nTileWidth);
+			setTile(objTile.transform, i);
 
 			List<int> near = new List<int>();
 			if(i % nTileWidth > 0) near.Add(i-1);
@@ -52,6 +52,12 @@ public class csPlay : MonoBehaviour {
 	internal void setXY(Transform t, float x, float y)
 	{
 		t.position = new Vector3(x, y, t.position.z);
+	}
+
+	//타일 자리로 옮김
+	internal void setTile(Transform t, int nTile)
+	{
+		setXY(t, nTile % nTileWidth, nTile / nTileWidth);
 	}
 
 	internal void rotXYZ(Transform t, float x, float y, float z)
@@ -174,7 +180,7 @@ public class csPlay : MonoBehaviour {
 	//유닛과 글자를 타일 위치로 옮김
 	internal void UnitMove(int nSlot, int nTile)
 	{
-		setXY(Unit(nSlot).transform, nTile % nTileWidth, nTile / nTileWidth);
-		setXY(UnitText(nSlot).transform, nTile % nTileWidth, nTile / nTileWidth);
+		setTile(Unit(nSlot).transform, nTile);
+		setTile(UnitText(nSlot).transform, nTile);
 	}
 }

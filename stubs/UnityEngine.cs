@@ -43,9 +43,8 @@ namespace UnityEngine
 			if (obj == null) return;
 			if (obj is GameObject go)
 			{
-				go.transform.parent = null;
-				Engine.roots.Remove(go.transform);
 				go.DestroyTree();
+				go.transform.parent = null;
 			}
 			else if (obj is Component c)
 			{
