@@ -567,6 +567,10 @@ public partial class csNgui : MonoBehaviour {
 		// The derived values are never saved, so they have to be recomputed after every reset or
 		// load.
 		UpdateData();
+		//새 게임, 이어하기는 AI 턴 없이 시작
+		objData.GetComponent<csData>().bLandAuto = false;
+		objData.GetComponent<csData>().bLandAutoPause = false;
+		nAutoWarLand = 1;
 	}
 	#endregion
 

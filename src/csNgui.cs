@@ -84,6 +84,7 @@ public partial class csNgui : MonoBehaviour {
 		}
 		else if(sState == "sWorldAutoWar")
 		{
+			f0_AI_Block();
 			AutoWar();
 		}
 		sRunState = sState;
@@ -206,6 +207,8 @@ public partial class csNgui : MonoBehaviour {
 	{
 		csData data = objData.GetComponent<csData>();
 		int nFirst = bRed ? 0 : 5;
+		data.nGeneralsIndexAutoplayRed = 4;
+		data.nGeneralsIndexAutoplayBlue = 9;
 		if((bRed ? data.nBattleRedFood : data.nBattleBlueFood) <= 0)
 		{
 			BattleEnd(!bRed, bRed ? objLocal.GetComponent<csLocal>().sBMSG03 : objLocal.GetComponent<csLocal>().sBMSG04);
@@ -320,14 +323,12 @@ public partial class csNgui : MonoBehaviour {
 		int nSlot = bRed ? data.nGeneralsIndexAutoplayRed : data.nGeneralsIndexAutoplayBlue;
 		if(nSlot < (bRed ? 0 : 5))
 		{
-			data.nGeneralsIndexAutoplayRed = 4;
-			data.nGeneralsIndexAutoplayBlue = 9;
 			BattleTurnEnd(bRed);
 			return;
 		}
 		if(bRed) data.nGeneralsIndexAutoplayRed--;
 		else data.nGeneralsIndexAutoplayBlue--;
-		if(data.nAlive[nSlot] != 1 || data.nGeneralsIndex[nSlot] < 0) return;
+		if(data.nAlive[nSlot] != 1 || data.nGeneralsIndex[nSlot] < 0 || data.bBattleGenTurnEnd[nSlot]) return;
 
 		int nEnemy = play.EnemyNear(nSlot);
 		if(nEnemy > -1)
@@ -339,7 +340,7 @@ public partial class csNgui : MonoBehaviour {
 			data.sSceanState = bRed ? "sBattleRedTurnAttack" : "sBattleBlueTurnAttack";
 			return;
 		}
-		int nTarget = bRed ? csLandData.nCastleTile : play.EnemyNearest(nSlot);
+		int nTarget = bRed ? play.nCastleTile : play.EnemyNearest(nSlot);
 		if(nTarget < 0) return;
 		int[] nDist = play.TileDistance(data.nGeneralsTileIndex[nSlot], data.nGeneralsTileMoveNum[nSlot]);
 		int nBest = data.nGeneralsTileIndex[nSlot];
@@ -396,7 +397,7 @@ public partial class csNgui : MonoBehaviour {
 	{
 		csData data = objData.GetComponent<csData>();
 		csLocal local = objLocal.GetComponent<csLocal>();
-		int nCastle = GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[csLandData.nCastleTile];
+		int nCastle = GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[GameObject.Find("csPlay").GetComponent<csPlay>().nCastleTile];
 		if(data.nAlive[0] == 0) BattleEnd(false, local.sBMSG11 + data.sName[data.nGeneralsIndex[0]] + local.sBMSG08);
 		else if(data.nAlive[5] == 0) BattleEnd(true, local.sBMSG11 + data.sName[data.nGeneralsIndex[5]] + local.sBMSG08);
 		else if(nCastle < 5) BattleEnd(true, "\"" + data.sName[data.nGeneralsIndex[nCastle]] + local.sBMSG09);
@@ -411,6 +412,7 @@ public partial class csNgui : MonoBehaviour {
 		objBattleScean.transform.FindChild("3-2-Battle").FindChild("VsBattleResult").GetComponent<UILabel>().text = sMsg + "\n" + objLocal.GetComponent<csLocal>().sBMSG10;
 		objBattleScean.transform.FindChild("bn-BattleEnd").gameObject.SetActive(true);
 		objBattleScean.transform.FindChild("bn-TurnEnd").gameObject.SetActive(false);
+		BattleMarkers(-1, false);
 		m_lastTime = Time.time;
 	}
 	#endregion

@@ -14,6 +14,7 @@ public class csPlay : MonoBehaviour {
 	public int[] TileArr = new int[156];
 	public int[] TileGenerals = new int[156]; //타일 위의 전장 칸 번호, 5000 = 빈 타일
 	public int test;
+	public int nCastleTile; //TileArr에서 1인 타일 (본성)
 
 	public const int nTileWidth = 13;
 	public int[][] nTileLink = new int[156][]; //타일별 이웃 타일 (DKdata)
@@ -34,6 +35,7 @@ public class csPlay : MonoBehaviour {
 			GameObject objTile = new GameObject("prefTile" + i);
 			objTile.transform.parent = transform;
 			setTile(objTile.transform, i);
+			if(TileArr[i] == 1) nCastleTile = i;
 
 			List<int> near = new List<int>();
 			if(i % nTileWidth > 0) near.Add(i-1);

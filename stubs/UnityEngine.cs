@@ -512,21 +512,11 @@ namespace UnityEngine
 			bQuit = false;
 		}
 
-		// One frame: Start for new components on active objects, then Update, then the coroutines;
-		// then the clock moves on one step.
+		// One frame: Start for new components on active objects, then Update, then the coroutines, then
+		// Start for what became active meanwhile (before the next input, as in Unity); then the clock moves on.
 		public static void Frame()
 		{
-			List<MonoBehaviour> live = new List<MonoBehaviour>();
-			foreach (Transform t in roots.ToArray()) Collect(t, live);
-			foreach (MonoBehaviour b in live)
-			{
-				if (!b.bStarted && !b.bDestroyed && b.gameObject.activeInHierarchy)
-				{
-					b.bStarted = true;
-					Call(b, "Start");
-				}
-			}
-			foreach (MonoBehaviour b in live)
+			foreach (MonoBehaviour b in StartNew())
 			{
 				if (b.bStarted && !b.bDestroyed && b.enabled && b.gameObject.activeInHierarchy) Call(b, "Update");
 			}
@@ -541,7 +531,23 @@ namespace UnityEngine
 				Step(c);
 			}
 			coroutines.RemoveAll(c => c.bDone);
+			StartNew();
 			nFrame++;
+		}
+
+		static List<MonoBehaviour> StartNew()
+		{
+			List<MonoBehaviour> live = new List<MonoBehaviour>();
+			foreach (Transform t in roots.ToArray()) Collect(t, live);
+			foreach (MonoBehaviour b in live)
+			{
+				if (!b.bStarted && !b.bDestroyed && b.gameObject.activeInHierarchy)
+				{
+					b.bStarted = true;
+					Call(b, "Start");
+				}
+			}
+			return live;
 		}
 
 		static void Collect(Transform t, List<MonoBehaviour> live)

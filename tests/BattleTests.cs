@@ -138,13 +138,25 @@ public class BattleRuleTests
 	}
 
 	[Fact]
-	public void ARedUnitOnTheCastleWins()
+	public void ARedUnitOnTheCastleTileOfTheLandsTilesWins()
 	{
-		RedTurn();
-		Ngui.BattleMove(1, csLandData.nCastleTile, 0);
+		World.NewGame("07");
+		System.Array.Clear(World.Generals(8), 1, 299);
+		Game.Land.gTileArr[7].nTileArr[csLandData.nCastleTile] = 0;
+		Game.Land.gTileArr[7].nTileArr[79] = 1;
+		Battle.March();
+		Battle.Until("sBattleVStalk");
 		Game.Do("wait 1");
+		Game.Data.nStr[Game.Data.nGeneralsIndex[5]] = Game.Data.nStr[Game.Data.nGeneralsIndex[1]];
+		Battle.Until("sBattleRedTurn");
+		Game.Do("touch Cube-team-red-01", "touch PrefSelectTile73", "press bn_TurnEnd", "press bn_TurnEndOK");
+		Battle.Until("sBattleRedTurn");
+		Game.Do("touch Cube-team-red-01", "touch PrefSelectTile90");
+		Assert.Equal("sBattleRedTurn", Game.Data.sSceanState);
+		Game.Do("touch Cube-team-red-00", "touch PrefSelectTile79");
 		Assert.Equal("sBattleRedWin", Game.Data.sSceanState);
-		Assert.StartsWith("\"" + Game.Data.sName[Game.Data.nGeneralsIndex[1]] + Battle.Local.sBMSG09, Battle.Result);
+		Assert.StartsWith("\"" + Game.Data.sName[Game.Data.nGeneralsIndex[0]] + Battle.Local.sBMSG09, Battle.Result);
+		Assert.False(Game.Shown("csPlay/PrefSelectTile80"));
 	}
 
 	[Fact]

@@ -75,6 +75,11 @@ public static class Battle
 	public static void Attack()
 	{
 		World.NewGame("07");
+		March();
+	}
+
+	public static void March()
+	{
 		Game.Do("click 4-07bn", "press f3_0_LandInfoMenuAttack", "press f3_2_1_AttackG_Toggle1", "press f3_2_1_AttackG_Toggle2", "press f3_2_1_AttackGOK",
 			"click 4-08bn", "press f3_2_2_AttackGoldFoodOK", "press f3_2_3_AttackGenListOK", "press f3_2_4_AttackYNOK");
 	}

@@ -64,8 +64,10 @@ public class MonthTests
 		Game.Do("press bn_Auto");
 		Assert.Equal(5, Game.Data.nSelectLand);
 		Battle.Until("sBattleRedWin");
-		Game.Do("wait 1", "click bn-BattleEnd");
+		Game.Do("click bn-BattleEnd");
 		Battle.Until("sWorldAutoWar");
+		Game.Do("wait 1");
+		Assert.True(Game.Shown("WorldScean/0-AI-Block"));
 		Battle.Until("sWorldLandInfo");
 		Assert.Equal(Game.Land.nLandKingIdx[6], Game.Land.nLandKingIdx[5]);
 		Assert.Equal(nKing20, Game.Land.nLandKingIdx[19]);
@@ -167,6 +169,27 @@ public class MonthTests
 		Game.Do("press f0_MSGBOX_GameOver_OK");
 		Assert.False(Game.Shown("WorldScean"));
 		Assert.True(Game.Shown("SelectScean/1-0-0MainMenu"));
+	}
+
+	[Fact]
+	public void ANewGameAfterLosingTheLastLandInADefenceHasNoAITurnPending()
+	{
+		World.NewGame("04");
+		NoneReady();
+		Ready(3, 100);
+		Game.Do("press f3_0_LandInfoMenu_TurnEnd", "press f3_7_0_TrunEndYN_OK");
+		Battle.Until("sSelectAttackLandMove");
+		Game.Do("wait 40", "press f3_3_1_DefenseG_Toggle1", "press f3_3_1_DefenseG_Toggle2", "press f3_3_1_DefenseGOK", "press f3_3_1_DefenseGYNOK", "press bn_Auto");
+		Battle.Until("sBattleRedWin");
+		Game.Do("click bn-BattleEnd");
+		Assert.True(Game.Shown("WorldScean/0-MSGBOX-GameOver"));
+		Game.Do("press f0_MSGBOX_GameOver_OK", "press f1_0_1NewgameYN", "press f1_0_1NewgameYN_OK", "press f4_LanguageG02", "click 4-07bn", "press f2_0_3_SelectKingOK");
+		Assert.False(Game.Data.bLandAuto || Game.Data.bLandAutoPause);
+		NoneReady();
+		Ready(3, 100);
+		Game.Do("press f3_0_LandInfoMenu_TurnEnd", "press f3_7_0_TrunEndYN_OK");
+		Battle.Until("sSelectAttackLandMove");
+		Assert.Equal(3, Game.Data.nSelectMyLandCommand);
 	}
 
 	[Fact]

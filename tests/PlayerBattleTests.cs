@@ -94,6 +94,22 @@ public class PlayerBattleTests
 	}
 
 	[Fact]
+	public void AutoSwitchedOnMidTurnLeavesTheUnitsThatAttackedAlone()
+	{
+		RedTurn();
+		Game.Do("touch Cube-team-red-01", "touch PrefSelectTile73", "press bn_TurnEnd", "press bn_TurnEndOK");
+		Battle.Until("sBattleRedTurn");
+		Game.Do("touch Cube-team-red-01");
+		int nEnemy = Battle.Play.TileGenerals[Marked("PrefAttack")[0]];
+		Game.Do("touch PrefAttack" + Marked("PrefAttack")[0]);
+		int nMen = Game.Data.nGeneralsTileMen[1], nEnemyMen = Game.Data.nGeneralsTileMen[nEnemy];
+		Game.Do("press bn_Auto");
+		Battle.Until("sBattleBlueTurn");
+		Assert.Equal(nMen, Game.Data.nGeneralsTileMen[1]);
+		Assert.Equal(nEnemyMen, Game.Data.nGeneralsTileMen[nEnemy]);
+	}
+
+	[Fact]
 	public void AutoTakesOverThePlayersSideAndGivesItBack()
 	{
 		RedTurn();
