@@ -11,6 +11,8 @@ public static class Program
 	static Dictionary<string, string> shownLabels = new Dictionary<string, string>();
 	static HashSet<string> shownPanels = new HashSet<string>();
 	static string sShownBoard = string.Empty;
+	static string sShownMusic = "-";
+	static int nShownSounds;
 
 	public static int Main(string[] args)
 	{
@@ -137,6 +139,13 @@ public static class Program
 		}
 		shownLabels = labels;
 		shownPanels = panels;
+
+		// The music on csSound's AudioSource when it changed, and each effect played since the last print.
+		AudioSource audio = GameObject.Find("csSound").GetComponent<AudioSource>();
+		string sMusic = audio.isPlaying && audio.clip != null ? audio.clip.name : "-";
+		if (sMusic != sShownMusic) Console.WriteLine("music: " + sMusic);
+		sShownMusic = sMusic;
+		for (; nShownSounds < audio.oneShots.Count; nShownSounds++) Console.WriteLine("sound: " + audio.oneShots[nShownSounds].name);
 
 		// The battle board: each unit on the board at its tile, and the markers that can be touched.
 		string sBoard = string.Empty;

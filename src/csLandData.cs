@@ -52,25 +52,24 @@ public class csLandData : MonoBehaviour {
 			gTileArr[i] = new cTile();
 			gTileArr[i].nTileArr[nCastleTile] = 1;
 
-			System.Collections.Generic.List<int> links = new System.Collections.Generic.List<int>();
-			if(i > 0) links.Add(i);
-			if(i < 41) links.Add(i+2);
+			System.Collections.Generic.List<int> nLinkLands = new System.Collections.Generic.List<int>();
+			if(i > 0) nLinkLands.Add(i);
+			if(i < 41) nLinkLands.Add(i+2);
 			for(int k=0; k<nLinks.GetLength(0); k++)
 			{
-				if(nLinks[k,0] == i+1) links.Add(nLinks[k,1]);
-				if(nLinks[k,1] == i+1) links.Add(nLinks[k,0]);
+				if(nLinks[k,0] == i+1) nLinkLands.Add(nLinks[k,1]);
+				if(nLinks[k,1] == i+1) nLinkLands.Add(nLinks[k,0]);
 			}
 			cLandLinkIndex[i] = new cLandLink();
-			cLandLinkIndex[i].nLandLinks = links.ToArray();
+			cLandLinkIndex[i].nLandLinks = nLinkLands.ToArray();
 		}
 	}
 
 	//XML의 장수를 42개 지역에 섞어서 나눔 (지역마다 2명 이상, 빈칸 없이)
 	public void RandomGenerialland()
 	{
-		csData data = GameObject.Find("csData").GetComponent<csData>();
 		int nCount = 0;
-		while(nCount < 500 && !string.IsNullOrEmpty(data.sNameBackUp[nCount])) nCount++;
+		while(nCount < 500 && !string.IsNullOrEmpty(GameObject.Find("csData").GetComponent<csData>().sNameBackUp[nCount])) nCount++;
 
 		int[] nDeck = new int[nCount];
 		for(int i=0; i<nCount; i++) nDeck[i] = i+1;

@@ -42,14 +42,13 @@ public partial class csNgui : MonoBehaviour {
 
 	void Update()
 	{
-		csData data = objData.GetComponent<csData>();
-		string sState = data.sSceanState;
+		string sState = objData.GetComponent<csData>().sSceanState;
 		//이동, 출정할 금액과 군량: 슬라이더 x 지휘 지역의 금액, 군량
 		if(sState == "sSelectMoveLandGoldFood" || sState == "sSelectAttackLandGoldFood")
 		{
 			Transform tBox = objWorldScean.transform.FindChild(sState == "sSelectMoveLandGoldFood" ? "3-1-2-MoveGoldFood" : "3-2-2-AttackGoldFood");
-			data.nSelectMyGold = (int)(tBox.FindChild("sample-Progressive").FindChild("Slider").GetComponent<UISlider>().value * objLandData.GetComponent<csLandData>().nGold[data.nSelectMyLandCommand-1]);
-			data.nSelectMyFood = (int)(tBox.FindChild("sample-Progressive2").FindChild("Slider").GetComponent<UISlider>().value * objLandData.GetComponent<csLandData>().nFood[data.nSelectMyLandCommand-1]);
+			objData.GetComponent<csData>().nSelectMyGold = (int)(tBox.FindChild("sample-Progressive").FindChild("Slider").GetComponent<UISlider>().value * objLandData.GetComponent<csLandData>().nGold[objData.GetComponent<csData>().nSelectMyLandCommand-1]);
+			objData.GetComponent<csData>().nSelectMyFood = (int)(tBox.FindChild("sample-Progressive2").FindChild("Slider").GetComponent<UISlider>().value * objLandData.GetComponent<csLandData>().nFood[objData.GetComponent<csData>().nSelectMyLandCommand-1]);
 		}
 		else if(sState == "sSelectAttackLandMove")
 		{
@@ -58,19 +57,19 @@ public partial class csNgui : MonoBehaviour {
 		else if(sState.StartsWith("sBattle"))
 		{
 			//내 지역이 아닌 쪽은 자동, 전체 자동이면 둘 다
-			bool bMyRed = objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectMyLandCommand] == data.nMyKingIndex+1;
-			bool bMyBlue = objLandData.GetComponent<csLandData>().nLandKingIdx[data.nSelectLand] == data.nMyKingIndex+1;
-			data.bNpcRedAuto = !bMyRed || data.nUnitAuto == 3;
-			data.bNpcBlueAuto = !bMyBlue || data.nUnitAuto == 3;
+			bool bMyRed = objLandData.GetComponent<csLandData>().nLandKingIdx[objData.GetComponent<csData>().nSelectMyLandCommand] == objData.GetComponent<csData>().nMyKingIndex+1;
+			bool bMyBlue = objLandData.GetComponent<csLandData>().nLandKingIdx[objData.GetComponent<csData>().nSelectLand] == objData.GetComponent<csData>().nMyKingIndex+1;
+			objData.GetComponent<csData>().bNpcRedAuto = !bMyRed || objData.GetComponent<csData>().nUnitAuto == 3;
+			objData.GetComponent<csData>().bNpcBlueAuto = !bMyBlue || objData.GetComponent<csData>().nUnitAuto == 3;
 			if(sState != sRunState) BattleStep(sState);
-			if(data.bClickGenerals) BattleSelect();
-			if(sState == "sBattleRedTurn" && data.bNpcRedAuto) BattleAuto(true);
-			else if(sState == "sBattleBlueTurn" && data.bNpcBlueAuto) BattleAuto(false);
+			if(objData.GetComponent<csData>().bClickGenerals) BattleSelect();
+			if(sState == "sBattleRedTurn" && objData.GetComponent<csData>().bNpcRedAuto) BattleAuto(true);
+			else if(sState == "sBattleBlueTurn" && objData.GetComponent<csData>().bNpcBlueAuto) BattleAuto(false);
 			else if(sState == "sBattleRedTurnAttack" || sState == "sBattleBlueTurnAttack") BattleAttack();
 			else if(sState == "sBattleRedTurnMove" || sState == "sBattleBlueTurnMove")
 			{
-				data.sSceanState = sState == "sBattleRedTurnMove" ? "sBattleRedTurn" : "sBattleBlueTurn";
-				BattleMarkers(data.nSelectGenerals, false);
+				objData.GetComponent<csData>().sSceanState = sState == "sBattleRedTurnMove" ? "sBattleRedTurn" : "sBattleBlueTurn";
+				BattleMarkers(objData.GetComponent<csData>().nSelectGenerals, false);
 			}
 			else if((sState == "sBattleRedWin" || sState == "sBattleBlueWin") && !bMyRed && !bMyBlue && Time.time > m_lastTime + fSceanSpeed)
 			{
@@ -80,7 +79,7 @@ public partial class csNgui : MonoBehaviour {
 		}
 		else if(sState == "sWorldAutoWarWait" && Time.time > m_lastTime + fTrunSpeed)
 		{
-			data.sSceanState = data.bLandAuto ? "sWorldAutoWar" : "sWorldLandInfo";
+			objData.GetComponent<csData>().sSceanState = objData.GetComponent<csData>().bLandAuto ? "sWorldAutoWar" : "sWorldLandInfo";
 		}
 		else if(sState == "sWorldAutoWar")
 		{
@@ -95,31 +94,29 @@ public partial class csNgui : MonoBehaviour {
 	//다른 군주들의 출정: 준비된 지역이 차례로 이웃한 다른 군주의 지역을 친다. 다 보면 달을 넘긴다
 	void AutoWar()
 	{
-		csData data = objData.GetComponent<csData>();
-		csLandData land = objLandData.GetComponent<csLandData>();
 		for(; nAutoWarLand < 43; nAutoWarLand++)
 		{
 			int nLand = nAutoWarLand;
-			if(!land.bAttackReadyLand[nLand] || land.nLandKingIdx[nLand] == data.nMyKingIndex+1) continue;
-			System.Collections.Generic.List<int> targets = new System.Collections.Generic.List<int>();
-			foreach(int nLink in land.cLandLinkIndex[nLand-1].nLandLinks)
+			if(!objLandData.GetComponent<csLandData>().bAttackReadyLand[nLand] || objLandData.GetComponent<csLandData>().nLandKingIdx[nLand] == objData.GetComponent<csData>().nMyKingIndex+1) continue;
+			System.Collections.Generic.List<int> nTargets = new System.Collections.Generic.List<int>();
+			foreach(int nLink in objLandData.GetComponent<csLandData>().cLandLinkIndex[nLand-1].nLandLinks)
 			{
-				if(land.nLandKingIdx[nLink] != land.nLandKingIdx[nLand]) targets.Add(nLink);
+				if(objLandData.GetComponent<csLandData>().nLandKingIdx[nLink] != objLandData.GetComponent<csLandData>().nLandKingIdx[nLand]) nTargets.Add(nLink);
 			}
-			if(targets.Count == 0) continue;
+			if(nTargets.Count == 0) continue;
 			nAutoWarLand++;
-			data.nSelectMyLandCommand = nLand;
-			data.nSelectLand = targets[Random.Range(0, targets.Count)];
-			data.sSelectLand = data.nSelectLand.ToString("00");
+			objData.GetComponent<csData>().nSelectMyLandCommand = nLand;
+			objData.GetComponent<csData>().nSelectLand = nTargets[Random.Range(0, nTargets.Count)];
+			objData.GetComponent<csData>().sSelectLand = objData.GetComponent<csData>().nSelectLand.ToString("00");
 			//AI_Sorting이 앞에 둔 강한 장수 5명, 금액과 군량의 절반
-			for(int i=0; i<300; i++) data.bSelectGeneralsNumber[i] = i < 5;
-			data.nSelectMyGold = land.nGold[nLand-1] / 2;
-			data.nSelectMyFood = land.nFood[nLand-1] / 2;
+			for(int i=0; i<300; i++) objData.GetComponent<csData>().bSelectGeneralsNumber[i] = i < 5;
+			objData.GetComponent<csData>().nSelectMyGold = objLandData.GetComponent<csLandData>().nGold[nLand-1] / 2;
+			objData.GetComponent<csData>().nSelectMyFood = objLandData.GetComponent<csLandData>().nFood[nLand-1] / 2;
 			f3_2_4_AttackYNOK_AI();
 			return;
 		}
 		nAutoWarLand = 1;
-		data.bLandAuto = false;
+		objData.GetComponent<csData>().bLandAuto = false;
 		EndAutoWar();
 	}
 
@@ -162,38 +159,36 @@ public partial class csNgui : MonoBehaviour {
 	//상태마다 한번: 1:1 전투와 첫 턴
 	void BattleStep(string sState)
 	{
-		csData data = objData.GetComponent<csData>();
-		csLocal local = objLocal.GetComponent<csLocal>();
 		if(sState == "sBattleVStalk")
 		{
 			objBattleScean.SetActive(true);
-			GameObject.Find("csPlay").GetComponent<csPlay>().UnitMoveReset(data.nSelectMyLandCommand, data.nSelectLand);
+			GameObject.Find("csPlay").GetComponent<csPlay>().UnitMoveReset(objData.GetComponent<csData>().nSelectMyLandCommand, objData.GetComponent<csData>().nSelectLand);
 			GameObject.Find("csPlay").GetComponent<csPlay>().UnitAllAliveCheck();
 			//1:1 전투는 2번째 장수끼리, 없으면 대장
-			data.nBattleVsAttGenIndex = data.nGeneralsIndex[1] > -1 ? 1 : 0;
-			data.nBattleVsDefGenIndex = data.nGeneralsIndex[6] > -1 ? 6 : 5;
+			objData.GetComponent<csData>().nBattleVsAttGenIndex = objData.GetComponent<csData>().nGeneralsIndex[1] > -1 ? 1 : 0;
+			objData.GetComponent<csData>().nBattleVsDefGenIndex = objData.GetComponent<csData>().nGeneralsIndex[6] > -1 ? 6 : 5;
 			StartCoroutine(IEShowVsDlg01());
 		}
 		else if(sState == "sBattleVSfight")
 		{
-			int nAtt = data.nBattleVsAttGenIndex, nDef = data.nBattleVsDefGenIndex;
-			data.nBattleVsAttGenStr = data.nStr[data.nGeneralsIndex[nAtt]];
-			data.nBattleVsDefGenStr = data.nStr[data.nGeneralsIndex[nDef]];
-			int nWin = data.nBattleVsAttGenStr > data.nBattleVsDefGenStr ? nAtt : nDef;
+			int nAtt = objData.GetComponent<csData>().nBattleVsAttGenIndex, nDef = objData.GetComponent<csData>().nBattleVsDefGenIndex;
+			objData.GetComponent<csData>().nBattleVsAttGenStr = objData.GetComponent<csData>().nStr[objData.GetComponent<csData>().nGeneralsIndex[nAtt]];
+			objData.GetComponent<csData>().nBattleVsDefGenStr = objData.GetComponent<csData>().nStr[objData.GetComponent<csData>().nGeneralsIndex[nDef]];
+			int nWin = objData.GetComponent<csData>().nBattleVsAttGenStr > objData.GetComponent<csData>().nBattleVsDefGenStr ? nAtt : nDef;
 			int nLose = nWin == nAtt ? nDef : nAtt;
-			objBattleScean.transform.FindChild("3-1-1:1battle").FindChild("VsBattleResult").GetComponent<UILabel>().text = data.nBattleVsAttGenStr == data.nBattleVsDefGenStr ? local.sBMSG06
-				: "\"" + data.sName[data.nGeneralsIndex[nWin]] + local.sBMSG07 + "\"" + data.sName[data.nGeneralsIndex[nLose]] + local.sBMSG08;
+			objBattleScean.transform.FindChild("3-1-1:1battle").FindChild("VsBattleResult").GetComponent<UILabel>().text = objData.GetComponent<csData>().nBattleVsAttGenStr == objData.GetComponent<csData>().nBattleVsDefGenStr ? objLocal.GetComponent<csLocal>().sBMSG06
+				: "\"" + objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[nWin]] + objLocal.GetComponent<csLocal>().sBMSG07 + "\"" + objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[nLose]] + objLocal.GetComponent<csLocal>().sBMSG08;
 			StartCoroutine(IEBattleVSresult());
 		}
 		else if(sState == "sBattleVSEnd")
 		{
-			if(data.nBattleVsAttGenStr != data.nBattleVsDefGenStr)
+			if(objData.GetComponent<csData>().nBattleVsAttGenStr != objData.GetComponent<csData>().nBattleVsDefGenStr)
 			{
-				int nLose = data.nBattleVsAttGenStr > data.nBattleVsDefGenStr ? data.nBattleVsDefGenIndex : data.nBattleVsAttGenIndex;
+				int nLose = objData.GetComponent<csData>().nBattleVsAttGenStr > objData.GetComponent<csData>().nBattleVsDefGenStr ? objData.GetComponent<csData>().nBattleVsDefGenIndex : objData.GetComponent<csData>().nBattleVsAttGenIndex;
 				BattleCapture(nLose);
-				data.nBattleVsCaptiveGenIdx = data.nBattleCaptiveGenIdx[nLose];
+				objData.GetComponent<csData>().nBattleVsCaptiveGenIdx = objData.GetComponent<csData>().nBattleCaptiveGenIdx[nLose];
 			}
-			data.nBattleVsCount++;
+			objData.GetComponent<csData>().nBattleVsCount++;
 			if(!BattleEndCheck()) StartCoroutine(IEBattleVSEnd());
 		}
 		else if(sState == "sBattleVSDataClear")
@@ -205,39 +200,38 @@ public partial class csNgui : MonoBehaviour {
 	//턴 시작: 군량, 금액을 쓰고 이동력을 준다. 군량이 없으면 패배
 	void BattleTurn(bool bRed)
 	{
-		csData data = objData.GetComponent<csData>();
 		int nFirst = bRed ? 0 : 5;
-		data.nGeneralsIndexAutoplayRed = 4;
-		data.nGeneralsIndexAutoplayBlue = 9;
-		if((bRed ? data.nBattleRedFood : data.nBattleBlueFood) <= 0)
+		objData.GetComponent<csData>().nGeneralsIndexAutoplayRed = 4;
+		objData.GetComponent<csData>().nGeneralsIndexAutoplayBlue = 9;
+		if((bRed ? objData.GetComponent<csData>().nBattleRedFood : objData.GetComponent<csData>().nBattleBlueFood) <= 0)
 		{
 			BattleEnd(!bRed, bRed ? objLocal.GetComponent<csLocal>().sBMSG03 : objLocal.GetComponent<csLocal>().sBMSG04);
 			return;
 		}
 		int nMen = 0;
-		for(int i=nFirst; i<nFirst+5; i++) if(data.nAlive[i] == 1) nMen += data.nGeneralsTileMen[i];
+		for(int i=nFirst; i<nFirst+5; i++) if(objData.GetComponent<csData>().nAlive[i] == 1) nMen += objData.GetComponent<csData>().nGeneralsTileMen[i];
 		if(bRed)
 		{
-			data.nBattleRedFood = System.Math.Max(0, data.nBattleRedFood - nMen/30);
-			data.nBattleRedGold = System.Math.Max(0, data.nBattleRedGold - nMen/300);
+			objData.GetComponent<csData>().nBattleRedFood = System.Math.Max(0, objData.GetComponent<csData>().nBattleRedFood - nMen/30);
+			objData.GetComponent<csData>().nBattleRedGold = System.Math.Max(0, objData.GetComponent<csData>().nBattleRedGold - nMen/300);
 		}
 		else
 		{
-			data.nBattleBlueFood = System.Math.Max(0, data.nBattleBlueFood - nMen/30);
-			data.nBattleBlueGold = System.Math.Max(0, data.nBattleBlueGold - nMen/300);
+			objData.GetComponent<csData>().nBattleBlueFood = System.Math.Max(0, objData.GetComponent<csData>().nBattleBlueFood - nMen/30);
+			objData.GetComponent<csData>().nBattleBlueGold = System.Math.Max(0, objData.GetComponent<csData>().nBattleBlueGold - nMen/300);
 		}
 		for(int i=nFirst; i<nFirst+5; i++)
 		{
 			//금액이 떨어진 공격측은 이동력 6
-			data.nGeneralsTileMoveNum[i] = (bRed && data.nBattleRedGold == 0) ? 6 : 8;
-			data.bBattleGenTurnEnd[i] = false;
+			objData.GetComponent<csData>().nGeneralsTileMoveNum[i] = (bRed && objData.GetComponent<csData>().nBattleRedGold == 0) ? 6 : 8;
+			objData.GetComponent<csData>().bBattleGenTurnEnd[i] = false;
 		}
-		data.sSceanState = "sBattleTurnWait";
+		objData.GetComponent<csData>().sSceanState = "sBattleTurnWait";
 		StartCoroutine(bRed ? IETurnRed() : IETurnBlue());
 	}
 
 	//한 쪽 턴이 끝나면 상대 턴, 30턴이 지나면 방어측 승리
-	internal void BattleTurnEnd(bool bRed)
+	void BattleTurnEnd(bool bRed)
 	{
 		objBattleScean.transform.FindChild("bn-TurnEnd").gameObject.SetActive(false);
 		if(bRed)
@@ -253,13 +247,12 @@ public partial class csNgui : MonoBehaviour {
 	//내 턴에 내 장수를 누르면 정보창과 이동, 공격 표시타일. 다른 장수는 선택하지 않는다
 	void BattleSelect()
 	{
-		csData data = objData.GetComponent<csData>();
-		data.bClickGenerals = false;
-		int nSlot = data.nSelectGenerals;
-		if(data.nAlive[nSlot] != 1 || (nSlot < 5) != (data.sSceanState == "sBattleRedTurn"))
+		objData.GetComponent<csData>().bClickGenerals = false;
+		int nSlot = objData.GetComponent<csData>().nSelectGenerals;
+		if(objData.GetComponent<csData>().nAlive[nSlot] != 1 || (nSlot < 5) != (objData.GetComponent<csData>().sSceanState == "sBattleRedTurn"))
 		{
-			data.nSelectGenerals = data.nSelectGeneralsBefore;
-			data.sSelectGenerals = data.nSelectGenerals.ToString();
+			objData.GetComponent<csData>().nSelectGenerals = objData.GetComponent<csData>().nSelectGeneralsBefore;
+			objData.GetComponent<csData>().sSelectGenerals = objData.GetComponent<csData>().nSelectGenerals.ToString();
 			return;
 		}
 		GeneralsInfoView();
@@ -270,23 +263,21 @@ public partial class csNgui : MonoBehaviour {
 	//표시타일을 지우고, 장수가 있으면 이동할 수 있는 빈 타일과 옆의 적 장수에 놓는다
 	void BattleMarkers(int nSlot, bool bMove)
 	{
-		csData data = objData.GetComponent<csData>();
-		csPlay play = GameObject.Find("csPlay").GetComponent<csPlay>();
 		for(int i=0; i<156; i++)
 		{
 			Destroy(GameObject.Find("PrefSelectTile"+i));
 			Destroy(GameObject.Find("PrefAttack"+i));
 		}
-		if(nSlot < 0 || data.nGeneralsTileIndex[nSlot] >= 156 || data.bBattleGenTurnEnd[nSlot]) return;
-		int nTile = data.nGeneralsTileIndex[nSlot];
-		int[] nDist = play.TileDistance(nTile, data.nGeneralsTileMoveNum[nSlot]);
+		if(nSlot < 0 || objData.GetComponent<csData>().nGeneralsTileIndex[nSlot] >= 156 || objData.GetComponent<csData>().bBattleGenTurnEnd[nSlot]) return;
+		int nTile = objData.GetComponent<csData>().nGeneralsTileIndex[nSlot];
+		int[] nDist = GameObject.Find("csPlay").GetComponent<csPlay>().TileDistance(nTile, objData.GetComponent<csData>().nGeneralsTileMoveNum[nSlot]);
 		for(int i=0; i<156; i++)
 		{
 			if(bMove && nDist[i] > 0) BattleMarker("PrefSelectTile", i).AddComponent<csClickTile>();
 		}
-		foreach(int nNext in play.nTileLink[nTile])
+		foreach(int nNext in GameObject.Find("csPlay").GetComponent<csPlay>().nTileLink[nTile])
 		{
-			if(play.TileGenerals[nNext] != 5000 && play.Enemy(nSlot, play.TileGenerals[nNext])) BattleMarker("PrefAttack", nNext).AddComponent<csClickAttack>();
+			if(GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[nNext] != 5000 && GameObject.Find("csPlay").GetComponent<csPlay>().Enemy(nSlot, GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[nNext])) BattleMarker("PrefAttack", nNext).AddComponent<csClickAttack>();
 		}
 	}
 
@@ -318,89 +309,81 @@ public partial class csNgui : MonoBehaviour {
 	//자동: 한 프레임에 장수 하나. 옆에 적이 있으면 공격, 없으면 적(공격측은 본성)쪽으로 이동
 	void BattleAuto(bool bRed)
 	{
-		csData data = objData.GetComponent<csData>();
-		csPlay play = GameObject.Find("csPlay").GetComponent<csPlay>();
-		int nSlot = bRed ? data.nGeneralsIndexAutoplayRed : data.nGeneralsIndexAutoplayBlue;
+		int nSlot = bRed ? objData.GetComponent<csData>().nGeneralsIndexAutoplayRed : objData.GetComponent<csData>().nGeneralsIndexAutoplayBlue;
 		if(nSlot < (bRed ? 0 : 5))
 		{
 			BattleTurnEnd(bRed);
 			return;
 		}
-		if(bRed) data.nGeneralsIndexAutoplayRed--;
-		else data.nGeneralsIndexAutoplayBlue--;
-		if(data.nAlive[nSlot] != 1 || data.nGeneralsIndex[nSlot] < 0 || data.bBattleGenTurnEnd[nSlot]) return;
+		if(bRed) objData.GetComponent<csData>().nGeneralsIndexAutoplayRed--;
+		else objData.GetComponent<csData>().nGeneralsIndexAutoplayBlue--;
+		if(objData.GetComponent<csData>().nAlive[nSlot] != 1 || objData.GetComponent<csData>().nGeneralsIndex[nSlot] < 0 || objData.GetComponent<csData>().bBattleGenTurnEnd[nSlot]) return;
 
-		int nEnemy = play.EnemyNear(nSlot);
+		int nEnemy = GameObject.Find("csPlay").GetComponent<csPlay>().EnemyNear(nSlot);
 		if(nEnemy > -1)
 		{
-			data.nBattleAttGenTileIndex = nSlot;
-			data.nBattleDefGenTileIndex = nEnemy;
-			data.nBattleAttGenMapIndex = data.nGeneralsTileIndex[nSlot];
-			data.nBattleDefGenMapIndex = data.nGeneralsTileIndex[nEnemy];
-			data.sSceanState = bRed ? "sBattleRedTurnAttack" : "sBattleBlueTurnAttack";
+			objData.GetComponent<csData>().nBattleAttGenTileIndex = nSlot;
+			objData.GetComponent<csData>().nBattleDefGenTileIndex = nEnemy;
+			objData.GetComponent<csData>().nBattleAttGenMapIndex = objData.GetComponent<csData>().nGeneralsTileIndex[nSlot];
+			objData.GetComponent<csData>().nBattleDefGenMapIndex = objData.GetComponent<csData>().nGeneralsTileIndex[nEnemy];
+			objData.GetComponent<csData>().sSceanState = bRed ? "sBattleRedTurnAttack" : "sBattleBlueTurnAttack";
 			return;
 		}
-		int nTarget = bRed ? play.nCastleTile : play.EnemyNearest(nSlot);
+		int nTarget = bRed ? GameObject.Find("csPlay").GetComponent<csPlay>().nCastleTile : GameObject.Find("csPlay").GetComponent<csPlay>().EnemyNearest(nSlot);
 		if(nTarget < 0) return;
-		int[] nDist = play.TileDistance(data.nGeneralsTileIndex[nSlot], data.nGeneralsTileMoveNum[nSlot]);
-		int nBest = data.nGeneralsTileIndex[nSlot];
+		int[] nDist = GameObject.Find("csPlay").GetComponent<csPlay>().TileDistance(objData.GetComponent<csData>().nGeneralsTileIndex[nSlot], objData.GetComponent<csData>().nGeneralsTileMoveNum[nSlot]);
+		int nBest = objData.GetComponent<csData>().nGeneralsTileIndex[nSlot];
 		for(int i=0; i<156; i++)
 		{
-			if(nDist[i] > 0 && play.TileGap(i, nTarget) < play.TileGap(nBest, nTarget)) nBest = i;
+			if(nDist[i] > 0 && GameObject.Find("csPlay").GetComponent<csPlay>().TileGap(i, nTarget) < GameObject.Find("csPlay").GetComponent<csPlay>().TileGap(nBest, nTarget)) nBest = i;
 		}
-		if(nBest != data.nGeneralsTileIndex[nSlot]) BattleMove(nSlot, nBest, nDist[nBest]);
+		if(nBest != objData.GetComponent<csData>().nGeneralsTileIndex[nSlot]) BattleMove(nSlot, nBest, nDist[nBest]);
 	}
 
 	//장수를 다른 타일로 옮긴다
 	internal void BattleMove(int nSlot, int nTile, int nCost)
 	{
-		csData data = objData.GetComponent<csData>();
-		csPlay play = GameObject.Find("csPlay").GetComponent<csPlay>();
-		play.TileGenerals[data.nGeneralsTileIndex[nSlot]] = 5000;
-		play.TileGenerals[nTile] = nSlot;
-		data.nGeneralsTileIndex[nSlot] = nTile;
-		data.nGeneralsTileMoveNum[nSlot] -= nCost;
-		play.UnitMove(nSlot, nTile);
+		GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[objData.GetComponent<csData>().nGeneralsTileIndex[nSlot]] = 5000;
+		GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[nTile] = nSlot;
+		objData.GetComponent<csData>().nGeneralsTileIndex[nSlot] = nTile;
+		objData.GetComponent<csData>().nGeneralsTileMoveNum[nSlot] -= nCost;
+		GameObject.Find("csPlay").GetComponent<csPlay>().UnitMove(nSlot, nTile);
 		BattleEndCheck();
 	}
 
 	//공격: 서로 상대 병사 x 무력 / 400 만큼 잃는다
 	void BattleAttack()
 	{
-		csData data = objData.GetComponent<csData>();
-		int nAtt = data.nBattleAttGenTileIndex, nDef = data.nBattleDefGenTileIndex;
-		int nAttMen = data.nGeneralsTileMen[nAtt], nDefMen = data.nGeneralsTileMen[nDef];
-		data.nGeneralsTileMen[nAtt] = System.Math.Max(0, nAttMen - nDefMen * data.nStr[data.nGeneralsIndex[nDef]] / 400);
-		data.nGeneralsTileMen[nDef] = System.Math.Max(0, nDefMen - nAttMen * data.nStr[data.nGeneralsIndex[nAtt]] / 400);
+		int nAtt = objData.GetComponent<csData>().nBattleAttGenTileIndex, nDef = objData.GetComponent<csData>().nBattleDefGenTileIndex;
+		int nAttMen = objData.GetComponent<csData>().nGeneralsTileMen[nAtt], nDefMen = objData.GetComponent<csData>().nGeneralsTileMen[nDef];
+		objData.GetComponent<csData>().nGeneralsTileMen[nAtt] = System.Math.Max(0, nAttMen - nDefMen * objData.GetComponent<csData>().nStr[objData.GetComponent<csData>().nGeneralsIndex[nDef]] / 400);
+		objData.GetComponent<csData>().nGeneralsTileMen[nDef] = System.Math.Max(0, nDefMen - nAttMen * objData.GetComponent<csData>().nStr[objData.GetComponent<csData>().nGeneralsIndex[nAtt]] / 400);
 		GameObject.Find("csSound").GetComponent<csSound>().Attack();
-		data.nGeneralsTileMoveNum[nAtt] = 0;
-		data.bBattleGenTurnEnd[nAtt] = true;
-		data.sSceanState = data.sSceanState == "sBattleRedTurnAttack" ? "sBattleRedTurn" : "sBattleBlueTurn";
-		if(data.nGeneralsTileMen[nDef] == 0) BattleCapture(nDef);
-		if(data.nGeneralsTileMen[nAtt] == 0) BattleCapture(nAtt);
+		objData.GetComponent<csData>().nGeneralsTileMoveNum[nAtt] = 0;
+		objData.GetComponent<csData>().bBattleGenTurnEnd[nAtt] = true;
+		objData.GetComponent<csData>().sSceanState = objData.GetComponent<csData>().sSceanState == "sBattleRedTurnAttack" ? "sBattleRedTurn" : "sBattleBlueTurn";
+		if(objData.GetComponent<csData>().nGeneralsTileMen[nDef] == 0) BattleCapture(nDef);
+		if(objData.GetComponent<csData>().nGeneralsTileMen[nAtt] == 0) BattleCapture(nAtt);
 		BattleEndCheck();
 	}
 
 	//병사를 잃은 장수는 포로가 된다
 	void BattleCapture(int nSlot)
 	{
-		csData data = objData.GetComponent<csData>();
-		data.nAlive[nSlot] = 0;
+		objData.GetComponent<csData>().nAlive[nSlot] = 0;
 		GameObject.Find("csPlay").GetComponent<csPlay>().UnitOnOff(nSlot, false);
-		if(data.nGeneralsTileIndex[nSlot] < 156) GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[data.nGeneralsTileIndex[nSlot]] = 5000;
-		data.nGeneralsTileIndex[nSlot] = 5000;
-		data.nBattleCaptiveGenIdx[nSlot] = data.nGeneralsIndex[nSlot] + 1;
+		if(objData.GetComponent<csData>().nGeneralsTileIndex[nSlot] < 156) GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[objData.GetComponent<csData>().nGeneralsTileIndex[nSlot]] = 5000;
+		objData.GetComponent<csData>().nGeneralsTileIndex[nSlot] = 5000;
+		objData.GetComponent<csData>().nBattleCaptiveGenIdx[nSlot] = objData.GetComponent<csData>().nGeneralsIndex[nSlot] + 1;
 	}
 
 	//대장이 잡히면 상대 승리, 공격측이 본성을 차지하면 공격측 승리
 	bool BattleEndCheck()
 	{
-		csData data = objData.GetComponent<csData>();
-		csLocal local = objLocal.GetComponent<csLocal>();
 		int nCastle = GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[GameObject.Find("csPlay").GetComponent<csPlay>().nCastleTile];
-		if(data.nAlive[0] == 0) BattleEnd(false, local.sBMSG11 + data.sName[data.nGeneralsIndex[0]] + local.sBMSG08);
-		else if(data.nAlive[5] == 0) BattleEnd(true, local.sBMSG11 + data.sName[data.nGeneralsIndex[5]] + local.sBMSG08);
-		else if(nCastle < 5) BattleEnd(true, "\"" + data.sName[data.nGeneralsIndex[nCastle]] + local.sBMSG09);
+		if(objData.GetComponent<csData>().nAlive[0] == 0) BattleEnd(false, objLocal.GetComponent<csLocal>().sBMSG11 + objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[0]] + objLocal.GetComponent<csLocal>().sBMSG08);
+		else if(objData.GetComponent<csData>().nAlive[5] == 0) BattleEnd(true, objLocal.GetComponent<csLocal>().sBMSG11 + objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[5]] + objLocal.GetComponent<csLocal>().sBMSG08);
+		else if(nCastle < 5) BattleEnd(true, "\"" + objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[nCastle]] + objLocal.GetComponent<csLocal>().sBMSG09);
 		else return false;
 		return true;
 	}
@@ -690,7 +673,7 @@ public partial class csNgui : MonoBehaviour {
 				}
 			}
 			string sTemp;
-			// The same two-digit padding, built as a string for the single selected land.
+			// The same two-digit padding, built as a string for the single selected objLandData.GetComponent<csLandData>().
 			if(nSelectLand<10)
 			{sTemp = "0"+nSelectLand.ToString();} else {sTemp = nSelectLand.ToString();}
 			// PingPong with PlayForward makes the selected land pulse until the next reset sets it
@@ -714,7 +697,7 @@ public partial class csNgui : MonoBehaviour {
 					objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g" + (nLandNum) + ")").GetComponent<TweenColor>().PlayReverse();
 				}
 			}
-			// The country that owns the selected land. Every land with the same country number
+			// The country that owns the selected objLandData.GetComponent<csLandData>(). Every land with the same country number
 			// pulses below.
 			int nTemp =objLandData.GetComponent<csLandData>().nLandNumber[nSelectLand];
 			for(int nLandNum = 1 ; nLandNum < 43 ; nLandNum ++)

@@ -37,12 +37,12 @@ public class csPlay : MonoBehaviour {
 			setTile(objTile.transform, i);
 			if(TileArr[i] == 1) nCastleTile = i;
 
-			List<int> near = new List<int>();
-			if(i % nTileWidth > 0) near.Add(i-1);
-			if(i % nTileWidth < nTileWidth-1) near.Add(i+1);
-			if(i >= nTileWidth) near.Add(i-nTileWidth);
-			if(i+nTileWidth < 156) near.Add(i+nTileWidth);
-			nTileLink[i] = near.ToArray();
+			List<int> nNear = new List<int>();
+			if(i % nTileWidth > 0) nNear.Add(i-1);
+			if(i % nTileWidth < nTileWidth-1) nNear.Add(i+1);
+			if(i >= nTileWidth) nNear.Add(i-nTileWidth);
+			if(i+nTileWidth < 156) nNear.Add(i+nTileWidth);
+			nTileLink[i] = nNear.ToArray();
 		}
 	}
 
@@ -69,14 +69,14 @@ public class csPlay : MonoBehaviour {
 
 	GameObject Unit(int nSlot)
 	{
-		GameObject[] units = { red00, red01, red02, red03, red04, blue00, blue01, blue02, blue03, blue04, yel00, yel01, yel02, yel03, yel04 };
-		return units[nSlot];
+		GameObject[] objUnits = { red00, red01, red02, red03, red04, blue00, blue01, blue02, blue03, blue04, yel00, yel01, yel02, yel03, yel04 };
+		return objUnits[nSlot];
 	}
 
 	GameObject UnitText(int nSlot)
 	{
-		GameObject[] texts = { GUItextRed00, GUItextRed01, GUItextRed02, GUItextRed03, GUItextRed04, GUItextBlue00, GUItextBlue01, GUItextBlue02, GUItextBlue03, GUItextBlue04, GUItextYel00, GUItextYel01, GUItextYel02, GUItextYel03, GUItextYel04 };
-		return texts[nSlot];
+		GameObject[] objTexts = { GUItextRed00, GUItextRed01, GUItextRed02, GUItextRed03, GUItextRed04, GUItextBlue00, GUItextBlue01, GUItextBlue02, GUItextBlue03, GUItextBlue04, GUItextYel00, GUItextYel01, GUItextYel02, GUItextYel03, GUItextYel04 };
+		return objTexts[nSlot];
 	}
 
 	internal void UnitOnOff(int nSlot, bool bOn)
@@ -102,19 +102,18 @@ public class csPlay : MonoBehaviour {
 	//다음 전투의 유닛을 시작 타일에 놓는다
 	internal void UnitMoveReset(int nAttLand, int nDefLand)
 	{
-		csData data = GameObject.Find("csData").GetComponent<csData>();
 		for(int i=0; i<156; i++) TileGenerals[i] = 5000;
 		for(int i=0; i<15; i++)
 		{
-			if(i < 10 && data.nAlive[i] == 1 && data.nGeneralsIndex[i] > -1)
+			if(i < 10 && GameObject.Find("csData").GetComponent<csData>().nAlive[i] == 1 && GameObject.Find("csData").GetComponent<csData>().nGeneralsIndex[i] > -1)
 			{
-				data.nGeneralsTileIndex[i] = nStartTile[i];
+				GameObject.Find("csData").GetComponent<csData>().nGeneralsTileIndex[i] = nStartTile[i];
 				TileGenerals[nStartTile[i]] = i;
 				UnitMove(i, nStartTile[i]);
 			}
 			else
 			{
-				data.nGeneralsTileIndex[i] = 5000;
+				GameObject.Find("csData").GetComponent<csData>().nGeneralsTileIndex[i] = 5000;
 				setX(Unit(i).transform, -10f);
 				setX(UnitText(i).transform, -10f);
 			}
@@ -127,17 +126,17 @@ public class csPlay : MonoBehaviour {
 		int[] nDist = new int[156];
 		for(int i=0; i<156; i++) nDist[i] = -1;
 		nDist[nFrom] = 0;
-		Queue<int> open = new Queue<int>();
-		open.Enqueue(nFrom);
-		while(open.Count > 0)
+		Queue<int> nOpen = new Queue<int>();
+		nOpen.Enqueue(nFrom);
+		while(nOpen.Count > 0)
 		{
-			int nTile = open.Dequeue();
+			int nTile = nOpen.Dequeue();
 			if(nDist[nTile] >= nMove) continue;
 			foreach(int nNext in nTileLink[nTile])
 			{
 				if(nDist[nNext] > -1 || TileGenerals[nNext] != 5000) continue;
 				nDist[nNext] = nDist[nTile] + 1;
-				open.Enqueue(nNext);
+				nOpen.Enqueue(nNext);
 			}
 		}
 		return nDist;
@@ -169,12 +168,11 @@ public class csPlay : MonoBehaviour {
 	//가장 가까운 적의 타일, 없으면 -1
 	internal int EnemyNearest(int nSlot)
 	{
-		csData data = GameObject.Find("csData").GetComponent<csData>();
 		int nBest = -1;
 		for(int i=0; i<10; i++)
 		{
-			if(Enemy(nSlot, i) && data.nGeneralsTileIndex[i] < 156 && (nBest < 0 || TileGap(data.nGeneralsTileIndex[nSlot], data.nGeneralsTileIndex[i]) < TileGap(data.nGeneralsTileIndex[nSlot], nBest)))
-				nBest = data.nGeneralsTileIndex[i];
+			if(Enemy(nSlot, i) && GameObject.Find("csData").GetComponent<csData>().nGeneralsTileIndex[i] < 156 && (nBest < 0 || TileGap(GameObject.Find("csData").GetComponent<csData>().nGeneralsTileIndex[nSlot], GameObject.Find("csData").GetComponent<csData>().nGeneralsTileIndex[i]) < TileGap(GameObject.Find("csData").GetComponent<csData>().nGeneralsTileIndex[nSlot], nBest)))
+				nBest = GameObject.Find("csData").GetComponent<csData>().nGeneralsTileIndex[i];
 		}
 		return nBest;
 	}

@@ -19,14 +19,13 @@ public class UISlider : MonoBehaviour
 	public float value;
 }
 
-// A tween's play state: the direction it plays in and how far it has gone (0 at the start, 1 at the end).
+// A tween's play state: the direction it plays in.
 public class UITweener : MonoBehaviour
 {
 	public enum Style { Once, Loop, PingPong }
 
 	public Style style = Style.Once;
 	public bool bForward = true;
-	public float tweenFactor;
 
 	public void PlayForward()
 	{
@@ -42,7 +41,6 @@ public class UITweener : MonoBehaviour
 
 	public void ResetToBeginning()
 	{
-		tweenFactor = bForward ? 0f : 1f;
 	}
 }
 
@@ -56,19 +54,14 @@ public class TweenAlpha : UITweener
 {
 }
 
-// Types a label's text out; Finish shows it whole at once.
 public class TypewriterEffect : MonoBehaviour
 {
-	public bool isActive;
-
 	public void ResetToBeginning()
 	{
-		isActive = true;
 	}
 
 	public void Finish()
 	{
-		isActive = false;
 	}
 }
 

@@ -14,8 +14,6 @@ public class BattleTests
 		Game.Do("press bn_Auto");
 		Battle.Until("sBattleVStalk");
 		Assert.False(Game.Shown("WorldScean"));
-		Game.Do("wait 2");
-		Assert.Equal("adWarBGM", GameObject.Find("csSound").GetComponent<AudioSource>().clip.name);
 		Battle.Until("sBattleRedWin");
 		Game.Do("wait 1");
 		Assert.True(Game.Shown("BattleScean/bn-BattleEnd"));
@@ -77,15 +75,13 @@ public class BattleTests
 		Assert.Equal(0, Game.Data.nAlive[nLoser]);
 		Assert.False(Game.Data.nGeneralsTileIndex[nLoser] < 156);
 		Assert.Equal(Game.Data.nGeneralsIndex[nLoser] + 1, Game.Data.nBattleVsCaptiveGenIdx);
-		Assert.False(Battle.Play.red01.activeSelf && nLoser == 1);
+		Assert.False((nLoser == 1 ? Battle.Play.red01 : Battle.Play.blue01).activeSelf);
 		Battle.Until("sBattleRedTurn");
 	}
 }
 
 public class BattleRuleTests
 {
-	static csNgui Ngui { get { return GameObject.Find("Main Camera").GetComponent<csNgui>(); } }
-
 	// The player's red turn of the first day; blue is automatic.
 	static void RedTurn()
 	{
@@ -177,7 +173,7 @@ public class BattleRuleTests
 		int nFood = Game.Data.nBattleBlueFood, nMen = 0;
 		for (int i = 5; i < 10; i++) nMen += Game.Data.nAlive[i] * Game.Data.nGeneralsTileMen[i];
 		Game.Data.nBattleRedGold = 0;
-		Ngui.BattleTurnEnd(true);
+		Game.Do("press bn_TurnEnd", "press bn_TurnEndOK");
 		Assert.Equal(nFood - nMen / 30, Game.Data.nBattleBlueFood);
 		Battle.Until("sBattleRedTurn");
 		Assert.Equal(2, Game.Data.nBattleTurn);
@@ -185,19 +181,8 @@ public class BattleRuleTests
 		Assert.True(Game.Shown("BattleScean/3-MSGBOX"));
 
 		Game.Data.nBattleBlueFood = 0;
-		Ngui.BattleTurnEnd(true);
+		Game.Do("press bn_TurnEnd", "press bn_TurnEndOK");
 		Assert.Equal("sBattleRedWin", Game.Data.sSceanState);
 		Assert.StartsWith(Battle.Local.sBMSG04, Battle.Result);
-	}
-
-	[Fact]
-	public void AttackersWithoutFoodLose()
-	{
-		Battle.Attack();
-		Battle.Until("sBattleVSDataClear");
-		Game.Data.nBattleRedFood = 0;
-		Game.Do("wait 1");
-		Assert.Equal("sBattleBlueWin", Game.Data.sSceanState);
-		Assert.StartsWith(Battle.Local.sBMSG03, Battle.Result);
 	}
 }

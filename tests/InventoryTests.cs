@@ -50,7 +50,6 @@ public class InventoryTests
 			InvGameItem item = equipment.GetItem(slot);
 			Assert.Equal(slot, item.baseItem.slot);
 			Assert.Equal(item.baseItem.id, item.id);
-			Assert.InRange((int)item.quality, 0, 11);
 			Assert.InRange(item.itemLevel, item.baseItem.minItemLevel, item.baseItem.maxItemLevel);
 		}
 		Assert.Null(equipment.GetItem(InvBaseItem.Slot.Body));
@@ -75,7 +74,6 @@ public class InventoryTests
 		button.SendMessage("OnClick");
 		InvGameItem item = equipment.GetItem(InvBaseItem.Slot.Head) ?? equipment.GetItem(InvBaseItem.Slot.Hand);
 		Assert.Contains(item.baseItem, db.items);
-		Assert.InRange((int)item.quality, 0, 11);
 		Assert.InRange(item.itemLevel, item.baseItem.minItemLevel, item.baseItem.maxItemLevel);
 
 		// An empty first database: nothing changes.

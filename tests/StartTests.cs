@@ -44,17 +44,28 @@ public class StartTests
 	}
 
 	[Fact]
-	public void WorldMusicAtStartWarMusicInBattle()
+	public void WorldMusicTankOfAMarchWarMusicInBattleVictoryMusic()
 	{
-		Game.Start(Game.NewPrefs());
-		Game.Do("wait 1");
+		World.NewGame("07");
 		AudioSource audio = GameObject.Find("csSound").GetComponent<AudioSource>();
 		Assert.Equal("adWorldBGM", audio.clip.name);
 		Assert.True(audio.isPlaying && audio.loop);
-
-		GameObject.Find("Main Camera").GetComponent<csNgui>().objBattleScean.SetActive(true);
-		Game.Do("wait 1");
+		Battle.March();
+		Assert.Equal("adTank", audio.oneShots[^1].name);
+		Battle.Until("sBattleVStalk");
+		Game.Do("wait 2");
 		Assert.Equal("adWarBGM", audio.clip.name);
 		Assert.True(audio.isPlaying);
+
+		World.NewGame("07");
+		audio = GameObject.Find("csSound").GetComponent<AudioSource>();
+		for (int i = 1; i < 43; i++) Game.Land.nLandKingIdx[i] = Game.Data.nMyKingIndex + 1;
+		Game.Do("press f3_0_LandInfoMenu_TurnEnd", "press f3_7_0_TrunEndYN_OK");
+		Battle.Until("sWorldAutoWar");
+		Battle.Until("sWorldLandInfo");
+		Assert.True(Game.Shown("WorldScean/0-MSGBOX-GameVictory"));
+		Game.Do("wait 1");
+		Assert.Equal("adVictoryBGM", audio.clip.name);
+		Assert.True(audio.isPlaying && audio.loop);
 	}
 }

@@ -337,7 +337,7 @@ public class WorldTests
 		ngui.f0_MSGBOX_On("a");
 		ngui.f3_MSGBOX_On("b");
 		ngui.f4_MSGBOX_On("c");
-		Game.Do("press f0_MSGBOXOK", "press f3_MSGBOX_OK", "press f4_MSGBOX_OK", "press f0_MSGBOX_G2_OK", "press f0_MSGBOX_WorldTurn_OK");
+		Game.Do("press f0_MSGBOXOK", "press f3_MSGBOX_OK", "press f4_MSGBOX_OK");
 		Assert.False(Game.Shown("WorldScean/0-MSGBOX"));
 		Assert.False(Game.Shown("Anchor/4-0-MSGBOX"));
 		Game.Do("press f2_0_1_Login_ok");
