@@ -673,7 +673,7 @@ public partial class csNgui : MonoBehaviour {
 				}
 			}
 			string sTemp;
-			// The same two-digit padding, built as a string for the single selected objLandData.GetComponent<csLandData>().
+			// The same two-digit padding, built as a string for the single selected land.
 			if(nSelectLand<10)
 			{sTemp = "0"+nSelectLand.ToString();} else {sTemp = nSelectLand.ToString();}
 			// PingPong with PlayForward makes the selected land pulse until the next reset sets it
@@ -697,7 +697,7 @@ public partial class csNgui : MonoBehaviour {
 					objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g" + (nLandNum) + ")").GetComponent<TweenColor>().PlayReverse();
 				}
 			}
-			// The country that owns the selected objLandData.GetComponent<csLandData>(). Every land with the same country number
+			// The country that owns the selected land. Every land with the same country number
 			// pulses below.
 			int nTemp =objLandData.GetComponent<csLandData>().nLandNumber[nSelectLand];
 			for(int nLandNum = 1 ; nLandNum < 43 ; nLandNum ++)
