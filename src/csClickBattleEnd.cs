@@ -344,15 +344,13 @@ public class csClickBattleEnd : MonoBehaviour {
 				}
 				
 				
-				// All five red slots are written into prison, so an empty slot (-1) is stored as 0
-				// and is not counted as a prisoner.
+				// Only filled red slots are written into prison, so the list keeps no zero gaps.
 				for(int i=0;i<5;i++)
 				{
-					objLandData.GetComponent<csLandData>().cLandPrisonIndex[objData.GetComponent<csData>().nSelectLand-1].nLandGenerals[j] = objData.GetComponent<csData>().nGeneralsIndex[i]+1;
-					j++;
-					
 					if(objData.GetComponent<csData>().nGeneralsIndex[i] >-1)
 					{
+						objLandData.GetComponent<csLandData>().cLandPrisonIndex[objData.GetComponent<csData>().nSelectLand-1].nLandGenerals[j] = objData.GetComponent<csData>().nGeneralsIndex[i]+1;
+						j++;
 						MenClear(objData.GetComponent<csData>().nGeneralsIndex[i]);
 					}
 				}

@@ -307,16 +307,15 @@ public partial class csNgui : MonoBehaviour
 			}
 			// Gold cost is total men divided by 10 in integer division, so 95 men need 9 gold and
 			// 9 men need none. The slider shows that cost as a fraction of the province's gold,
-			// and it only moves when gold covers the cost. If gold is zero and the cost is zero,
-			// the float division gives NaN.
-			if(objLandData.GetComponent<csLandData>().nGold[objData.GetComponent<csData>().nSelectMyLandCommand-1]>=(nTempTotalMen/10))
+			// and it only moves when gold covers the cost. With no gold the bar stays empty.
+			if(objLandData.GetComponent<csLandData>().nGold[objData.GetComponent<csData>().nSelectMyLandCommand-1]>=(nTempTotalMen/10) && objLandData.GetComponent<csLandData>().nGold[objData.GetComponent<csData>().nSelectMyLandCommand-1]>0)
 			{
 				objWorldScean.transform.FindChild("3-2-2-AttackGoldFood").transform.FindChild("sample-Progressive").transform.FindChild("Slider").GetComponent<UISlider>().value=
 					((float)(nTempTotalMen/10))/((float)objLandData.GetComponent<csLandData>().nGold[objData.GetComponent<csData>().nSelectMyLandCommand-1]);
 			}
 			// Food cost is one per man, so 250 men need 250 food. The slider stays at the 0 set
-			// above unless food covers the cost.
-			if(objLandData.GetComponent<csLandData>().nFood[objData.GetComponent<csData>().nSelectMyLandCommand-1]>=(nTempTotalMen))
+			// above unless food covers the cost, and with no food.
+			if(objLandData.GetComponent<csLandData>().nFood[objData.GetComponent<csData>().nSelectMyLandCommand-1]>=(nTempTotalMen) && objLandData.GetComponent<csLandData>().nFood[objData.GetComponent<csData>().nSelectMyLandCommand-1]>0)
 			{
 				objWorldScean.transform.FindChild("3-2-2-AttackGoldFood").transform.FindChild("sample-Progressive2").transform.FindChild("Slider").GetComponent<UISlider>().value=
 					((float)(nTempTotalMen))/((float)objLandData.GetComponent<csLandData>().nFood[objData.GetComponent<csData>().nSelectMyLandCommand-1]);

@@ -6,7 +6,7 @@ public partial class csNgui : MonoBehaviour {
 	#region 턴종료
 	#region 빈땅
 	/// <summary>
-	/// Month rollover for this turn. The year shown is fixed and is not advanced here.
+	/// Month rollover for this turn; the year rolls over at month 13.
 	/// </summary>
 	IEnumerator IEAILand()
 	{
@@ -20,9 +20,10 @@ public partial class csNgui : MonoBehaviour {
 		if(objData.GetComponent<csData>().nMonth > 12)
 		{
 			objData.GetComponent<csData>().nMonth = 1;
+			objData.GetComponent<csData>().nYear++;
 		}		
 		
-		objWorldScean.transform.FindChild("0-UI").transform.FindChild("0-AD").transform.FindChild("Label").GetComponent<UILabel>().text = "AD "+"3058"+"\n"
+		objWorldScean.transform.FindChild("0-UI").transform.FindChild("0-AD").transform.FindChild("Label").GetComponent<UILabel>().text = "AD "+objData.GetComponent<csData>().nYear+"\n"
 																																		+objData.GetComponent<csData>().nMonth
 																																		+objLocal.GetComponent<csLocal>().sf2_0_Month;		
 		

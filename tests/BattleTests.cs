@@ -156,14 +156,24 @@ public class BattleRuleTests
 	}
 
 	[Fact]
-	public void TheDefenderWinsAfterThirtyTurns()
+	public void TheDefenderWinsAfterThirtyTurnsAndHoldsTheAttackersWithNoGap()
 	{
-		RedTurn();
+		World.NewGame("07");
+		Game.Do("click 4-07bn", "press f3_0_LandInfoMenuAttack", "press f3_2_1_AttackG_Toggle2", "press f3_2_1_AttackG_ArrowR", "press f3_2_1_AttackG_Toggle1", "press f3_2_1_AttackGOK",
+			"click 4-08bn", "press f3_2_2_AttackGoldFoodOK", "press f3_2_3_AttackGenListChange3", "press f3_2_3_AttackGenListOK", "press f3_2_4_AttackYNOK");
+		int[] nRed = { Game.Data.nGeneralsIndex[0] + 1, Game.Data.nGeneralsIndex[2] + 1 };
+		Assert.Equal(-1, Game.Data.nGeneralsIndex[1]);
+		Battle.Until("sBattleVStalk");
+		Game.Do("wait 1");
+		Game.Data.nStr[Game.Data.nGeneralsIndex[6]] = Game.Data.nStr[Game.Data.nGeneralsIndex[0]];
+		Battle.Until("sBattleRedTurn");
 		Game.Data.nBattleTurn = 30;
 		Game.Do("press bn_Auto");
 		Battle.Until("sBattleBlueWin");
 		Assert.Equal(31, Game.Data.nBattleTurn);
 		Assert.StartsWith(Battle.Local.sBMSG05, Battle.Result);
+		Game.Do("click bn-BattleEnd");
+		Assert.Equal(nRed, Game.Land.cLandPrisonIndex[7].nLandGenerals[0..2]);
 	}
 
 	[Fact]

@@ -50,6 +50,7 @@ public class MonthTests
 		NoneReady();
 		Ready(6, 1);
 		Ready(20, 100);
+		foreach (int nLink in Game.Land.cLandLinkIndex[19].nLandLinks) System.Array.Clear(World.Generals(nLink), 2, 298);
 		int nKing20 = Game.Land.nLandKingIdx[20];
 		Game.Do("press f3_0_LandInfoMenu_TurnEnd", "press f3_7_0_TrunEndYN_OK");
 		Battle.Until("sSelectAttackLandMove");
@@ -68,6 +69,9 @@ public class MonthTests
 		Battle.Until("sWorldAutoWar");
 		Game.Do("wait 1");
 		Assert.True(Game.Shown("WorldScean/0-AI-Block"));
+		Battle.Until("sBattleVStalk");
+		Assert.Equal(20, Game.Data.nSelectMyLandCommand);
+		Assert.Equal(new[] { 1, 1, 0, 0, 0 }, Game.Data.nAlive[5..10]);
 		Battle.Until("sWorldLandInfo");
 		Assert.Equal(Game.Land.nLandKingIdx[6], Game.Land.nLandKingIdx[5]);
 		Assert.Equal(nKing20, Game.Land.nLandKingIdx[19]);
