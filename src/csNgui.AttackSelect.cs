@@ -22,7 +22,7 @@ public partial class csNgui : MonoBehaviour {
 			int nLnadIndex = objData.GetComponent<csData>().nSelectLand;
 			//Land Number API Index번호
 			int nLandApi = objLandData.GetComponent<csLandData>().nLandNumber[nLnadIndex];
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("LabelPage").GetComponent<UILabel>()).text = 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("LabelPage").GetComponent<UILabel>().text = 
 				(nNowPage+1).ToString()+"/"+objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 			// General codes in nLandGenerals start at 1, so every csData stat array below is read
 			// with code-1. For example, code 7 reads sName[6].
@@ -30,7 +30,7 @@ public partial class csNgui : MonoBehaviour {
 			//API세팅이 0 부터 시작해서...	
 			
 			//*****General1****
-			((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Face").GetComponent<UISprite>())
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Face").GetComponent<UISprite>()
 				.spriteName = FaceName(nGeneralCode);
 			
 			// The selection flags are indexed by the general's slot in this land's list, not by
@@ -38,21 +38,21 @@ public partial class csNgui : MonoBehaviour {
 			// another land.
 			if(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2])
 			{
-				((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 					objLocal.GetComponent<csLocal>().sf3_2_1Label;		
-				((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>()).spriteName = "button red pressed";
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>().spriteName = "button red pressed";
 			}
 			else
 			{
-				((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 					objLocal.GetComponent<csLocal>().sSelect;		
-				((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>()).spriteName = "box";						
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>().spriteName = "box";						
 			}
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Name").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Name").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1];
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data0").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data0").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1];
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1];
 			// Only on page 0 is the first slot's position label replaced. It shows sKing if that
 			// general is the land's governor, and sGav otherwise.
@@ -61,28 +61,28 @@ public partial class csNgui : MonoBehaviour {
 				//장수리스트에 맨첫번째 그림을 구현해(보자)
 				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[0] == objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandApi-1]+1)
 				{
-					((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>()).text  = objLocal.GetComponent<csLocal>().sKing;
+					objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>().text  = objLocal.GetComponent<csLocal>().sKing;
 				}
 				else
 				{	
-					((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>()).text  = objLocal.GetComponent<csLocal>().sGav;
+					objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>().text  = objLocal.GetComponent<csLocal>().sGav;
 				}
 			}
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data2").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data2").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data3").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data3").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data4").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data4").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data5").FindChild("Label").GetComponent<UILabel>()).text
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data5").FindChild("Label").GetComponent<UILabel>().text
 				= objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data6").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data6").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data7").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data7").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString()+" %";
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data8").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data8").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString()+" %";
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data9").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data9").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
 			// Box2 is turned back on because any page before the last one has two generals. A page
 			// reached by going left always fills both boxes.
@@ -91,41 +91,41 @@ public partial class csNgui : MonoBehaviour {
 			// The second box uses the odd slot of the same page. For page 2 that is slot 5.
 			nGeneralCode = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1];
 			//********General2******
-			((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Face").GetComponent<UISprite>())
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Face").GetComponent<UISprite>()
 				.spriteName = FaceName(nGeneralCode);
 			if(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2+1])
 			{
-				((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 					objLocal.GetComponent<csLocal>().sf3_2_1Label;		
-				((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>()).spriteName = "button red pressed";
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "button red pressed";
 			}
 			else
 			{
-				((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 					objLocal.GetComponent<csLocal>().sSelect;		
-				((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>()).spriteName = "box";						
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "box";						
 			}
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Name").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Name").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1];
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data0").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data0").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1];
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1];
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data2").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data2").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data3").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data3").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data4").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data4").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data5").FindChild("Label").GetComponent<UILabel>()).text
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data5").FindChild("Label").GetComponent<UILabel>().text
 				= objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data6").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data6").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data7").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data7").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString()+" %";
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data8").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data8").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString()+" %";
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data9").FindChild("Label").GetComponent<UILabel>()).text 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data9").FindChild("Label").GetComponent<UILabel>().text 
 				= objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
 		}
 	}
@@ -140,15 +140,15 @@ public partial class csNgui : MonoBehaviour {
 			=bToggle(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2]);
 		if(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2])
 		{
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 				objLocal.GetComponent<csLocal>().sf3_2_1Label;		
-			((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>()).spriteName = "button red pressed";
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>().spriteName = "button red pressed";
 		}
 		else
 		{
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 				objLocal.GetComponent<csLocal>().sSelect;		
-			((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>()).spriteName = "box";						
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>().spriteName = "box";						
 		}
 		//선택할수있는지 체크한다.
 		int nSeletedGeneral=0;
@@ -170,15 +170,15 @@ public partial class csNgui : MonoBehaviour {
 				=bToggle(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2]);
 			if(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2])
 			{
-				((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 					objLocal.GetComponent<csLocal>().sf3_2_1Label;		
-				((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>()).spriteName = "button red pressed";
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>().spriteName = "button red pressed";
 			}
 			else
 			{
-				((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 					objLocal.GetComponent<csLocal>().sSelect;		
-				((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>()).spriteName = "box";						
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>().spriteName = "box";						
 			}
 			// The count is adjusted to match the undone toggle, so the label below shows 5 and not
 			// 6.
@@ -186,7 +186,7 @@ public partial class csNgui : MonoBehaviour {
 			// The same message is shown by the OK check for more than five generals.
 			f0_MSGBOX_On(objLocal.GetComponent<csLocal>().sMSG06);
 		}
-		((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("LabelPage2").GetComponent<UILabel>()).text = nSeletedGeneral+" / 5 "+objLocal.GetComponent<csLocal>().sSelect;
+		objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("LabelPage2").GetComponent<UILabel>().text = nSeletedGeneral+" / 5 "+objLocal.GetComponent<csLocal>().sSelect;
 	}
 	/// <summary>
 	/// Mirror of Toggle1 for box2 and the odd slot nNowPage*2+1. Change both methods together.
@@ -198,15 +198,15 @@ public partial class csNgui : MonoBehaviour {
 			=bToggle(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2+1]);
 		if(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2+1])
 		{
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 				objLocal.GetComponent<csLocal>().sf3_2_1Label;		
-			((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>()).spriteName = "button red pressed";
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "button red pressed";
 		}
 		else
 		{
-			((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 				objLocal.GetComponent<csLocal>().sSelect;		
-			((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>()).spriteName = "box";						
+			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "box";						
 		}
 		//선택할수있는지 체크한다.
 		int nSeletedGeneral=0;
@@ -226,22 +226,22 @@ public partial class csNgui : MonoBehaviour {
 				=bToggle(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2+1]);
 			if(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2+1])
 			{
-				((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 					objLocal.GetComponent<csLocal>().sf3_2_1Label;		
-				((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>()).spriteName = "button red pressed";
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "button red pressed";
 			}
 			else
 			{
-				((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>()).text = 
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Select").FindChild("Label").GetComponent<UILabel>().text = 
 					objLocal.GetComponent<csLocal>().sSelect;		
-				((UISprite)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>()).spriteName = "box";						
+				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "box";						
 			}
 			// The count is kept equal to the restored flags for the label.
 			nSeletedGeneral--;
 			// This is the same refusal message as error 3 in the OK check.
 			f0_MSGBOX_On(objLocal.GetComponent<csLocal>().sMSG06);
 		}
-		((UILabel)objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("LabelPage2").GetComponent<UILabel>()).text = nSeletedGeneral+" / 5 "+objLocal.GetComponent<csLocal>().sSelect;
+		objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("LabelPage2").GetComponent<UILabel>().text = nSeletedGeneral+" / 5 "+objLocal.GetComponent<csLocal>().sSelect;
 	}
 
 	/// <summary>
@@ -342,7 +342,7 @@ public partial class csNgui : MonoBehaviour {
 			
 			// The prompt label inside 0-MSG is turned on and given the target-selection text.
 			objWorldScean.transform.FindChild("0-MSG").FindChild("0-MSG").gameObject.SetActive(true);
-			((UILabel)objWorldScean.transform.FindChild("0-MSG").FindChild("0-MSG").GetComponent<UILabel>()).text = objLocal.GetComponent<csLocal>().sMSG07;
+			objWorldScean.transform.FindChild("0-MSG").FindChild("0-MSG").GetComponent<UILabel>().text = objLocal.GetComponent<csLocal>().sMSG07;
 			// The land number display is hidden while a target is picked.
 			ViewSelectLandNumber(false);
 			// Next month is hidden and cancel shown, so the turn cannot advance mid-selection.
