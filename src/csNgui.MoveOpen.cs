@@ -11,22 +11,22 @@ public partial class csNgui : MonoBehaviour
         // nGenerals and cLandGenerialIndex are read at nLand - 1, while nLandNumber is read at
         // nLand itself.
         int nLand = objData.GetComponent<csData>().nSelectLand;
-        int nLandNum = objLandData.GetComponent<csLandData>().nLandNumber[nLand];
+        int nLandCountry = objLandData.GetComponent<csLandData>().nLandNumber[nLand];
         // Two commander cards fit on each page, so the page count is the commander count divided
         // by 2, rounded up. For example, 5 commanders gives 5 / 2 = 2, and the odd remainder makes
         // it 3. 4 commanders gives 2. A land with no commanders gives 0 pages.
-        int nLandPage = objLandData.GetComponent<csLandData>().nGenerals[nLand - 1] / 2;
+        int nTotalPage = objLandData.GetComponent<csLandData>().nGenerals[nLand - 1] / 2;
 
         if (objLandData.GetComponent<csLandData>().nGenerals[nLand - 1] % 2 == 1)
         {
-            nLandPage = nLandPage + 1;
+            nTotalPage = nTotalPage + 1;
         }
 
-        objLandData.GetComponent<csLandData>().gTotalPage = nLandPage;
+        objLandData.GetComponent<csLandData>().gTotalPage = nTotalPage;
         // gNowPage counts from 0, while the page label counts from 1. So the first page is index 0
         // and shows as "1/total".
         objLandData.GetComponent<csLandData>().gNowPage = 0;
-        objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = "1/" + nLandPage;
+        objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = "1/" + nTotalPage;
 
         // All 300 selection flags are cleared, so no pick from an earlier opening of this menu
         // carries over. The count near the end of this method relies on this. Nothing between the
@@ -52,7 +52,7 @@ public partial class csNgui : MonoBehaviour
         // nLandGovernorNumber holds a 0-based commander index, so 1 is added before comparing it
         // with the 1-based id. When they match, the first card's rank shows sKing; otherwise it
         // shows sGav.
-        if (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand - 1].nLandGenerals[0] == objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandNum - 1] + 1)
+        if (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand - 1].nLandGenerals[0] == objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry - 1] + 1)
         {
             objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data1").transform.FindChild("Label").GetComponent<UILabel>().text = objLocal.GetComponent<csLocal>().sKing;
 
@@ -105,7 +105,7 @@ public partial class csNgui : MonoBehaviour
             objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data9").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand - 1].nLandGenerals[1] - 1].ToString();
         }
 
-        int nLandGenerals = 0;
+        int nSelectCount = 0;
 
         // Selected commanders are counted over all 300 flags. The count is not limited to this
         // land's commanders.
@@ -113,12 +113,12 @@ public partial class csNgui : MonoBehaviour
         {
             if (objData.GetComponent<csData>().bSelectGeneralsNumber[i])
             {
-                nLandGenerals = nLandGenerals + 1;
+                nSelectCount = nSelectCount + 1;
             }
         }
 
         // The label reads "selected / present", with the present count taken from nGenerals for
         // the chosen land.
-        objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("LabelPage2").GetComponent<UILabel>().text = nLandGenerals + " / " + objLandData.GetComponent<csLandData>().nGenerals[objData.GetComponent<csData>().nSelectLand - 1] + " " + objLocal.GetComponent<csLocal>().sSelect;
+        objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("LabelPage2").GetComponent<UILabel>().text = nSelectCount + " / " + objLandData.GetComponent<csLandData>().nGenerals[objData.GetComponent<csData>().nSelectLand - 1] + " " + objLocal.GetComponent<csLocal>().sSelect;
     }
 }
