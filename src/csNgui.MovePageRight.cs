@@ -4,7 +4,7 @@ public partial class csNgui : MonoBehaviour {
 
 	/// <summary>
 	/// Advances the move-commanders screen by one page and redraws both slots. Each page holds two
-	/// commanders: slot 1 shows list position n*2 and slot 2 shows n*2+1. On the last page the
+	/// commanders: slot 1 shows list position nPage*2 and slot 2 shows nPage*2+1. On the last page the
 	/// count stays unchanged and nothing is redrawn.
 	/// </summary>
 	void f3_1_1_MoveG_ArrowR()
@@ -16,22 +16,22 @@ public partial class csNgui : MonoBehaviour {
 			// The page is stored before any lookup, so every index below uses the new page number.
 			objLandData.GetComponent<csLandData>().gNowPage = objLandData.GetComponent<csLandData>().gNowPage + 1;
 			
-			int n = objLandData.GetComponent<csLandData>().gNowPage;
+			int nPage = objLandData.GetComponent<csLandData>().gNowPage;
 			
-			// nSelectLand is one-based, which is why every per-land lookup below uses m-1.
-			int m = objData.GetComponent<csData>().nSelectLand;
+			// nSelectLand is one-based, which is why every per-land lookup below uses nLand-1.
+			int nLand = objData.GetComponent<csData>().nSelectLand;
 			
 			
 			// Shown to the player as one-based. Internal page 1 of 3 reads "2/3".
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("LabelPage").GetComponent<UILabel>().text 
-				= (n+1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
+				= (nPage+1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 			
 			// Commander numbers in nLandGenerals are one-based. The stat arrays in csData are read
-			// at g-1, while FaceName gets the raw number.
-			int g = objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2];
+			// at nGeneralsId-1, while FaceName gets the raw number.
+			int nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2];
 			
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("Face")
-				.GetComponent<UISprite>().spriteName = 	FaceName(g);
+				.GetComponent<UISprite>().spriteName = 	FaceName(nGeneralsId);
 			
 			
 			// The selection flags are indexed by list position on the territory (gNowPage*2), not
@@ -54,39 +54,39 @@ public partial class csNgui : MonoBehaviour {
 			
 			// The name appears in two places on the card, the header and the first data row. Both
 			// read the same entry.
-			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2]-1];
+			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1];
 			
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = 
-				objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2]-1];
+				objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1];
 			
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data1").transform.FindChild("Label").GetComponent<UILabel>().text = 
-				objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2]-1];
+				objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1];
 			
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = 
-				objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2]-1].ToString();
+				objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 			
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = 
-				objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2]-1].ToString();
+				objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 			
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = 
-				objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2]-1].ToString();
+				objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 			
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data5").transform.FindChild("Label").GetComponent<UILabel>().text = 
-				objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2]-1].ToString();
+				objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 			
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data6").transform.FindChild("Label").GetComponent<UILabel>().text = 
-				objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2]-1].ToString();
+				objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 			
 			// The % suffix is added only for the nTra and nArm values. The other stats are shown
 			// as bare numbers.
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data7").transform.FindChild("Label").GetComponent<UILabel>().text = 
-				objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2]-1].ToString() + " %";
+				objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString() + " %";
 			
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data8").transform.FindChild("Label").GetComponent<UILabel>().text = 
-				objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2]-1].ToString() + " %";
+				objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString() + " %";
 			
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data9").transform.FindChild("Label").GetComponent<UILabel>().text = 
-				objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2]-1].ToString();
+				objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 
 
 
@@ -95,13 +95,13 @@ public partial class csNgui : MonoBehaviour {
 			objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").gameObject.SetActive(true);
 			
 			// Only the last page can be short. Every earlier page is always full, so the else
-			// branch reads n*2+1 without a check.
-			if(n+1 == objLandData.GetComponent<csLandData>().gTotalPage)
+			// branch reads nPage*2+1 without a check.
+			if(nPage+1 == objLandData.GetComponent<csLandData>().gTotalPage)
 			{
 				// An odd count leaves one commander on the last page. With 5 commanders and 3
 				// pages, page 2 holds only position 4, and reading position 5 would go past the
 				// list.
-				if(objLandData.GetComponent<csLandData>().nGenerals[m-1]%2 == 1)
+				if(objLandData.GetComponent<csLandData>().nGenerals[nLand-1]%2 == 1)
 				{
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").gameObject.SetActive(false);
 				}
@@ -109,10 +109,10 @@ public partial class csNgui : MonoBehaviour {
 				{
 					// Even count on the last page: with 6 commanders, page 2 holds positions 4 and
 					// 5, so the second slot is filled.
-					g = objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1];
+					nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1];
 					
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("Face")
-					.GetComponent<UISprite>().spriteName = 	FaceName(g);
+					.GetComponent<UISprite>().spriteName = 	FaceName(nGeneralsId);
 
 					
 					// Slot 2's flag sits at gNowPage*2+1, right after slot 1's flag.
@@ -132,46 +132,46 @@ public partial class csNgui : MonoBehaviour {
 					// This block fills slot 2 the same way as slot 1. Any field added to one slot
 					// must also be added to both slot-2 branches here and below, or the cards will
 					// drift apart.
-					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1];
+					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1];
 				
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = 
-						objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1];
+						objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1];
 					
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data1").transform.FindChild("Label").GetComponent<UILabel>().text = 
-						objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1];
+						objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1];
 					
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = 
-						objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+						objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 					
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = 
-						objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+						objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 					
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = 
-						objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+						objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 					
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data5").transform.FindChild("Label").GetComponent<UILabel>().text = 
-						objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+						objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 					
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data6").transform.FindChild("Label").GetComponent<UILabel>().text = 
-						objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+						objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 					
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data7").transform.FindChild("Label").GetComponent<UILabel>().text = 
-						objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString() + " %";
+						objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString() + " %";
 					
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data8").transform.FindChild("Label").GetComponent<UILabel>().text = 
-						objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString() + " %";
+						objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString() + " %";
 					
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data9").transform.FindChild("Label").GetComponent<UILabel>().text = 
-						objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+						objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 				}
 			}
 			else
 			{
-				// Not the last page, so position n*2+1 always exists and slot 2 is always filled.
-				g = objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1];
+				// Not the last page, so position nPage*2+1 always exists and slot 2 is always filled.
+				nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1];
 				
 				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("Face")
-					.GetComponent<UISprite>().spriteName = 	FaceName(g);
+					.GetComponent<UISprite>().spriteName = 	FaceName(nGeneralsId);
 
 				
 				// Same picked/unpicked handling as slot 1. The label and sprite are reset either
@@ -187,37 +187,37 @@ public partial class csNgui : MonoBehaviour {
 					objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "box" ;
 				}
 				
-				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1];
+				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1];
 			
 				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = 
-					objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1];
+					objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1];
 				
 				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data1").transform.FindChild("Label").GetComponent<UILabel>().text = 
-					objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1];
+					objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1];
 				
 				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = 
-					objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+					objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 				
 				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = 
-					objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+					objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 				
 				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = 
-					objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+					objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 				
 				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data5").transform.FindChild("Label").GetComponent<UILabel>().text = 
-					objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+					objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 				
 				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data6").transform.FindChild("Label").GetComponent<UILabel>().text = 
-					objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+					objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 				
 				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data7").transform.FindChild("Label").GetComponent<UILabel>().text = 
-					objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString() + " %";
+					objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString() + " %";
 				
 				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data8").transform.FindChild("Label").GetComponent<UILabel>().text = 
-					objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString() + " %";
+					objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString() + " %";
 				
 				objWorldScean.transform.FindChild("3-1-1-MoveG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data9").transform.FindChild("Label").GetComponent<UILabel>().text = 
-					objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[m-1].nLandGenerals[n*2+1]-1].ToString();
+					objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 			}
 		}
 	}
