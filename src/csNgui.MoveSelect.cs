@@ -2,7 +2,6 @@ using UnityEngine;
 
 public partial class csNgui : MonoBehaviour
 {
-		//========= 3-1-1-MoveG =========//	
 		void f3_1_1_MoveG_ArrowL ()
 		{
 				// Pages hold two generals each: page p shows slots p*2 and p*2+1 of the land's
@@ -13,15 +12,15 @@ public partial class csNgui : MonoBehaviour
 						// Read after the decrement, so everything below draws the page being moved
 						// to. Example: from page 2 to page 1, the boxes show slots 2 and 3.
 						int nShowGeneralsPage = objLandData.GetComponent<csLandData> ().gNowPage;
-						int n1 = objData.GetComponent<csData> ().nSelectLand;
-						int n2 = objLandData.GetComponent<csLandData> ().nLandNumber [n1];
+						int nLand = objData.GetComponent<csData> ().nSelectLand;
+						int nLandCountry = objLandData.GetComponent<csLandData> ().nLandNumber [nLand];
 						// The label is one-based for display: page index 0 of 3 shows as "1/3".
 						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("LabelPage").GetComponent<UILabel> ().text = (nShowGeneralsPage + 1).ToString () + "/" + objLandData.GetComponent<csLandData> ().gTotalPage.ToString ();
 	
-						// Land indexes are one-based here: nSelectLand picks entry n1 - 1 of
+						// Land indexes are one-based here: nSelectLand picks entry nLand - 1 of
 						// cLandGenerialIndex, and the stored general numbers are also one-based,
 						// hence the "- 1" when indexing the csData stat arrays below.
-						int nFace = objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2];
+						int nFace = objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2];
 						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("Face").	GetComponent<UISprite> ().spriteName = FaceName (nFace);
 				
 						// The select flag is indexed by the slot position on this land's list, not
@@ -34,38 +33,38 @@ public partial class csNgui : MonoBehaviour
 								objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("Select").transform.FindChild ("Label").GetComponent<UILabel> ().text = objLocal.GetComponent<csLocal> ().sSelect;	
 								objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").GetComponent<UISprite> ().spriteName = "box";
 						}
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("Name").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sName [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2] - 1];
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("Name").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sName [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2] - 1];
 
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data0").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sName [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2] - 1];
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data1").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sPos [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2] - 1];
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data0").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sName [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2] - 1];
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data1").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sPos [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2] - 1];
 						// On the first page the first slot's position text is replaced by a title:
 						// the king text when that general's number equals the land governor entry
 						// plus one, otherwise the governor text. This overrides the sPos value
 						// written just above.
 						if (nShowGeneralsPage == 0) {
 								// nLandGovernorNumber is zero-based while general numbers are
-								// one-based, hence the "+ 1" in the comparison. n2 is the owner
+								// one-based, hence the "+ 1" in the comparison. nLandCountry is the owner
 								// number of the selected land, used one-based.
-								if (objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [0] == objLandData.GetComponent<csLandData> ().nLandGovernorNumber [n2 - 1] + 1) {
+								if (objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [0] == objLandData.GetComponent<csLandData> ().nLandGovernorNumber [nLandCountry - 1] + 1) {
 										objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data1").transform.FindChild ("Label").GetComponent<UILabel> ().text = objLocal.GetComponent<csLocal> ().sKing;
 								} else {
 										objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data1").transform.FindChild ("Label").GetComponent<UILabel> ().text = objLocal.GetComponent<csLocal> ().sGav;							
 								}
 						}	
 			
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data2").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nInt [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data3").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nStr [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data4").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nCha [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data5").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nMen [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data6").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nWea [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data7").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nTra [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString () + " %";
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data8").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nArm [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString () + " %";
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data9").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nLoy [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data2").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nInt [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data3").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nStr [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data4").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nCha [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data5").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nMen [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data6").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nWea [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data7").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nTra [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString () + " %";
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data8").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nArm [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString () + " %";
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box1)").transform.FindChild ("sample-data9").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nLoy [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2] - 1].ToString ();
 						// Moving back always lands on a full page, so the second box is re-shown
 						// in case a short last page had hidden it.
 						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").gameObject.SetActive (true);	
 						
-						nFace = objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1];
+						nFace = objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1];
 						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("Face").GetComponent<UISprite> ().spriteName = FaceName (nFace);
 						
 						if (objData.GetComponent<csData> ().bSelectGeneralsNumber [objLandData.GetComponent<csLandData> ().gNowPage * 2 + 1]) {
@@ -75,17 +74,17 @@ public partial class csNgui : MonoBehaviour
 								objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("Select").transform.FindChild ("Label").GetComponent<UILabel> ().text = objLocal.GetComponent<csLocal> ().sSelect;	
 								objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").GetComponent<UISprite> ().spriteName = "box";
 						}
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("Name").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sName [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1];
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data0").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sName [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1];
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data1").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sPos [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1];
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data2").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nInt [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data3").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nStr [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data4").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nCha [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data5").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nMen [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data6").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nWea [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data7").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nTra [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString () + " %";
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data8").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nArm [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString () + " %";
-						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data9").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nLoy [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [n1 - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();	
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("Name").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sName [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1];
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data0").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sName [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1];
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data1").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().sPos [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1];
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data2").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nInt [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data3").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nStr [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data4").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nCha [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data5").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nMen [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data6").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nWea [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data7").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nTra [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString () + " %";
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data8").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nArm [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString () + " %";
+						objWorldScean.transform.FindChild ("3-1-1-MoveG").transform.FindChild ("Sprite (box2)").transform.FindChild ("sample-data9").transform.FindChild ("Label").GetComponent<UILabel> ().text = objData.GetComponent<csData> ().nLoy [objLandData.GetComponent<csLandData> ().cLandGenerialIndex [nLand - 1].nLandGenerals [nShowGeneralsPage * 2 + 1] - 1].ToString ();	
 		
 				}
 		}
@@ -126,7 +125,6 @@ public partial class csNgui : MonoBehaviour
 				}	
 				// The count runs after the toggle, so it already includes this change.
 				int nCount = 0;
-				//=========== Count Select ==========//
 				for (int i = 0; i < 300; i++) {
 						if (objData.GetComponent<csData> ().bSelectGeneralsNumber [i]) {
 								nCount++;
@@ -160,7 +158,6 @@ public partial class csNgui : MonoBehaviour
 		/// </summary>
 		void f3_1_1_MoveG_Toggle2 ()
 		{
-				//=========== Count Select ==========//
 				int nCount = 0;
 				objData.GetComponent<csData> ().bSelectGeneralsNumber [objLandData.GetComponent<csLandData> ().gNowPage * 2 + 1] = 
 						bToggle (objData.GetComponent<csData> ().bSelectGeneralsNumber [objLandData.GetComponent<csLandData> ().gNowPage * 2 + 1]); 
@@ -231,7 +228,7 @@ public partial class csNgui : MonoBehaviour
 				if (nSelectCount >= objLandData.GetComponent<csLandData> ().nGenerals [objData.GetComponent<csData> ().nSelectMyLandCommand - 1] - 1) {
 						sError = "error 1";	
 				}
-				int nFlag = 0;
+				int nOwnLinks = 0;
 				// Counts linked lands that share the owner of the commanding land. With none,
 				// there is nowhere to march.
 				for (int i = 0; i < objLandData.GetComponent<csLandData> ().cLandLinkIndex [objData.GetComponent<csData> ().nSelectMyLandCommand - 1].nLandLinks.Length; i++) {
@@ -240,10 +237,10 @@ public partial class csNgui : MonoBehaviour
 						// the commanding land is indexed here without "- 1". So nLandNumber is
 						// indexed one-based here, while the link table is indexed zero-based.
 						if (objLandData.GetComponent<csLandData> ().nLandNumber [objData.GetComponent<csData> ().nSelectMyLandCommand] == objLandData.GetComponent<csLandData> ().nLandNumber [nCheckLand]) {
-								nFlag++;
+								nOwnLinks++;
 						}
 				}
-				if (nFlag == 0) {
+				if (nOwnLinks == 0) {
 						sError = "error 2";
 				}
 				if (sError != string.Empty) {
