@@ -2,7 +2,6 @@ using UnityEngine;
 
 public partial class csNgui : MonoBehaviour
 {
-// 3-1-1-MoveG
 
 	void f3_1_1_MoveGAttackGCancel()
 	{
@@ -44,30 +43,29 @@ public partial class csNgui : MonoBehaviour
 		ClickWorldLand();
 	}
 	
-	// n3-1-3_MoveYN
 	void f3_1_3_MoveYNOK()
 	{
 		// 이름공백정렬
 		int nCount=0;
-		for(int n=0;n<300;n++)
+		for(int i=0;i<300;i++)
 		{
 			// Lands are numbered from 1, so land k uses slot k-1. A land's 300 officer slots are
 			// packed from the front and 0 marks an empty slot, so the first 0 gives the count. For
 			// example, officers {12, 40, 0, ...} give nCount = 2.
-			if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectLand-1].nLandGenerals[n]==0)
+			if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectLand-1].nLandGenerals[i]==0)
 				break;
 			nCount++;
 		}
 		
-		for(int n=0;n<300;n++)
+		for(int i=0;i<300;i++)
 		{
 			// Each selected officer is appended after the target land's existing officers and its
 			// source slot is zeroed. This leaves gaps in the source list that the next two loops
 			// close.
-			if(objData.GetComponent<csData>().bSelectGeneralsNumber[n])			
+			if(objData.GetComponent<csData>().bSelectGeneralsNumber[i])			
 			{
-				objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectLand-1].nLandGenerals[nCount] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[n];
-				objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[n]=0;
+				objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectLand-1].nLandGenerals[nCount] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[i];
+				objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[i]=0;
 				nCount++;
 			}	
 		}
@@ -75,17 +73,17 @@ public partial class csNgui : MonoBehaviour
 		// {5, 0, 9, 0, ...} becomes {5, 9, 0, ...}. Without this, the first-zero count above would
 		// miss officers that sit after a gap.
 		int[] nTemp = new int[300]; 
-		for(int n=0;n<300;n++)
+		for(int i=0;i<300;i++)
 		{
-			nTemp[n] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[n];
-			objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[n]=0;
+			nTemp[i] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[i];
+			objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[i]=0;
 		}
 		nCount=0;
-		for(int n=0;n<300;n++)
+		for(int i=0;i<300;i++)
 		{
-			if(nTemp[n]!=0)
+			if(nTemp[i]!=0)
 			{
-				objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[nCount]=nTemp[n];
+				objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[nCount]=nTemp[i];
 				nCount++;
 			}	
 		}
@@ -100,20 +98,20 @@ public partial class csNgui : MonoBehaviour
 		objLandData.GetComponent<csLandData>().nFood[objData.GetComponent<csData>().nSelectMyLandCommand-1]-=objData.GetComponent<csData>().nSelectMyFood;
 		objWorldScean.transform.FindChild("3-1-3-MoveYN").gameObject.SetActive(false);		
 		// landtypemark		
-		for(int n=1; n<43; n++)
+		for(int nLand=1; nLand<43; nLand++)
 		{
 			// Land sprites are named with two-digit numbers. Land 7 is "Sprite (g07)" and land 12
 			// is "Sprite (g12)". Lands 1 to 42 are each set to play once in reverse, which ends
 			// any highlight they had.
-			if(n<10)
+			if(nLand<10)
 			{
-				objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g0"+n+")").GetComponent<TweenColor>().style = UITweener.Style.Once;
-				objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g0"+n+")").GetComponent<TweenColor>().PlayReverse();
+				objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g0"+nLand+")").GetComponent<TweenColor>().style = UITweener.Style.Once;
+				objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g0"+nLand+")").GetComponent<TweenColor>().PlayReverse();
 			}
 			else
 			{
-				objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g"+n+")").GetComponent<TweenColor>().style = UITweener.Style.Once;
-				objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g"+n+")").GetComponent<TweenColor>().PlayReverse();
+				objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g"+nLand+")").GetComponent<TweenColor>().style = UITweener.Style.Once;
+				objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g"+nLand+")").GetComponent<TweenColor>().PlayReverse();
 			}
 		}
 		// Only the commanding land is set back to a looping ping-pong highlight, and it uses the
@@ -176,25 +174,24 @@ public partial class csNgui : MonoBehaviour
 	}
 
 
-	// 3-0-LandInfoMenu
 	void f3_0_LandInfoMenuAttack()
 	{
 		objWorldScean.transform.FindChild("3-0-LandInfoMenu").gameObject.SetActive(false);		
 		objWorldScean.transform.FindChild("3-2-1-AttackG").gameObject.SetActive(true);
-		int n = objData.GetComponent<csData>().nSelectLand;
-		int nCity = objLandData.GetComponent<csLandData>().nLandNumber[n]; // 도시번호
+		int nLand = objData.GetComponent<csData>().nSelectLand;
+		int nLandCountry = objLandData.GetComponent<csLandData>().nLandNumber[nLand]; // 도시번호
 		// Each page shows two officers, so the page count is the officer count divided by 2 and
 		// rounded up. For example, 5 officers give 5/2 = 2, plus 1 for the remainder, which makes
 		// 3 pages.
-		int nPages = objLandData.GetComponent<csLandData>().nGenerals[n-1]/2;
-		if(objLandData.GetComponent<csLandData>().nGenerals[n-1]%2==1)
+		int nTotalPage = objLandData.GetComponent<csLandData>().nGenerals[nLand-1]/2;
+		if(objLandData.GetComponent<csLandData>().nGenerals[nLand-1]%2==1)
 		{
-			nPages++;
+			nTotalPage++;
 		}
-		objLandData.GetComponent<csLandData>().gTotalPage = nPages;
+		objLandData.GetComponent<csLandData>().gTotalPage = nTotalPage;
 		// The page index starts at 0, while the label shows pages from 1, such as "1/3".
 		objLandData.GetComponent<csLandData>().gNowPage = 0;		
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = "1/"+nPages;		
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = "1/"+nTotalPage;		
 		// All 300 selection flags are cleared so that picks from an earlier move or attack setup
 		// do not carry over.
 		for(int y=0;y<300;y++)
@@ -206,14 +203,14 @@ public partial class csNgui : MonoBehaviour
 		
 		// Box 1 reads slot 0 without a check, so the land must hold at least one officer. Officer
 		// numbers start at 1, which is why every stat array is read at officer-1.
-		int nGeneral=objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0];
+		int nGeneral=objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0];
 		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneral);
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0]-1];
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0]-1];
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]-1];
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]-1];
 		// The governor number is compared with 1 added. For example, a governor value of 4 matches
 		// officer number 5. If they match, the title label shows the king text, and otherwise it
 		// shows the governor text.
-		if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0]==objLandData.GetComponent<csLandData>().nLandGovernorNumber[nCity-1]+1)
+		if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]==objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]+1)
 		{
 			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data1").transform.FindChild("Label").GetComponent<UILabel>().text = objLocal.GetComponent<csLocal>().sKing;
 		}
@@ -221,51 +218,51 @@ public partial class csNgui : MonoBehaviour
 		{
 			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data1").transform.FindChild("Label").GetComponent<UILabel>().text = objLocal.GetComponent<csLocal>().sGav;
 		}
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0]-1].ToString();
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0]-1].ToString();
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0]-1].ToString();
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data5").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0]-1].ToString();
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data6").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0]-1].ToString();
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data7").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0]-1].ToString()+ " %";
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data8").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0]-1].ToString()+ " %";
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data9").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[0]-1].ToString();
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]-1].ToString();
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]-1].ToString();
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]-1].ToString();
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data5").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]-1].ToString();
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data6").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]-1].ToString();
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data7").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]-1].ToString()+ " %";
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data8").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]-1].ToString()+ " %";
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data9").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]-1].ToString();
 		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").gameObject.SetActive(true);
 		// With a single officer, slot 1 is 0 and would index the stat arrays at -1. Box 2 is
 		// therefore hidden and not filled in.
-		if(objLandData.GetComponent<csLandData>().nGenerals[n-1]==1)
+		if(objLandData.GetComponent<csLandData>().nGenerals[nLand-1]==1)
 		{
 			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").gameObject.SetActive(false);
 		}
 		else
 		{
-			nGeneral=objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1];
+			nGeneral=objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1];
 			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneral);
 			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("Select").transform.FindChild("Label").GetComponent<UILabel>().text = objLocal.GetComponent<csLocal>().sSelect;
 			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "box";
-			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1]-1];
-			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1]-1];
+			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1]-1];
+			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1]-1];
 			// Box 2 takes its title from the officer's own sPos entry, unlike box 1, which uses
 			// the governor check.
-			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data1").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1]-1];
-			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1]-1].ToString();
-			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1]-1].ToString();
-			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1]-1].ToString();
-			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data5").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1]-1].ToString();
-			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data6").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1]-1].ToString();
-			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data7").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1]-1].ToString()+ " %";
-			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data8").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1]-1].ToString()+ " %";
-			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data9").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[n-1].nLandGenerals[1]-1].ToString();
+			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data1").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1]-1];
+			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1]-1].ToString();
+			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1]-1].ToString();
+			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1]-1].ToString();
+			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data5").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1]-1].ToString();
+			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data6").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1]-1].ToString();
+			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data7").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1]-1].ToString()+ " %";
+			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data8").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1]-1].ToString()+ " %";
+			objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data9").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[1]-1].ToString();
 		}
 		
 		// The selection count is shown against a limit of 5 officers.
-		int wc=0;
+		int nSelectCount=0;
 		for(int w=0;w<300;w++)
 		{
 			if(objData.GetComponent<csData>().bSelectGeneralsNumber[w])
 			{
-				wc++;
+				nSelectCount++;
 			}
 		}	
-		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("LabelPage2").GetComponent<UILabel>().text = wc+" / 5 "+objLocal.GetComponent<csLocal>().sSelect;		
+		objWorldScean.transform.FindChild("3-2-1-AttackG").transform.FindChild("LabelPage2").GetComponent<UILabel>().text = nSelectCount+" / 5 "+objLocal.GetComponent<csLocal>().sSelect;		
 	}	
 }
