@@ -16,14 +16,14 @@ public partial class csNgui : MonoBehaviour
 			// Read after the increment, so every index below uses the new page. With gNowPage 1,
 			// slot one shows entry 2 and slot two shows entry 3.
 			int nNowPage=objLandData.GetComponent<csLandData>().gNowPage;
-			// nSelectLand is 1-based, hence the nC-1 when indexing the per-territory arrays.
-			int nC=objData.GetComponent<csData>().nSelectLand;
+			// nSelectLand is 1-based, hence the nLand-1 when indexing the per-territory arrays.
+			int nLand=objData.GetComponent<csData>().nSelectLand;
 			// The page label is 1-based for display. Internal page 1 of 3 shows "2/3".
 			objWorldScean.transform.FindChild(  "3-2-1-AttackG").FindChild(  "LabelPage").GetComponent<UILabel>().text=(nNowPage+1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 
 			// nLandGenerals holds 1-based general numbers. The per-general stat arrays are indexed
 			// with that number minus one below.
-			int nGeneral=objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2];
+			int nGeneral=objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2];
 			objWorldScean.transform.FindChild(  "3-2-1-AttackG").FindChild(  "Sprite (box1)").FindChild(  "Face").GetComponent<UISprite>().spriteName = FaceName(nGeneral);
 
 			// The picked flag is indexed by the position in the territory's list (page*2), not by
@@ -44,19 +44,19 @@ public partial class csNgui : MonoBehaviour
 
 			// Name and sample-data0 both show the general's name.
 			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)")
-					.FindChild(   "Name").FindChild(   "Label").GetComponent<UILabel>().text =  objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2]-1];
-			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data0").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2]-1];
-			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data1").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2]-1];
-			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data2").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2]-1].ToString();
-			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data3").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2]-1].ToString();
-			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data4").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2]-1].ToString();
-			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data5").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2]-1].ToString();
-			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data6").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2]-1].ToString();
+					.FindChild(   "Name").FindChild(   "Label").GetComponent<UILabel>().text =  objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1];
+			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data0").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1];
+			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data1").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1];
+			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data2").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
+			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data3").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
+			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data4").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
+			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data5").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
+			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data6").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
 			// Tra and Arm are shown with a percent suffix; the other stats are shown as plain
 			// numbers.
-			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data7").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2]-1].ToString() + " %";
-			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data8").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2]-1].ToString() + " %";
-			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data9").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2]-1].ToString();
+			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data7").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString() + " %";
+			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data8").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString() + " %";
+			objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box1)").FindChild(   "sample-data9").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
 			// Re-enable slot two first, since a later page may have hidden it. It is only switched
 			// off again when the last page holds a single general.
 			objWorldScean.transform.FindChild(  "3-2-1-AttackG").FindChild(  "Sprite (box2)").gameObject.SetActive(true);
@@ -66,7 +66,7 @@ public partial class csNgui : MonoBehaviour
 			{
 				// An odd general count leaves the last page with one entry. With 5 generals over 3
 				// pages, page index 2 holds only entry 4, so entry 5 would be out of range.
-				if(objLandData.GetComponent<csLandData>().nGenerals[nC-1]%2 == 1)
+				if(objLandData.GetComponent<csLandData>().nGenerals[nLand-1]%2 == 1)
 				{
 					objWorldScean.transform.FindChild(  "3-2-1-AttackG").FindChild(  "Sprite (box2)").gameObject.SetActive(false);
 				}
@@ -74,7 +74,7 @@ public partial class csNgui : MonoBehaviour
 				{
 					// Even count on the last page, so entry page*2+1 exists. This branch fills
 					// slot two the same way as the non-last-page branch below.
-					nGeneral=objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1];
+					nGeneral=objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1];
 					objWorldScean.transform.FindChild(  "3-2-1-AttackG").FindChild(  "Sprite (box2)").FindChild(  "Face").GetComponent<UISprite>().spriteName = FaceName(nGeneral);
 
 					// Same position-based picked flag as slot one, offset by one for the second
@@ -90,24 +90,24 @@ public partial class csNgui : MonoBehaviour
 						objWorldScean.transform.FindChild(  "3-2-1-AttackG").FindChild(  "Sprite (box2)").GetComponent<UISprite>().spriteName = "box";
 					}
 
-					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "Name").FindChild(   "Label").GetComponent<UILabel>().text =  objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1];
-					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data0").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1];
-					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data1").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1];
-					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data2").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data3").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data4").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data5").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data6").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data7").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString() + " %";
-					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data8").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString() + " %";
-					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data9").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "Name").FindChild(   "Label").GetComponent<UILabel>().text =  objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1];
+					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data0").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1];
+					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data1").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1];
+					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data2").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data3").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data4").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data5").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data6").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data7").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString() + " %";
+					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data8").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString() + " %";
+					objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data9").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
 				}
 			}
 			else
 			{
 				// Not the last page, so both entries on this page exist and slot two is always
 				// filled.
-				nGeneral=objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1];
+				nGeneral=objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1];
 				objWorldScean.transform.FindChild(  "3-2-1-AttackG").FindChild(  "Sprite (box2)").FindChild(  "Face").GetComponent<UISprite>().spriteName = FaceName(nGeneral);
 
 				if(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2+1] == true)
@@ -121,17 +121,17 @@ public partial class csNgui : MonoBehaviour
 					objWorldScean.transform.FindChild(  "3-2-1-AttackG").FindChild(  "Sprite (box2)").GetComponent<UISprite>().spriteName = "box";
 				}
 
-				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "Name").FindChild(   "Label").GetComponent<UILabel>().text =  objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1];
-				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data0").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1];
-				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data1").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1];
-				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data2").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data3").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data4").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data5").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data6").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
-				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data7").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString() + " %";
-				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data8").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString() + " %";
-				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data9").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nC-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "Name").FindChild(   "Label").GetComponent<UILabel>().text =  objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1];
+				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data0").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1];
+				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data1").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1];
+				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data2").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data3").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data4").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data5").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data6").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data7").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString() + " %";
+				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data8").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString() + " %";
+				objWorldScean.transform.FindChild(   "3-2-1-AttackG").FindChild(   "Sprite (box2)").FindChild(   "sample-data9").FindChild(   "Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
 			}
 		}
 	}
