@@ -2,10 +2,8 @@ using UnityEngine;
 
 public partial class csNgui : MonoBehaviour {
 
-	//************Screen***********
 	//화면버튼눌렀을때
 	//현재위치의 무장을 보여줄수있는 장수의 초상화를 눌렀을때 우선명령을 세팅한다.
-	//3-2-1-AttackG
 	private void f3_2_1_AttackG_ArrowL()
 	{
 		// Going left is ignored on the first page, so gNowPage never drops below 0. Each page
@@ -14,22 +12,20 @@ public partial class csNgui : MonoBehaviour {
 		{
 			//총 Page 보다 작을때
 			objLandData.GetComponent<csLandData>().gNowPage--;
-			//****Page Number***
 			int nNowPage = objLandData.GetComponent<csLandData>().gNowPage;
-			// nLnadIndex is used directly for nLandNumber but as nLnadIndex-1 for
+			// nLand is used directly for nLandNumber but as nLand-1 for
 			// cLandGenerialIndex, so those two arrays are offset by one. Keep that offset when
 			// editing either lookup.
-			int nLnadIndex = objData.GetComponent<csData>().nSelectLand;
+			int nLand = objData.GetComponent<csData>().nSelectLand;
 			//Land Number API Index번호
-			int nLandApi = objLandData.GetComponent<csLandData>().nLandNumber[nLnadIndex];
+			int nLandCountry = objLandData.GetComponent<csLandData>().nLandNumber[nLand];
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("LabelPage").GetComponent<UILabel>().text = 
 				(nNowPage+1).ToString()+"/"+objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 			// General codes in nLandGenerals start at 1, so every csData stat array below is read
 			// with code-1. For example, code 7 reads sName[6].
-			int nGeneralCode = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2];
+			int nGeneralCode = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2];
 			//API세팅이 0 부터 시작해서...	
 			
-			//*****General1****
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Face").GetComponent<UISprite>()
 				.spriteName = FaceName(nGeneralCode);
 			
@@ -49,17 +45,17 @@ public partial class csNgui : MonoBehaviour {
 				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>().spriteName = "box";						
 			}
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Name").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1];
+				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1];
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data0").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1];
+				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1];
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1];
+				= objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1];
 			// Only on page 0 is the first slot's position label replaced. It shows sKing if that
 			// general is the land's governor, and sGav otherwise.
 			if (nNowPage == 0)
 			{
 				//장수리스트에 맨첫번째 그림을 구현해(보자)
-				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[0] == objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandApi-1]+1)
+				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0] == objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]+1)
 				{
 					objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>().text  = objLocal.GetComponent<csLocal>().sKing;
 				}
@@ -69,28 +65,27 @@ public partial class csNgui : MonoBehaviour {
 				}
 			}
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data2").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
+				= objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data3").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
+				= objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data4").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
+				= objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data5").FindChild("Label").GetComponent<UILabel>().text
-				= objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
+				= objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data6").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
+				= objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data7").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString()+" %";
+				= objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString()+" %";
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data8").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString()+" %";
+				= objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString()+" %";
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("sample-data9").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2]-1].ToString();
+				= objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2]-1].ToString();
 			// Box2 is turned back on because any page before the last one has two generals. A page
 			// reached by going left always fills both boxes.
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)")
 				.gameObject.SetActive(true);
 			// The second box uses the odd slot of the same page. For page 2 that is slot 5.
-			nGeneralCode = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1];
-			//********General2******
+			nGeneralCode = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1];
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Face").GetComponent<UISprite>()
 				.spriteName = FaceName(nGeneralCode);
 			if(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2+1])
@@ -106,27 +101,27 @@ public partial class csNgui : MonoBehaviour {
 				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "box";						
 			}
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Name").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1];
+				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1];
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data0").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1];
+				= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1];
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1];
+				= objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1];
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data2").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				= objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data3").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				= objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data4").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				= objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data5").FindChild("Label").GetComponent<UILabel>().text
-				= objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				= objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data6").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				= objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data7").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString()+" %";
+				= objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString()+" %";
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data8").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString()+" %";
+				= objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString()+" %";
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("sample-data9").FindChild("Label").GetComponent<UILabel>().text 
-				= objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLnadIndex-1].nLandGenerals[nNowPage*2+1]-1].ToString();
+				= objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1]-1].ToString();
 		}
 	}
 	/// <summary>
@@ -151,19 +146,19 @@ public partial class csNgui : MonoBehaviour {
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").GetComponent<UISprite>().spriteName = "box";						
 		}
 		//선택할수있는지 체크한다.
-		int nSeletedGeneral=0;
+		int nSelectCount=0;
 		// All 300 flags are scanned, so flags left on beyond this land's list also count toward
 		// the limit.
 		for(int i=0;i<300;i++)
 		{
 			if(objData.GetComponent<csData>().bSelectGeneralsNumber[i])
 			{
-				nSeletedGeneral++;
+				nSelectCount++;
 			}
 		}
 		// A sixth selection is refused. Deselecting can never hit this branch, so only adding a
 		// general is undone.
-		if(nSeletedGeneral>5)
+		if(nSelectCount>5)
 		{
 			//선택할수 없기 떄문에 원상태로 되돌린다.
 			objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2]
@@ -182,11 +177,11 @@ public partial class csNgui : MonoBehaviour {
 			}
 			// The count is adjusted to match the undone toggle, so the label below shows 5 and not
 			// 6.
-			nSeletedGeneral--;
+			nSelectCount--;
 			// The same message is shown by the OK check for more than five generals.
 			f0_MSGBOX_On(objLocal.GetComponent<csLocal>().sMSG06);
 		}
-		objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("LabelPage2").GetComponent<UILabel>().text = nSeletedGeneral+" / 5 "+objLocal.GetComponent<csLocal>().sSelect;
+		objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("LabelPage2").GetComponent<UILabel>().text = nSelectCount+" / 5 "+objLocal.GetComponent<csLocal>().sSelect;
 	}
 	/// <summary>
 	/// Mirror of Toggle1 for box2 and the odd slot nNowPage*2+1. Change both methods together.
@@ -209,17 +204,17 @@ public partial class csNgui : MonoBehaviour {
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "box";						
 		}
 		//선택할수있는지 체크한다.
-		int nSeletedGeneral=0;
+		int nSelectCount=0;
 		// The scan covers the same 300 flags as Toggle1.
 		for(int i=0;i<300;i++)
 		{
 			if(objData.GetComponent<csData>().bSelectGeneralsNumber[i])
 			{
-				nSeletedGeneral++;
+				nSelectCount++;
 			}
 		}
 		// Only a sixth selection can exceed the limit, so only that toggle is undone.
-		if(nSeletedGeneral>5)
+		if(nSelectCount>5)
 		{
 			//선택할수 없기 떄문에 원상태로 되돌린다.
 			objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2+1]
@@ -237,11 +232,11 @@ public partial class csNgui : MonoBehaviour {
 				objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "box";						
 			}
 			// The count is kept equal to the restored flags for the label.
-			nSeletedGeneral--;
+			nSelectCount--;
 			// This is the same refusal message as error 3 in the OK check.
 			f0_MSGBOX_On(objLocal.GetComponent<csLocal>().sMSG06);
 		}
-		objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("LabelPage2").GetComponent<UILabel>().text = nSeletedGeneral+" / 5 "+objLocal.GetComponent<csLocal>().sSelect;
+		objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("LabelPage2").GetComponent<UILabel>().text = nSelectCount+" / 5 "+objLocal.GetComponent<csLocal>().sSelect;
 	}
 
 	/// <summary>
@@ -253,36 +248,35 @@ public partial class csNgui : MonoBehaviour {
 		// An empty sMsg means all checks passed.
 		string sMsg = string.Empty;
 		// This recounts over the same 300 flags used by the toggles.
-		int nSlectedGenerals = 0;
+		int nSelectCount = 0;
 		for(int i=0;i<300;i++)
 		{
 			if(objData.GetComponent<csData>().bSelectGeneralsNumber[i])
 			{
-				nSlectedGenerals++;
+				nSelectCount++;
 			}
 		}
 		// Checks are not exclusive, and each later one overwrites sMsg. The reported message
 		// therefore follows the order error 2, then error 1, then error 3, then error 0.
-		if(nSlectedGenerals<2)
+		if(nSelectCount<2)
 		{
 			// Fewer than two generals is rejected, including zero.
 			sMsg ="error 0";
 		}
 		// The toggles already block a sixth pick, so this catches flags set elsewhere.
-		if(nSlectedGenerals>5)
+		if(nSelectCount>5)
 		{
 			sMsg ="error 3";
 		}
 		// The selection must leave at least two generals in the land. With 4 generals, 2 may go
 		// and 3 fails. With 3 generals, even 2 fails, so a land with three or fewer can never
 		// attack.
-		if(nSlectedGenerals>=objLandData.GetComponent<csLandData>().nGenerals[objData.GetComponent<csData>().nSelectMyLandCommand-1]-1)
+		if(nSelectCount>=objLandData.GetComponent<csLandData>().nGenerals[objData.GetComponent<csData>().nSelectMyLandCommand-1]-1)
 		{
 			sMsg ="error 1";
 		}
 		
-		//********inputdata Check ********
-		int tmpN = 0;
+		int nOtherLinks = 0;
 		// The links of the commanding land are read with nSelectMyLandCommand-1, but owners below
 		// are read with nSelectMyLandCommand. This is the same one-place offset as in the arrow
 		// code.
@@ -292,22 +286,21 @@ public partial class csNgui : MonoBehaviour {
 		{
 			// Link entries are indices into nLandNumber, compared against the commanding land's
 			// owner.
-			int tmpK = objLandData.GetComponent<csLandData>().cLandLinkIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandLinks[i];
+			int nCheckLand = objLandData.GetComponent<csLandData>().cLandLinkIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandLinks[i];
 			// A neighbour counts only when its owner differs from the commanding land's owner.
-			if(objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectMyLandCommand] != objLandData.GetComponent<csLandData>().nLandNumber[tmpK])
+			if(objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectMyLandCommand] != objLandData.GetComponent<csLandData>().nLandNumber[nCheckLand])
 			{
-				// tmpN counts the neighbours owned by someone else.
-				tmpN++;
+				// nOtherLinks counts the neighbours owned by someone else.
+				nOtherLinks++;
 			}
 		}
 		
 		// If no neighbour has a different owner, there is nothing to attack.
-		if(tmpN==0)
+		if(nOtherLinks==0)
 		{
 			sMsg ="error 2"; //국가인데 ai 국가로 되어있는경우 (보드에서는 국가이지만 api에서는 ai일수있음으로 체크함)
 		}
 		
-		//*************inputData Check
 		
 		if(sMsg !=string.Empty)
 		{
@@ -350,26 +343,26 @@ public partial class csNgui : MonoBehaviour {
 			objWorldScean.transform.FindChild("bn-cancel").gameObject.SetActive(true);
 
 			// The same link list as the validation loop is used, so a button is shown exactly for
-			// each neighbour that was counted in tmpN.
+			// each neighbour that was counted in nOtherLinks.
 			int tmpL = objLandData.GetComponent<csLandData>().cLandLinkIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandLinks.Length;
-			// At least one button is enabled here, since tmpN was above zero.
+			// At least one button is enabled here, since nOtherLinks was above zero.
 			for(int i=0;i<tmpL;i++)
 			{
-				int tmpK = objLandData.GetComponent<csLandData>().cLandLinkIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandLinks[i];
+				int nCheckLand = objLandData.GetComponent<csLandData>().cLandLinkIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandLinks[i];
 				if(objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectMyLandCommand] 
-					!= objLandData.GetComponent<csLandData>().nLandNumber[tmpK])
+					!= objLandData.GetComponent<csLandData>().nLandNumber[nCheckLand])
 				{		
 					//자신의 국가들 이외의 국가에 대해서만 해당 (인접한 국가 중 자신의 국가는 제외함)
-					if(tmpK<10)
+					if(nCheckLand<10)
 					{	
 						// Button names are two-digit and zero-padded, so land 7 becomes "4-07bn".
-						objWorldScean.transform.FindChild("4-Bn").FindChild("4-0"+tmpK+"bn").gameObject.SetActive(true);	
+						objWorldScean.transform.FindChild("4-Bn").FindChild("4-0"+nCheckLand+"bn").gameObject.SetActive(true);	
 					}
 					else
 					{
 						// Indices of 10 and above are used as they are, so land 12 becomes
 						// "4-12bn". Indices above 99 would not match this naming.
-						objWorldScean.transform.FindChild("4-Bn").FindChild("4-"+tmpK+"bn").gameObject.SetActive(true);
+						objWorldScean.transform.FindChild("4-Bn").FindChild("4-"+nCheckLand+"bn").gameObject.SetActive(true);
 					}
 				}
 			}	
