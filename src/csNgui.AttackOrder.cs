@@ -2,7 +2,6 @@ using UnityEngine;
 
 public partial class csNgui : MonoBehaviour {
 	
-	//3-2-2-AttackGoldFoodOK
 	private void f3_2_2_AttackGoldFoodOK(){
 		//設定攻城下野戰軍GUI UI
 		objWorldScean.transform.FindChild("3-2-2-AttackGoldFood").gameObject.SetActive(false);
@@ -28,32 +27,32 @@ public partial class csNgui : MonoBehaviour {
 			// every lookup below reads sName[index-1].
 			nNGUIGeneralsIndex[j]=0;
 		}
-		int nGeneralIndex = -1;
-		int p=0;
+		int nGeneralsId = -1;
+		int nSlot=0;
 		// Scans all 300 selection flags in order, so generals fill the slots in the order they
 		// appear in the source land's general list.
 		for (int i=0;i<300;i++){
 			if (objData.GetComponent<csData>().bSelectGeneralsNumber[i]==true){
-				nGeneralIndex = objLandData.GetComponent<csLandData>().cLandGenerialIndex[(objData.GetComponent<csData>().nSelectMyLandCommand-1)].nLandGenerals[i];
-				nNGUIGeneralsIndex[p]=nGeneralIndex;			
+				nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[(objData.GetComponent<csData>().nSelectMyLandCommand-1)].nLandGenerals[i];
+				nNGUIGeneralsIndex[nSlot]=nGeneralsId;			
 				
-				// p is raised before it is used, so the first chosen general goes to child "01G"
+				// nSlot is raised before it is used, so the first chosen general goes to child "01G"
 				// and the fifth to "05G".
-				p++;
-				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+p.ToString()+"G").gameObject.SetActive(true);
+				nSlot++;
+				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+nSlot.ToString()+"G").gameObject.SetActive(true);
 				
-				// Button (p) swaps slot p-1 with slot p. There is no button for the first slot,
+				// Button (nSlot) swaps slot nSlot-1 with slot nSlot. There is no button for the first slot,
 				// since nothing sits above it.
-				if (p>1){//按鈕設定激活(可排列武將順序)
-					objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("bn-Image Button("+p.ToString()+")").gameObject.SetActive(true);
+				if (nSlot>1){//按鈕設定激活(可排列武將順序)
+					objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("bn-Image Button("+nSlot.ToString()+")").gameObject.SetActive(true);
 				}
 				
-				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+p.ToString()+"G").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralIndex);//換大頭貼
-				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+p.ToString()+"G").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[(nGeneralIndex-1)];//換名子
+				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+nSlot.ToString()+"G").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);//換大頭貼
+				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+nSlot.ToString()+"G").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[(nGeneralsId-1)];//換名子
 				
 				//換數值
-				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+p.ToString()+"G").transform.FindChild("sample-data").transform.FindChild("Label").GetComponent<UILabel>().text
-					= objData.GetComponent<csData>().nStr[(nGeneralIndex-1)].ToString();
+				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+nSlot.ToString()+"G").transform.FindChild("sample-data").transform.FindChild("Label").GetComponent<UILabel>().text
+					= objData.GetComponent<csData>().nStr[(nGeneralsId-1)].ToString();
 				
 			}
 		}
@@ -65,30 +64,28 @@ public partial class csNgui : MonoBehaviour {
 		}
 	}
 	
-	//3-2-3-AttackGenListUpdate
 	private void f3_2_3_AttackGenListUpdate(){
-		int nGeneralIndex = -1;
-		int p=0;
+		int nGeneralsId = -1;
+		int nSlot=0;
 		for (int i=0;i<5;i++){
 			// Filled slots are always packed at the front. Swap buttons are shown only between
-			// filled slots, so a swap never moves a 0 in front of a general, and p matches i+1
+			// filled slots, so a swap never moves a 0 in front of a general, and nSlot matches i+1
 			// here.
 			if (nNGUIGeneralsIndex[i]!=0){
-				nGeneralIndex=nNGUIGeneralsIndex[i];
+				nGeneralsId=nNGUIGeneralsIndex[i];
 				
-				p++;
+				nSlot++;
 				
-				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+p.ToString()+"G").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralIndex);
-				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+p.ToString()+"G").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[(nGeneralIndex-1)];
+				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+nSlot.ToString()+"G").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+nSlot.ToString()+"G").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[(nGeneralsId-1)];
 				
 				//換數值
-				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+p.ToString()+"G").transform.FindChild("sample-data").transform.FindChild("Label").GetComponent<UILabel>().text
-					= objData.GetComponent<csData>().nStr[(nGeneralIndex-1)].ToString();
+				objWorldScean.transform.FindChild("3-2-3-AttackGenList").transform.FindChild("0"+nSlot.ToString()+"G").transform.FindChild("sample-data").transform.FindChild("Label").GetComponent<UILabel>().text
+					= objData.GetComponent<csData>().nStr[(nGeneralsId-1)].ToString();
 			}
 		}
 	}
 	
-	//3-2-3-AttackGenListChange2
 	private void f3_2_3_AttackGenListChange2(){
 		// Backs the first two slots with button (2). After any swap, the whole list is redrawn
 		// from nNGUIGeneralsIndex.
@@ -100,7 +97,6 @@ public partial class csNgui : MonoBehaviour {
 		f3_2_3_AttackGenListUpdate();
 	}
 	
-	//3-2-3-AttackGenListChange3
 	private void f3_2_3_AttackGenListChange3(){
 		int nT=nNGUIGeneralsIndex[1];
 		
@@ -110,7 +106,6 @@ public partial class csNgui : MonoBehaviour {
 		f3_2_3_AttackGenListUpdate();
 	}
 	
-	//3-2-3-AttackGenListChange4
 	private void f3_2_3_AttackGenListChange4(){
 		int nT=nNGUIGeneralsIndex[2];
 		
@@ -120,7 +115,6 @@ public partial class csNgui : MonoBehaviour {
 		f3_2_3_AttackGenListUpdate();
 	}
 	
-	//3-2-3-AttackGenListChange5
 	private void f3_2_3_AttackGenListChange5(){
 		int nT=nNGUIGeneralsIndex[3];
 		
@@ -130,7 +124,6 @@ public partial class csNgui : MonoBehaviour {
 		f3_2_3_AttackGenListUpdate();
 	}
 	
-	//3-2-3-AttackGenListCancel
 	private void f3_2_3_AttackGenListCancel(){
 		objWorldScean.transform.FindChild("3-2-3-AttackGenList").gameObject.SetActive(false);
 		objWorldScean.transform.FindChild("0-MSG").transform.FindChild("0-MSG").gameObject.SetActive(true);
@@ -154,33 +147,31 @@ public partial class csNgui : MonoBehaviour {
 		ClickWorldLand();
 	}
 	
-	//3-2-3-AttackGenListOK
 	private void f3_2_3_AttackGenListOK(){
 		objWorldScean.transform.FindChild("3-2-3-AttackGenList").gameObject.SetActive(false);
 		objWorldScean.transform.FindChild("3-2-4-AttackYN").gameObject.SetActive(true);
 		
 		objData.GetComponent<csData>().sSceanState = "sSelectAttackLandYN";
 		//野戰軍武將
-		int nGeneralIndex = -1, nGeneralIndex2=-1;
-		bool bAI = false;
+		int nGeneralsId = -1, nGeneralsId2=-1;
 		
 
 		//野戰軍武將名字
-		nGeneralIndex = nNGUIGeneralsIndex[0];
-		nGeneralIndex2 = nNGUIGeneralsIndex[1];
+		nGeneralsId = nNGUIGeneralsIndex[0];
+		nGeneralsId2 = nNGUIGeneralsIndex[1];
 		
-		if (nGeneralIndex!=0){
-			objWorldScean.transform.FindChild("3-2-4-AttackYN").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralIndex-1];
+		if (nGeneralsId!=0){
+			objWorldScean.transform.FindChild("3-2-4-AttackYN").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralsId-1];
 		}
-		if(nGeneralIndex2!=0){
-			objWorldScean.transform.FindChild("3-2-4-AttackYN").transform.FindChild("Name2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralIndex2-1];
+		if(nGeneralsId2!=0){
+			objWorldScean.transform.FindChild("3-2-4-AttackYN").transform.FindChild("Name2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralsId2-1];
 		}
 		
 		//大頭貼
-		nGeneralIndex = nNGUIGeneralsIndex[0];
-		objWorldScean.transform.FindChild("3-2-4-AttackYN").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralIndex);
-		nGeneralIndex = nNGUIGeneralsIndex[1];
-		objWorldScean.transform.FindChild("3-2-4-AttackYN").transform.FindChild("Face2").GetComponent<UISprite>().spriteName = FaceName(nGeneralIndex);
+		nGeneralsId = nNGUIGeneralsIndex[0];
+		objWorldScean.transform.FindChild("3-2-4-AttackYN").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+		nGeneralsId = nNGUIGeneralsIndex[1];
+		objWorldScean.transform.FindChild("3-2-4-AttackYN").transform.FindChild("Face2").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 		
 		//目標城池名字
 		objWorldScean.transform.FindChild("3-2-4-AttackYN").transform.FindChild("sample-data").transform.FindChild("Label").GetComponent<UILabel>().text
@@ -204,7 +195,6 @@ public partial class csNgui : MonoBehaviour {
 		
 	}
 	
-	//3-2-2-AttackGoldFoodCancel
 	private void f3_2_2_AttackGoldFoodCancel(){
 		objWorldScean.transform.FindChild("3-2-2-AttackGoldFood").gameObject.SetActive(false);
 		objWorldScean.transform.FindChild("0-MSG").transform.FindChild("0-MSG").gameObject.SetActive(true);
@@ -225,7 +215,6 @@ public partial class csNgui : MonoBehaviour {
 		ClickWorldLand();
 	}
 	
-	//3-2-4-AttackYNOK
 	private void f3_2_4_AttackYNOK(){
 		//清除所有tile
 		for (int i=0;i<156;i++){
@@ -323,17 +312,17 @@ public partial class csNgui : MonoBehaviour {
 		int j=0;
 		// The AI path has no reorder screen. Slots are filled straight from the selection flags in
 		// list order, and unused entries stay 0, which makes them empty below.
-		int [] nGeneralIndex = new int[5];
+		int [] nGeneralsId = new int[5];
 		for (int i=0;i<300;i++){
 			if (objData.GetComponent<csData>().bSelectGeneralsNumber[i]==true){
-				nGeneralIndex[j] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[(objData.GetComponent<csData>().nSelectMyLandCommand-1)].nLandGenerals[i];
+				nGeneralsId[j] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[(objData.GetComponent<csData>().nSelectMyLandCommand-1)].nLandGenerals[i];
 				j++;
 			}
 		}
 		for (int i=0;i<5;i++){
-			objData.GetComponent<csData>().nGeneralsIndex[i]=nGeneralIndex[i]-1;
+			objData.GetComponent<csData>().nGeneralsIndex[i]=nGeneralsId[i]-1;
 			
-			if (nGeneralIndex[i]==0){
+			if (nGeneralsId[i]==0){
 				objData.GetComponent<csData>().nAlive[i]=0;
 				objData.GetComponent<csData>().nGeneralsTileIndex[i]=5000;
 			}
@@ -433,7 +422,6 @@ public partial class csNgui : MonoBehaviour {
 		}
 	}
 	
-	//3-2-4-AttackYNCancel
 	private void f3_2_4_AttackYNCancel(){
 		objWorldScean.transform.FindChild("3-2-4-AttackYN").gameObject.SetActive(false);
 		objWorldScean.transform.FindChild("0-MSG").transform.FindChild("0-MSG").gameObject.SetActive(true);
