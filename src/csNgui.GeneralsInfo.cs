@@ -11,11 +11,11 @@ public partial class csNgui : MonoBehaviour
             objLandData.GetComponent<csLandData>().gNowPage--;
             // The page index is read after the decrement, so the label and the first general shown
             // both follow the new page; the label adds one because gNowPage starts at 0.
-            int i=objLandData.GetComponent<csLandData>().gNowPage;
-            int a=objData.GetComponent<csData>().nSelectLand;
+            int nPage=objLandData.GetComponent<csLandData>().gNowPage;
+            int nLand=objData.GetComponent<csData>().nSelectLand;
 
             //將新的頁碼存回textbox
-            objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (i + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
+            objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (nPage + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 
             //先開啟土地內武將格子
             for(int j=0;j<7;j++){
@@ -25,28 +25,28 @@ public partial class csNgui : MonoBehaviour
             }
 
             //把武將拿出來
-		    int b=(7*i)+0;
+		    int nListIndex=(7*nPage)+0;
             for(int j=0;j<7;j++){
-                // b runs over the land's general list from 7*page; slots past the general count
+                // nListIndex runs over the land's general list from 7*page; slots past the general count
                 // are hidden so the last page shows only the generals left, e.g. page 2 of 15
                 // generals shows one slot.
-                if(b<objLandData.GetComponent<csLandData>().nGenerals[a-1]){
+                if(nListIndex<objLandData.GetComponent<csLandData>().nGenerals[nLand-1]){
                     // Land general lists hold 1-based general numbers, so one is subtracted to
                     // index the per-general arrays in csData; nSelectLand is likewise 1-based and
-                    // read as a-1.
-                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("0name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1];
-                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("1int").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString();
-                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("2str").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString();
-                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("3cha").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString();
-                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("4loy").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString();
+                    // read as nLand-1.
+                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("0name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1];
+                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("1int").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString();
+                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("2str").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString();
+                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("3cha").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString();
+                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("4loy").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString();
                 }else{
                     // Hidden slots keep their old label text; only the active flag marks them
                     // empty.
                     objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).gameObject.SetActive(false);
                 }
-                // b advances even for hidden slots, which is harmless because once past the count
+                // nListIndex advances even for hidden slots, which is harmless because once past the count
                 // every later slot is hidden too.
-                b++;
+                nListIndex++;
             }
         }
     }
@@ -58,11 +58,11 @@ public partial class csNgui : MonoBehaviour
             // This check stops at gTotalPage-1, the last 0-based page; gTotalPage and gNowPage are
             // shared by both info windows, so the window that set them must be the one paging.
             objLandData.GetComponent<csLandData>().gNowPage++;
-            int i=objLandData.GetComponent<csLandData>().gNowPage;
-            int a=objData.GetComponent<csData>().nSelectLand;
+            int nPage=objLandData.GetComponent<csLandData>().gNowPage;
+            int nLand=objData.GetComponent<csData>().nSelectLand;
 
             //將新的頁碼存回textbox
-            objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (i + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
+            objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (nPage + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 
 
             //先開啟土地內武將格子
@@ -71,18 +71,18 @@ public partial class csNgui : MonoBehaviour
             }
 
             //把武將拿出來
-		    int b=(7*i)+0;
+		    int nListIndex=(7*nPage)+0;
             for(int j=0;j<7;j++){
-                if(b<objLandData.GetComponent<csLandData>().nGenerals[a-1]){
-                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("0name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1];
-                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("1int").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString();
-                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("2str").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString();
-                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("3cha").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString();
-                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("4loy").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString();
+                if(nListIndex<objLandData.GetComponent<csLandData>().nGenerals[nLand-1]){
+                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("0name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1];
+                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("1int").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString();
+                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("2str").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString();
+                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("3cha").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString();
+                    objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("4loy").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString();
                 }else{
                     objWorldScean.transform.FindChild("3-2-8-1-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).gameObject.SetActive(false);
                 }
-                b++;
+                nListIndex++;
             }
         }
     }
@@ -192,27 +192,27 @@ public partial class csNgui : MonoBehaviour
 			objWorldScean.transform.FindChild("3-2-8-2-InfoG").gameObject.SetActive(true);		
 				
 			
-			int provinceNumber=objData.GetComponent<csData>().nSelectLand;	
+			int nLand=objData.GetComponent<csData>().nSelectLand;	
 			
 			//先計算將領數，1頁面最多有七將領
-			int a=objLandData.GetComponent<csLandData>().nGenerals[provinceNumber-1]/7+1;
+			int nTotalPage=objLandData.GetComponent<csLandData>().nGenerals[nLand-1]/7+1;
 			// The division gives one page too many when the count is an exact multiple of seven,
 			// so it is taken back: 14 generals give 14/7+1=3, then 2 pages; 15 give 3. With no
 			// generals this yields 0 pages, and the label reads "1/0".
-			if(objLandData.GetComponent<csLandData>().nGenerals[provinceNumber-1]%7==0){
-				a--;
+			if(objLandData.GetComponent<csLandData>().nGenerals[nLand-1]%7==0){
+				nTotalPage--;
 			}
 			
 			// The page count and current page are stored on csLandData so the arrow handlers can
 			// continue from here.
-			objLandData.GetComponent<csLandData>().gTotalPage=a;
+			objLandData.GetComponent<csLandData>().gTotalPage=nTotalPage;
 			objLandData.GetComponent<csLandData>().gNowPage=0;			
 			//設置為/最大頁碼
-			objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = "1/"+a.ToString();			
+			objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = "1/"+nTotalPage.ToString();			
 			
 			
 			// Shows the total general count with a localized suffix, independent of the page.
-			objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("LabelPage2").GetComponent<UILabel>().text = objLandData.GetComponent<csLandData>().nGenerals[provinceNumber-1].ToString()+" "+objLocal.GetComponent<csLocal>().sf3_2_8_1Label2;
+			objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("LabelPage2").GetComponent<UILabel>().text = objLandData.GetComponent<csLandData>().nGenerals[nLand-1].ToString()+" "+objLocal.GetComponent<csLocal>().sf3_2_8_1Label2;
 			
 			//先開啟土地內武將格子
 			for(int j=0;j<7;j++){
@@ -222,14 +222,14 @@ public partial class csNgui : MonoBehaviour
 			//把武將拿出來
 		    for(int i=0;i<7;i++){
 				// On the first page the slot number equals the list index, so i serves for both.
-				if(i<objLandData.GetComponent<csLandData>().nGenerals[provinceNumber-1]){
-					objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(i.ToString()).transform.FindChild("0name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[provinceNumber-1].nLandGenerals[i]-1];
-					objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(i.ToString()).transform.FindChild("1men").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[provinceNumber-1].nLandGenerals[i]-1].ToString();
+				if(i<objLandData.GetComponent<csLandData>().nGenerals[nLand-1]){
+					objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(i.ToString()).transform.FindChild("0name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[i]-1];
+					objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(i.ToString()).transform.FindChild("1men").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[i]-1].ToString();
 					// Training and armour are shown with a percent sign; men and weapons are shown
 					// as plain numbers.
-					objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(i.ToString()).transform.FindChild("2traing").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[provinceNumber-1].nLandGenerals[i]-1].ToString()+" %";
-					objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(i.ToString()).transform.FindChild("3weapon").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[provinceNumber-1].nLandGenerals[i]-1].ToString();
-					objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(i.ToString()).transform.FindChild("4arm").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[provinceNumber-1].nLandGenerals[i]-1].ToString()+ " %";										
+					objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(i.ToString()).transform.FindChild("2traing").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[i]-1].ToString()+" %";
+					objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(i.ToString()).transform.FindChild("3weapon").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[i]-1].ToString();
+					objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(i.ToString()).transform.FindChild("4arm").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[i]-1].ToString()+ " %";										
 				}else{
 					objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(i.ToString()).gameObject.SetActive(false);
 				}
@@ -246,11 +246,11 @@ public partial class csNgui : MonoBehaviour
 			if (objLandData.GetComponent<csLandData>().gNowPage>0)
 			{
 				objLandData.GetComponent<csLandData>().gNowPage--;
-				int i=objLandData.GetComponent<csLandData>().gNowPage;
-				int a=objData.GetComponent<csData>().nSelectLand;
+				int nPage=objLandData.GetComponent<csLandData>().gNowPage;
+				int nLand=objData.GetComponent<csData>().nSelectLand;
 				
 				//將新的頁碼存回textbox
-				objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (i + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
+				objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (nPage + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 				
 				//先開啟土地內武將格子
 				for(int j=0;j<7;j++){
@@ -258,21 +258,21 @@ public partial class csNgui : MonoBehaviour
 				}
 				
 				//把武將拿出來
-				int b=(7*i)+0;
+				int nListIndex=(7*nPage)+0;
 				for(int j=0;j<7;j++){
-					if(b<objLandData.GetComponent<csLandData>().nGenerals[a-1]){
-						objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("0name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1];
-						objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("1men").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString();
-						objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("2traing").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString()+" %";
-						objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("3weapon").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString();
-						objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("4arm").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[a-1].nLandGenerals[b]-1].ToString()+ " %";
+					if(nListIndex<objLandData.GetComponent<csLandData>().nGenerals[nLand-1]){
+						objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("0name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1];
+						objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("1men").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString();
+						objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("2traing").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString()+" %";
+						objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("3weapon").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString();
+						objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).transform.FindChild("4arm").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nListIndex]-1].ToString()+ " %";
 						
 					}else{
 						// Slots past the general count are hidden so a short last page does not
 						// show leftovers from a fuller page.
 						objWorldScean.transform.FindChild("3-2-8-2-InfoG").transform.FindChild("Sprite (box1)").transform.FindChild(j.ToString()).gameObject.SetActive(false);
 					}
-					b++;
+					nListIndex++;
 				}
 			}
 		}
