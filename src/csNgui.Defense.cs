@@ -16,14 +16,14 @@ public partial class csNgui : MonoBehaviour {
 		int nLandCountry = objLandData.GetComponent<csLandData>().nLandNumber[nLand];
 		// Page count is the ceiling of generals over two, since each page holds two boxes. For
 		// example, 5 generals gives 5/2 = 2, and the odd remainder lifts it to 3 pages.
-		int nGen = objLandData.GetComponent<csLandData>().nGenerals[(nLand-1)] / 2;
+		int nTotalPage = objLandData.GetComponent<csLandData>().nGenerals[(nLand-1)] / 2;
 		if(objLandData.GetComponent<csLandData>().nGenerals[(nLand-1)]%2 == 1)
 		{
-			nGen++;
+			nTotalPage++;
 		}
-		objLandData.GetComponent<csLandData>().gTotalPage = nGen;
+		objLandData.GetComponent<csLandData>().gTotalPage = nTotalPage;
 		objLandData.GetComponent<csLandData>().gNowPage = 0;
-		objWorldScean.transform.FindChild("3-3-1-DefenseG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = "1/" + nGen.ToString();
+		objWorldScean.transform.FindChild("3-3-1-DefenseG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = "1/" + nTotalPage.ToString();
 				
 				
 		
@@ -39,8 +39,8 @@ public partial class csNgui : MonoBehaviour {
 		
 		// General numbers stored in nLandGenerals are 1-based, hence the "-1" on every csData
 		// lookup below. FaceName receives the 1-based number as it stands.
-		int nGIndex = objLandData.GetComponent<csLandData>().cLandGenerialIndex[(nLand-1)].nLandGenerals[0];
-		objWorldScean.transform.FindChild("3-3-1-DefenseG").transform.FindChild("Sprite (box1)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGIndex);
+		int nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[(nLand-1)].nLandGenerals[0];
+		objWorldScean.transform.FindChild("3-3-1-DefenseG").transform.FindChild("Sprite (box1)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 		objWorldScean.transform.FindChild("3-3-1-DefenseG").transform.FindChild("Sprite (box1)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[(objLandData.GetComponent<csLandData>().cLandGenerialIndex[(nLand-1)].nLandGenerals[0]-1)];
 		objWorldScean.transform.FindChild("3-3-1-DefenseG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[(objLandData.GetComponent<csLandData>().cLandGenerialIndex[(nLand-1)].nLandGenerals[0]-1)];
 		// nLandNumber is indexed with nLand itself, not nLand-1, and the governor number of that
@@ -73,8 +73,8 @@ public partial class csNgui : MonoBehaviour {
 		}
 		else
 		{
-			nGIndex = objLandData.GetComponent<csLandData>().cLandGenerialIndex[(nLand-1)].nLandGenerals[1];
-			objWorldScean.transform.FindChild("3-3-1-DefenseG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGIndex);
+			nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[(nLand-1)].nLandGenerals[1];
+			objWorldScean.transform.FindChild("3-3-1-DefenseG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 			
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").transform.FindChild("Sprite (box2)").transform.FindChild("Select").transform.FindChild("Label").GetComponent<UILabel>().text = objLocal.GetComponent<csLocal>().sSelect;
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").transform.FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "box";
@@ -110,38 +110,38 @@ public partial class csNgui : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Confirms the defence pick. Each check below overwrites mErr, so when several fail, only the
+	/// Confirms the defence pick. Each check below overwrites sErr, so when several fail, only the
 	/// last failing one is reported, in the order 0, 3, 1, 2.
 	/// </summary>
 	private void f3_3_1_DefenseGOK()
 	{
 		
-		string mErr = string.Empty;
+		string sErr = string.Empty;
 		
-		int hasSelect = 0;
+		int nSelect = 0;
 		for( int i = 0; i < 300; i++ )
 		{
 			if(objData.GetComponent<csData>().bSelectGeneralsNumber[i])
 			{
-				hasSelect++;
+				nSelect++;
 			}
 		}
 		// At least two and at most five generals must be picked, matching the "/ 5" limit shown on
 		// the selection screen.
-		if(hasSelect < 2)
+		if(nSelect < 2)
 		{
-			mErr = "error 0";
+			sErr = "error 0";
 		}
-		if(hasSelect > 5)
+		if(nSelect > 5)
 		{
-			mErr = "error 3";
+			sErr = "error 3";
 		}
 		// The count is measured against the generals of nSelectMyLandCommand, a different land
 		// index from nSelectLand, which was used to draw the screen. The pick must leave at least
 		// two generals unpicked. For example, with 6 generals, 4 or more picked fails.
-		if(hasSelect >= objLandData.GetComponent<csLandData>().nGenerals[(objData.GetComponent<csData>().nSelectMyLandCommand-1)] - 1)
+		if(nSelect >= objLandData.GetComponent<csLandData>().nGenerals[(objData.GetComponent<csData>().nSelectMyLandCommand-1)] - 1)
 		{
-			mErr = "error 1";
+			sErr = "error 1";
 		}
 		// Counts linked lands held by a different owner. If none border an enemy, there is nothing
 		// to defend against, and error 2 is raised.
@@ -160,23 +160,23 @@ public partial class csNgui : MonoBehaviour {
 		}
 		if(nCheck == 0)
 		{
-			mErr = "error 2";
+			sErr = "error 2";
 		}
-		if(mErr != string.Empty)
+		if(sErr != string.Empty)
 		{
-			if(mErr == "error 0")
+			if(sErr == "error 0")
 			{
 				f0_MSGBOX_On(objLocal.GetComponent<csLocal>().sMSG04);
 			}
-			else if(mErr == "error 1")
+			else if(sErr == "error 1")
 			{
 				f0_MSGBOX_On(objLocal.GetComponent<csLocal>().sMSG00);
 			}
-			else if(mErr == "error 2")
+			else if(sErr == "error 2")
 			{
 				f0_MSGBOX_On(objLocal.GetComponent<csLocal>().sMSG05);
 			}
-			else if(mErr == "error 3")
+			else if(sErr == "error 3")
 			{
 				f0_MSGBOX_On(objLocal.GetComponent<csLocal>().sMSG06);
 			}
@@ -210,7 +210,7 @@ public partial class csNgui : MonoBehaviour {
 				nNGUIGeneralsIndex[i] = 0;
 			}
 						
-			int nGIndex = -1;
+			int nGeneralsId = -1;
 			int nIndex = 0;
 			// The flag position i is used directly as a position in the land's nLandGenerals, so
 			// the flags follow the land's list order. nIndex never passes 5, because more than
@@ -219,8 +219,8 @@ public partial class csNgui : MonoBehaviour {
 			{
 				if(objData.GetComponent<csData>().bSelectGeneralsNumber[i])
 				{
-					nGIndex = objLandData.GetComponent<csLandData>().cLandGenerialIndex[(objData.GetComponent<csData>().nSelectLand-1)].nLandGenerals[i];
-					nNGUIGeneralsIndex[nIndex] = nGIndex;
+					nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[(objData.GetComponent<csData>().nSelectLand-1)].nLandGenerals[i];
+					nNGUIGeneralsIndex[nIndex] = nGeneralsId;
 					nIndex++;
 					// Slot names are built as "0" plus a 1-based number, giving "01G" to "05G".
 					// This holds only while at most nine slots exist.
@@ -232,9 +232,9 @@ public partial class csNgui : MonoBehaviour {
 						objWorldScean.transform.FindChild("3-3-3-DefenseGenList").transform.FindChild("bn-Image Button(" + nIndex.ToString() + ")").gameObject.SetActive(true);
 					}
 					
-					objWorldScean.transform.FindChild("3-3-3-DefenseGenList").transform.FindChild("0" + nIndex.ToString() + "G").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGIndex);
-					objWorldScean.transform.FindChild("3-3-3-DefenseGenList").transform.FindChild("0" + nIndex.ToString() + "G").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[(nGIndex-1)];
-					objWorldScean.transform.FindChild("3-3-3-DefenseGenList").transform.FindChild("0" + nIndex.ToString() + "G").transform.FindChild("sample-data").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[(nGIndex-1)].ToString();
+					objWorldScean.transform.FindChild("3-3-3-DefenseGenList").transform.FindChild("0" + nIndex.ToString() + "G").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+					objWorldScean.transform.FindChild("3-3-3-DefenseGenList").transform.FindChild("0" + nIndex.ToString() + "G").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[(nGeneralsId-1)];
+					objWorldScean.transform.FindChild("3-3-3-DefenseGenList").transform.FindChild("0" + nIndex.ToString() + "G").transform.FindChild("sample-data").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[(nGeneralsId-1)].ToString();
 				}
 			}
 			// When the first picked general is the player's king, the second slot's button is
