@@ -3,7 +3,6 @@ using UnityEngine;
 public partial class csNgui : MonoBehaviour
 {
 
-	//wn-3-3-3---add--3-3-1-DefenseGenList-------------------------------------------------
 	
 	void f3_3_1_DefenseG_ArrowL()
 	{
@@ -13,26 +12,26 @@ public partial class csNgui : MonoBehaviour
 		{
 			objLandData.GetComponent<csLandData>().gNowPage --;
 			
-			// Each page shows two commanders: box1 holds slot N*2 and box2 holds slot N*2+1 of the
+			// Each page shows two commanders: box1 holds slot nPage*2 and box2 holds slot nPage*2+1 of the
 			// territory's commander list. For example, page 2 shows slots 4 and 5.
-			int N = objLandData.GetComponent<csLandData>().gNowPage;//現在頁數
-			// S is used as S-1 to index cLandGenerialIndex, so the selected land number is treated
+			int nPage = objLandData.GetComponent<csLandData>().gNowPage;//現在頁數
+			// nLand is used as nLand-1 to index cLandGenerialIndex, so the selected land number is treated
 			// as 1-based here.
-			int S = objData.GetComponent<csData>().nSelectLand; //現在陸地編號
-			// S2 is also used as S2-1 to index nLandGovernorNumber, so it is 1-based too.
-			int S2 = objLandData.GetComponent<csLandData>().nLandNumber[S];
+			int nLand = objData.GetComponent<csData>().nSelectLand; //現在陸地編號
+			// nLandCountry is also used as nLandCountry-1 to index nLandGovernorNumber, so it is 1-based too.
+			int nLandCountry = objLandData.GetComponent<csLandData>().nLandNumber[nLand];
 			
 			//換頁文字
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("LabelPage").GetComponent<UILabel>().text 
-					= (N + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
+					= (nPage + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 
 			//頭像
-			int n = objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2];
+			int nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2];
 			// Commander numbers stored in nLandGenerals are 1-based: FaceName takes the number
-			// directly, while the stat arrays below are read at n-1.
+			// directly, while the stat arrays below are read at nGeneralsId-1.
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
-				FindChild("Sprite (box1)").FindChild("Face").GetComponent<UISprite>().spriteName= FaceName(n);
+				FindChild("Sprite (box1)").FindChild("Face").GetComponent<UISprite>().spriteName= FaceName(nGeneralsId);
 			
 			// bSelectGeneralsNumber is indexed by list slot (page*2 or page*2+1), not by commander
 			// number, so a selection follows the slot position in this territory's list.
@@ -53,22 +52,22 @@ public partial class csNgui : MonoBehaviour
 			//名字
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box1)").FindChild("Name").FindChild("Label").GetComponent<UILabel>().text 
-					= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2]-1];
+					= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1];
 			//01角色名稱
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box1)").FindChild("sample-data0").FindChild("Label").GetComponent<UILabel>().text 
-					= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2]-1];
+					= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1];
 			//介紹
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box1)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>().text 
-					= objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2]-1];
+					= objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1];
 			// Only the first slot of the first page can be the ruler or governor, so the title
 			// overrides the position text just there. Other slots keep the sPos text.
-			if(N == 0)
+			if(nPage == 0)
 			{
 				// The governor number is stored 0-based and commander numbers 1-based, hence the
 				// +1 before comparing.
-				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[0] == objLandData.GetComponent<csLandData>().nLandGovernorNumber[S2-1]+1)
+				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0] == objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]+1)
 				{//君主
 					objWorldScean.transform.FindChild("3-3-1-DefenseG").
 						FindChild("Sprite (box1)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>().text 
@@ -82,47 +81,46 @@ public partial class csNgui : MonoBehaviour
 			//智力
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box1)").FindChild("sample-data2").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2]-1].ToString();
+					=  objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 			//武力
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box1)").FindChild("sample-data3").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2]-1].ToString();
+					=  objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 			//精神
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box1)").FindChild("sample-data4").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2]-1].ToString();
+					=  objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 			//兵數
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box1)").FindChild("sample-data5").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2]-1].ToString();
+					=  objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 			//武器
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box1)").FindChild("sample-data6").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2]-1].ToString();
+					=  objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 			//訓練
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box1)").FindChild("sample-data7").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2]-1].ToString() + " %";
+					=  objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString() + " %";
 			//士氣
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box1)").FindChild("sample-data8").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2]-1].ToString() + " %";
+					=  objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString() + " %";
 			//忠性
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box1)").FindChild("sample-data9").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2]-1].ToString();
+					=  objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2]-1].ToString();
 					
 					
-			//-------------
 			//顯示后一格面板
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").gameObject.SetActive(true);
 			
 			// Paging backward always lands on a full page, so box2 is shown unconditionally and
-			// slot N*2+1 is read without a bounds check.
-			n = objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1];
+			// slot nPage*2+1 is read without a bounds check.
+			nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1];
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
-				FindChild("Sprite (box2)").FindChild("Face").GetComponent<UISprite>().spriteName= FaceName(n);
+				FindChild("Sprite (box2)").FindChild("Face").GetComponent<UISprite>().spriteName= FaceName(nGeneralsId);
 
 
 			// This mirrors the box1 selection display for the second slot on the page.
@@ -140,45 +138,44 @@ public partial class csNgui : MonoBehaviour
 					
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").FindChild("Name").FindChild("Label").GetComponent<UILabel>().text 
-					= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1]-1];
+					= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1];
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").FindChild("sample-data0").FindChild("Label").GetComponent<UILabel>().text 
-					= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1]-1];
+					= objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1];
 			//介紹
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").FindChild("sample-data1").FindChild("Label").GetComponent<UILabel>().text 
-					= objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1]-1];
+					= objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1];
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").FindChild("sample-data2").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1]-1].ToString();
+					=  objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").FindChild("sample-data3").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1]-1].ToString();
+					=  objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").FindChild("sample-data4").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1]-1].ToString();
+					=  objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").FindChild("sample-data5").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1]-1].ToString();
+					=  objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").FindChild("sample-data6").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1]-1].ToString();
+					=  objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").FindChild("sample-data7").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1]-1].ToString() + " %";
+					=  objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString() + " %";
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").FindChild("sample-data8").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1]-1].ToString() + " %";
+					=  objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString() + " %";
 			objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("Sprite (box2)").FindChild("sample-data9").FindChild("Label").GetComponent<UILabel>().text 
-					=  objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[S-1].nLandGenerals[N*2+1]-1].ToString();
+					=  objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nPage*2+1]-1].ToString();
 
 		}
 
 			
 	}
 
-	//----
 	void f3_3_1_DefenseG_Toggle1()
 	{
 		// The slot is toggled first and the limit is checked afterwards. An over-limit toggle is
@@ -200,16 +197,16 @@ public partial class csNgui : MonoBehaviour
 				FindChild("Sprite (box1)").GetComponent<UISprite>().spriteName = "box";}
 				
 		//先加總數量
-		int N = 0;
+		int nSelect = 0;
 		// This counts every selection across all 300 slots, not only this page, so the
 		// five-defender limit spans the whole list.
 		for(int i=0;i<300;i++)
 		{
-			if(objData.GetComponent<csData>().bSelectGeneralsNumber[i]){ N++;}
+			if(objData.GetComponent<csData>().bSelectGeneralsNumber[i]){ nSelect++;}
 		}	
 				
-		// Only a toggle from off to on can push the count past five, so N is at most 6 here.
-		if(N>5)
+		// Only a toggle from off to on can push the count past five, so nSelect is at most 6 here.
+		if(nSelect>5)
 		{//重新切換
 			// Toggling again restores the previous unselected state. The label and sprite are then
 			// redrawn to match it.
@@ -230,7 +227,7 @@ public partial class csNgui : MonoBehaviour
 					FindChild("Sprite (box1)").GetComponent<UISprite>().spriteName = "box";}
 			// The reverted slot no longer counts, so the count drops back to 5 before it is
 			// displayed.
-			N--;
+			nSelect--;
 			// The message box tells the player the limit was hit; the selection itself has already
 			// been rolled back.
 			f0_MSGBOX_On(objLocal.GetComponent<csLocal>().sMSG06);				
@@ -240,7 +237,7 @@ public partial class csNgui : MonoBehaviour
 		// undone.
 		objWorldScean.transform.FindChild("3-3-1-DefenseG").
 			FindChild("LabelPage2").GetComponent<UILabel>().text 
-				= N.ToString() + " / 5 " + objLocal.GetComponent<csLocal>().sSelect;	
+				= nSelect.ToString() + " / 5 " + objLocal.GetComponent<csLocal>().sSelect;	
 				
 	}
 	
@@ -266,13 +263,13 @@ public partial class csNgui : MonoBehaviour
 				FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "box";}
 				
 		//先加總數量
-		int N = 0;
+		int nSelect = 0;
 		for(int i=0;i<300;i++)
 		{
-			if(objData.GetComponent<csData>().bSelectGeneralsNumber[i]){ N++;}
+			if(objData.GetComponent<csData>().bSelectGeneralsNumber[i]){ nSelect++;}
 		}
 		// Same limit rule as Toggle1: undo, decrement, then warn.
-		if(N>5)
+		if(nSelect>5)
 		{//重新切換
 			objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2+1] 
 				= bToggle
@@ -289,49 +286,47 @@ public partial class csNgui : MonoBehaviour
 							= objLocal.GetComponent<csLocal>().sSelect;
 			  objWorldScean.transform.FindChild("3-3-1-DefenseG").
 					FindChild("Sprite (box2)").GetComponent<UISprite>().spriteName = "box";}
-			N--;
+			nSelect--;
 			f0_MSGBOX_On(objLocal.GetComponent<csLocal>().sMSG06);
 			}		
 		
 		objWorldScean.transform.FindChild("3-3-1-DefenseG").
 				FindChild("LabelPage2").GetComponent<UILabel>().text 
-					= N.ToString() + " / 5 " + objLocal.GetComponent<csLocal>().sSelect;	
+					= nSelect.ToString() + " / 5 " + objLocal.GetComponent<csLocal>().sSelect;	
 	}
 	
 	
 	
-	//wn-3-3-3---add--3-3-1-DefenseGenList-------------------------------------------------
 	void f3_3_1_DefenseGenListUpdate()
 	{
-		// nn keeps the last nonzero commander number; it is only read inside the branch.
-		int nn = -1;
-		int i = 0;
+		// nGeneralsId keeps the last nonzero commander number; it is only read inside the branch.
+		int nGeneralsId = -1;
+		int nRow = 0;
 		// A value of 0 marks an empty order slot. Empty slots are skipped and the others are
 		// packed upward, so the display rows 01G..05G show the filled entries in order with no
 		// gaps.
-		for(int n=0;n<5;n++)
+		for(int nSlot=0;nSlot<5;nSlot++)
 		{
 			// Rows beyond the count of filled slots are not touched, so they keep whatever they
 			// showed before.
-			if(nNGUIGeneralsIndex[n]!=0)
+			if(nNGUIGeneralsIndex[nSlot]!=0)
 			{
-				nn = nNGUIGeneralsIndex[n];
-				i ++;
+				nGeneralsId = nNGUIGeneralsIndex[nSlot];
+				nRow ++;
 				objWorldScean.transform.FindChild("3-3-3-DefenseGenList").
-					FindChild("0"+i.ToString()+"G").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nn);
-				// The stat column shows strength (nStr). Like the name, it is read at nn-1 because
+					FindChild("0"+nRow.ToString()+"G").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+				// The stat column shows strength (nStr). Like the name, it is read at nGeneralsId-1 because
 				// commander numbers are 1-based.
 				objWorldScean.transform.FindChild("3-3-3-DefenseGenList").
-					FindChild("0"+i.ToString()+"G").FindChild("Name").FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nn-1];
+					FindChild("0"+nRow.ToString()+"G").FindChild("Name").FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralsId-1];
 				objWorldScean.transform.FindChild("3-3-3-DefenseGenList").
-					FindChild("0"+i.ToString()+"G").FindChild("sample-data").FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[nn-1].ToString();
+					FindChild("0"+nRow.ToString()+"G").FindChild("sample-data").FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[nGeneralsId-1].ToString();
 
 			}
 				
 		}
 		
 	}
-	//wn-3-3-3---------------------------------
 	
 	void f3_3_1_DefenseGenListChange2()
 	{
