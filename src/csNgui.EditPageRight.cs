@@ -26,12 +26,12 @@ public partial class csNgui : MonoBehaviour
             objWorldScean.transform.FindChild("3-2-9-1-EditG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (nNowPage + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 
             // Holds the general id that is passed to FaceName for each box's portrait.
-            int n;
+            int nGeneralsId;
 
             // 頭像
-            n = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nNowPage * 2];
+            nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nNowPage * 2];
             // nLandGenerals stores one-based general ids, while FaceName takes the id as it is.
-            objWorldScean.transform.FindChild("3-2-9-1-EditG").transform.FindChild("Sprite (box1)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(n);
+            objWorldScean.transform.FindChild("3-2-9-1-EditG").transform.FindChild("Sprite (box1)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 
             // 姓名
             objWorldScean.transform.FindChild("3-2-9-1-EditG").transform.FindChild("Sprite (box1)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nNowPage * 2] - 1];
@@ -74,10 +74,10 @@ public partial class csNgui : MonoBehaviour
                 else
                 {
                     // 頭像
-                    n = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nNowPage * 2 + 1];
+                    nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nNowPage * 2 + 1];
                     // The last page with an even count is full, so box 2 shows the general at slot
                     // nNowPage * 2 + 1.
-                    objWorldScean.transform.FindChild("3-2-9-1-EditG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(n);
+                    objWorldScean.transform.FindChild("3-2-9-1-EditG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
                     // 姓名
                     objWorldScean.transform.FindChild("3-2-9-1-EditG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nNowPage * 2 + 1] - 1];
 
@@ -100,10 +100,10 @@ public partial class csNgui : MonoBehaviour
             else
             {
                 // 頭像
-                n = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nNowPage * 2 + 1];
+                nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nNowPage * 2 + 1];
                 // On a page that is not the last, the second slot always exists, so box 2 is
                 // filled without checking the count.
-                objWorldScean.transform.FindChild("3-2-9-1-EditG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(n);
+                objWorldScean.transform.FindChild("3-2-9-1-EditG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
                 // 姓名
                 objWorldScean.transform.FindChild("3-2-9-1-EditG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nNowPage * 2 + 1] - 1];
 
