@@ -16,37 +16,37 @@ public partial class csNgui : MonoBehaviour
 			// The page is decremented before anything is read, so every value below reflects the
 			// page being moved to. The guard keeps the page from going below 0.
 			objLandData.GetComponent<csLandData>().gNowPage -= 1;
-			int num = objLandData.GetComponent<csLandData>().gNowPage;
+			int nPage = objLandData.GetComponent<csLandData>().gNowPage;
 			int nSelectLand = objData.GetComponent<csData>().nSelectLand;
 			// nLandNumber is indexed with nSelectLand directly, while cLandGenerialIndex uses
 			// nSelectLand - 1. The value read here is itself used 1-based against
 			// nLandGovernorNumber further down.
-			int num2 = objLandData.GetComponent<csLandData>().nLandNumber[nSelectLand];
+			int nLandCountry = objLandData.GetComponent<csLandData>().nLandNumber[nSelectLand];
 			// The label shows the page 1-based, so internal page 0 is shown as "1/total".
-			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("LabelPage").GetComponent<UILabel>().text = (num + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage;
+			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("LabelPage").GetComponent<UILabel>().text = (nPage + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage;
 			// Each page shows two generals: box1 shows slot page*2 and box2 shows slot page*2+1.
 			// For example, page 2 shows slots 4 and 5. The entries in nLandGenerals are 1-based
 			// general numbers, so every csData lookup below subtracts 1.
-			int num3 = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2];
-			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(num3);
+			int nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2];
+			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("Name")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2] - 1];
+				.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2] - 1];
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("sample-data0")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2] - 1];
+				.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2] - 1];
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("sample-data1")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2] - 1];
+				.text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2] - 1];
 			// Only on the first page is slot 0 compared with the land's governor. There, the
 			// position label set just above is replaced with the king or governor text.
-			if (num == 0) {
+			if (nPage == 0) {
 				// nLandGovernorNumber holds a 0-based general index, so 1 is added to compare it
 				// with the 1-based number stored in nLandGenerals.
-				if (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[0] == objLandData.GetComponent<csLandData>().nLandGovernorNumber[num2 - 1] + 1) {
+				if (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[0] == objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry - 1] + 1) {
 					objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("sample-data1")
 						.FindChild("Label")
 						.GetComponent<UILabel>()
@@ -62,88 +62,88 @@ public partial class csNgui : MonoBehaviour
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("sample-data2")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2] - 1].ToString();
+				.text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("sample-data3")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2] - 1].ToString();
+				.text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("sample-data4")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2] - 1].ToString();
+				.text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("sample-data5")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2] - 1].ToString();
+				.text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("sample-data6")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2] - 1].ToString();
+				.text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
 			// Training and armament values are shown with a percent sign. The other stats are
 			// shown as plain numbers.
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("sample-data7")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2] - 1].ToString() + " %";
+				.text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2] - 1].ToString() + " %";
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("sample-data8")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2] - 1].ToString() + " %";
+				.text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2] - 1].ToString() + " %";
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box1)").FindChild("sample-data9")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2] - 1].ToString();
+				.text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
 			// Box2 is switched back on unconditionally when paging back. This relies on every page
 			// before the last holding two generals, which holds when the page count is the general
 			// count divided by 2, rounded up.
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").gameObject.SetActive(true);
-			// num3 is reused for the second slot, page*2+1.
-			num3 = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1];
-			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(num3);
+			// nGeneralsId is reused for the second slot, page*2+1.
+			nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1];
+			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("Name")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1] - 1];
+				.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1] - 1];
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("sample-data0")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1] - 1];
+				.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1] - 1];
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("sample-data1")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1] - 1];
+				.text = objData.GetComponent<csData>().sPos[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1] - 1];
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("sample-data2")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1] - 1].ToString();
+				.text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("sample-data3")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1] - 1].ToString();
+				.text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("sample-data4")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1] - 1].ToString();
+				.text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("sample-data5")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1] - 1].ToString();
+				.text = objData.GetComponent<csData>().nMen[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("sample-data6")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1] - 1].ToString();
+				.text = objData.GetComponent<csData>().nWea[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("sample-data7")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1] - 1].ToString() + " %";
+				.text = objData.GetComponent<csData>().nTra[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString() + " %";
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("sample-data8")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1] - 1].ToString() + " %";
+				.text = objData.GetComponent<csData>().nArm[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString() + " %";
 			objWorldScean.transform.FindChild("3-2-9-1-EditG").FindChild("Sprite (box2)").FindChild("sample-data9")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
-				.text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[num * 2 + 1] - 1].ToString();
+				.text = objData.GetComponent<csData>().nLoy[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
 		}
 	}
 
@@ -159,9 +159,9 @@ public partial class csNgui : MonoBehaviour
 		int nSelectLand = objData.GetComponent<csData>().nSelectLand;
 		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").gameObject.SetActive(true);
 		// Opens the rename popup for the first general on the current page, slot page*2.
-		int num = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2];
-		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(num);
-		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Face2").GetComponent<UISprite>().spriteName = FaceName(num);
+		int nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2];
+		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Face2").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Name").FindChild("Label")
 			.GetComponent<UILabel>()
 			.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2] - 1];
@@ -188,9 +188,9 @@ public partial class csNgui : MonoBehaviour
 		int nSelectLand = objData.GetComponent<csData>().nSelectLand;
 		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").gameObject.SetActive(true);
 		// Same as the first rename button, but for the second slot on the page, page*2+1.
-		int num = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2 + 1];
-		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(num);
-		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Face2").GetComponent<UISprite>().spriteName = FaceName(num);
+		int nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2 + 1];
+		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Face2").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Name").FindChild("Label")
 			.GetComponent<UILabel>()
 			.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2 + 1] - 1];
@@ -247,13 +247,13 @@ public partial class csNgui : MonoBehaviour
 		objWorldScean.transform.FindChild("3-2-9-2-EditGYN").gameObject.SetActive(false);
 		objWorldScean.transform.FindChild("3-2-9-2-EditGYN-Final").gameObject.SetActive(true);
 		// sName has not changed yet at this point, so this is still the current name.
-		string text = objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nEditSelectGeneralIndex];
-		string text2 = objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Name-edit").FindChild("Label")
+		string sOldName = objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nEditSelectGeneralIndex];
+		string sNewName = objWorldScean.transform.FindChild("3-2-9-2-EditGYN").FindChild("Name-edit").FindChild("Label")
 			.GetComponent<UILabel>()
 			.text;
 		// The confirmation text is built as old name, localized text, new name, localized text.
 		objWorldScean.transform.FindChild("3-2-9-2-EditGYN-Final").FindChild("Label").GetComponent<UILabel>()
-			.text = text + objLocal.GetComponent<csLocal>().sf3_2_9_2EditGYN1 + text2 + objLocal.GetComponent<csLocal>().sf3_2_9_2EditGYN2;
+			.text = sOldName + objLocal.GetComponent<csLocal>().sf3_2_9_2EditGYN1 + sNewName + objLocal.GetComponent<csLocal>().sf3_2_9_2EditGYN2;
 	}
 
 	/// <summary>
@@ -314,7 +314,7 @@ public partial class csNgui : MonoBehaviour
 		int nSelectLand = objData.GetComponent<csData>().nSelectLand;
 		// The page count is the prisoner count divided by 2, rounded up below. For example, 5
 		// prisoners give 2 + 1 = 3 pages and 4 prisoners give 2 pages.
-		int val = objLandData.GetComponent<csLandData>().nPrisonGenerals[nSelectLand - 1] / 2;
+		int nTotalPage = objLandData.GetComponent<csLandData>().nPrisonGenerals[nSelectLand - 1] / 2;
 		// With no prisoners, only a message is shown and the prison screen is not opened, so slot
 		// 0 is never read for an empty list.
 		if (objLandData.GetComponent<csLandData>().nPrisonGenerals[nSelectLand - 1] == 0) {
@@ -324,20 +324,20 @@ public partial class csNgui : MonoBehaviour
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").gameObject.SetActive(false);
 			objWorldScean.transform.FindChild("3-2-10-1-PrisonG").gameObject.SetActive(true);
 			if (objLandData.GetComponent<csLandData>().nPrisonGenerals[nSelectLand - 1] % 2 == 1) {
-				val++;
+				nTotalPage++;
 			}
-			objLandData.GetComponent<csLandData>().gTotalPage = val;
+			objLandData.GetComponent<csLandData>().gTotalPage = nTotalPage;
 			// Paging state is shared with other lists through gTotalPage and gNowPage, so it is
 			// reset here for the prison list, starting on the first page.
 			objLandData.GetComponent<csLandData>().gNowPage = 0;
 			objWorldScean.transform.FindChild("3-2-10-1-PrisonG").FindChild("LabelPage").GetComponent<UILabel>()
-				.text = "1/" + val;
+				.text = "1/" + nTotalPage;
 			// The first page always shows slot 0. The count is at least 1 once this branch is
 			// reached.
-			int num = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[0];
+			int nGeneralsId = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[0];
 			objWorldScean.transform.FindChild("3-2-10-1-PrisonG").FindChild("Sprite (box1)").FindChild("Face")
 				.GetComponent<UISprite>()
-				.spriteName = FaceName(num);
+				.spriteName = FaceName(nGeneralsId);
 			objWorldScean.transform.FindChild("3-2-10-1-PrisonG").FindChild("Sprite (box1)").FindChild("Name")
 				.FindChild("Label")
 				.GetComponent<UILabel>()
@@ -366,10 +366,10 @@ public partial class csNgui : MonoBehaviour
 			}
 			else {
 				// Slot 1 is read only when there are at least two prisoners.
-				num = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[1];
+				nGeneralsId = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[1];
 				objWorldScean.transform.FindChild("3-2-10-1-PrisonG").FindChild("Sprite (box2)").FindChild("Face")
 					.GetComponent<UISprite>()
-					.spriteName = FaceName(num);
+					.spriteName = FaceName(nGeneralsId);
 				objWorldScean.transform.FindChild("3-2-10-1-PrisonG").FindChild("Sprite (box2)").FindChild("Name")
 					.FindChild("Label")
 					.GetComponent<UILabel>()
@@ -420,8 +420,8 @@ public partial class csNgui : MonoBehaviour
 		int nSelectLand = objData.GetComponent<csData>().nSelectLand;
 		objWorldScean.transform.FindChild("3-8-1-PrisonerSelect").gameObject.SetActive(true);
 		// The selected prisoner on the current page is slot page*2. The stored number is 1-based.
-		int num = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2];
-		objWorldScean.transform.FindChild("3-8-1-PrisonerSelect").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(num);
+		int nGeneralsId = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2];
+		objWorldScean.transform.FindChild("3-8-1-PrisonerSelect").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 		objWorldScean.transform.FindChild("3-8-1-PrisonerSelect").FindChild("Name").FindChild("Label")
 			.GetComponent<UILabel>()
 			.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2] - 1];
@@ -443,8 +443,8 @@ public partial class csNgui : MonoBehaviour
 		objWorldScean.transform.FindChild("3-8-1-PrisonerSelect").gameObject.SetActive(true);
 		// Second slot on the current page, page*2+1. This button is reached only while box2 is
 		// visible.
-		int num = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2 + 1];
-		objWorldScean.transform.FindChild("3-8-1-PrisonerSelect").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(num);
+		int nGeneralsId = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2 + 1];
+		objWorldScean.transform.FindChild("3-8-1-PrisonerSelect").FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 		objWorldScean.transform.FindChild("3-8-1-PrisonerSelect").FindChild("Name").FindChild("Label")
 			.GetComponent<UILabel>()
 			.text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[gNowPage * 2 + 1] - 1];
