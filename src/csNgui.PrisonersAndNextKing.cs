@@ -23,9 +23,7 @@ public partial class csNgui : MonoBehaviour
 
         int nKingIndex = objData.GetComponent<csData>().nPrisonKingIndex;
 
-        int nlandNumer = objData.GetComponent<csData>().nSelectMyLandCommand;
-
-        int nSelectlandNumer = objData.GetComponent<csData>().nSelectLand;
+        int nLand = objData.GetComponent<csData>().nSelectLand;
 
         // Scratch buffer for rebuilding a 300-slot general list so that non-zero ids sit together
         // at the front.
@@ -53,9 +51,9 @@ public partial class csNgui : MonoBehaviour
         // duplicate entry would stay.
         for (int i = 0; i < 300; i++)
         {
-            if (nKingIndex == objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectlandNumer - 1].nLandGenerals[i])
+            if (nKingIndex == objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i])
             {
-                objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectlandNumer - 1].nLandGenerals[i] = 0;
+                objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i] = 0;
                 break;
             }
         }
@@ -64,16 +62,16 @@ public partial class csNgui : MonoBehaviour
         // the first zero, so a gap left here would hide every id after it.
         for (int i = 0; i < 300; i++)
         {
-            nGenIndex[i] = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectlandNumer - 1].nLandGenerals[i];
-            objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectlandNumer - 1].nLandGenerals[i] = 0;
+            nGenIndex[i] = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i];
+            objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i] = 0;
         }
-        int nkGIndex = 0;
+        int nCount = 0;
         for (int i = 0; i < 300; i++)
         {
             if (nGenIndex[i] != 0)
             {
-                objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectlandNumer - 1].nLandGenerals[nkGIndex] = nGenIndex[i];
-                nkGIndex++;
+                objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nCount] = nGenIndex[i];
+                nCount++;
             }
         }
 
@@ -82,29 +80,29 @@ public partial class csNgui : MonoBehaviour
         // none, he wanders, or the game ends when he is the player's ruler.
         if (objData.GetComponent<csData>().sBattleState == "sBattleRedWin")
         {
-            bool bParti = false;
-            for (int i = 0; i < objLandData.GetComponent<csLandData>().cLandLinkIndex[nSelectlandNumer - 1].nLandLinks.Length; i++)
+            bool bFoundLand = false;
+            for (int i = 0; i < objLandData.GetComponent<csLandData>().cLandLinkIndex[nLand - 1].nLandLinks.Length; i++)
             {
-                if (objLandData.GetComponent<csLandData>().nLandKingIdx[objLandData.GetComponent<csLandData>().cLandLinkIndex[nSelectlandNumer - 1].nLandLinks[i]] == nKingIndex)
+                if (objLandData.GetComponent<csLandData>().nLandKingIdx[objLandData.GetComponent<csLandData>().cLandLinkIndex[nLand - 1].nLandLinks[i]] == nKingIndex)
                 {
-                    KingAddLand(objLandData.GetComponent<csLandData>().cLandLinkIndex[nSelectlandNumer - 1].nLandLinks[i], nKingIndex);
-                    bParti = true;
+                    KingAddLand(objLandData.GetComponent<csLandData>().cLandLinkIndex[nLand - 1].nLandLinks[i], nKingIndex);
+                    bFoundLand = true;
                     break;
                 }
             }
-            if (!bParti)
+            if (!bFoundLand)
             {
                 for (int i = 0; i < 50; i++)
                 {
                     if (objLandData.GetComponent<csLandData>().nLandKingIdx[i] == nKingIndex)
                     {
                         KingAddLand(i, nKingIndex);
-                        bParti = true;
+                        bFoundLand = true;
                         break;
                     }
                 }
             }
-            if (!bParti)
+            if (!bFoundLand)
             {
                 // Both sides are 1-based ids here, because nMyKingIndex is 0-based and gets + 1.
                 if (objData.GetComponent<csData>().nPrisonKingIndex == (objData.GetComponent<csData>().nMyKingIndex + 1))
@@ -134,13 +132,13 @@ public partial class csNgui : MonoBehaviour
             objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand - 1].nLandGenerals[0] = objData.GetComponent<csData>().nPrisonKingIndex;
 
             // Starts at 1 because slot 0 was just filled with the ruler.
-            nkGIndex = 1;
+            nCount = 1;
             for (int i = 0; i < 300; i++)
             {
                 if (nGenIndex[i] != 0)
                 {
-                    objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand - 1].nLandGenerals[nkGIndex] = nGenIndex[i];
-                    nkGIndex++;
+                    objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand - 1].nLandGenerals[nCount] = nGenIndex[i];
+                    nCount++;
                 }
             }
 
@@ -157,14 +155,13 @@ public partial class csNgui : MonoBehaviour
 
         int nKingIndex = objData.GetComponent<csData>().nPrisonKingIndex;
         int[] nGenIndex = new int[300];
-        int nPrisonKingIndex = objData.GetComponent<csData>().nPrisonKingIndex;
         int nSelectLand = objData.GetComponent<csData>().nSelectLand;
 
         objWorldScean.transform.FindChild("3-8-1-PrisonerKingSelect").gameObject.SetActive(false);
 
         for (int i = 0; i < 300; i++)
         {
-            if (nPrisonKingIndex == objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[i])
+            if (nKingIndex == objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[i])
             {
                 objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[i] = 0;
                 break;
@@ -175,18 +172,18 @@ public partial class csNgui : MonoBehaviour
             nGenIndex[i] = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[i];
             objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[i] = 0;
         }
-        int nkGIndex = 0;
+        int nCount = 0;
         for (int i = 0; i < 300; i++)
         {
             if (nGenIndex[i] != 0)
             {
-                objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[nkGIndex] = nGenIndex[i];
-                nkGIndex++;
+                objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[nCount] = nGenIndex[i];
+                nCount++;
             }
         }
 
         // The counter is reused. From here on it counts heir candidates.
-        nkGIndex = 0;
+        nCount = 0;
 
         // Clears all 500 candidate slots, so ids left from an earlier execution are not counted as
         // candidates in the paged list.
@@ -205,8 +202,8 @@ public partial class csNgui : MonoBehaviour
                 {
                     if (objLandData.GetComponent<csLandData>().cLandGenerialIndex[j - 1].nLandGenerals[i] != 0)
                     {
-                        objLandData.GetComponent<csLandData>().nNextKingGenerialData[nkGIndex] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[j - 1].nLandGenerals[i];
-                        nkGIndex++;
+                        objLandData.GetComponent<csLandData>().nNextKingGenerialData[nCount] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[j - 1].nLandGenerals[i];
+                        nCount++;
                     }
                 }
             }
@@ -214,7 +211,7 @@ public partial class csNgui : MonoBehaviour
 
         // No candidate means the dynasty ends. For the player's ruler this is game over. For any
         // other ruler only a message is shown.
-        if (nkGIndex == 0)
+        if (nCount == 0)
         {
             if(objData.GetComponent<csData>().nPrisonKingIndex == (objData.GetComponent<csData>().nMyKingIndex + 1))
             {
@@ -265,31 +262,28 @@ public partial class csNgui : MonoBehaviour
         objWorldScean.transform.FindChild("3-8-1-NextKingSelectG").gameObject.SetActive(true);
         objWorldScean.transform.FindChild("0-MSG").transform.FindChild("0-MSG").gameObject.SetActive(false);
 
-        int nSelectlandNumer = objData.GetComponent<csData>().nSelectLand;
-
-        int unitindex = 0;
+        int nCount = 0;
         // Counts the non-zero entries. The count is only the right size for the list because the
         // list is kept packed at the front.
         for (int i = 0; i < 500; i++) // 사이즈 체크 
         {
             if (objLandData.GetComponent<csLandData>().nNextKingGenerialData[i] != 0)
             {
-                unitindex++;
+                nCount++;
             }
         }
-        int nMyLorGen = unitindex;
         // Rounds up to whole pages of 7. So 15 candidates give 3 pages, 14 give 2, and 0 gives 0.
-        int PageTotal = unitindex / 7 + 1;
+        int nTotalPage = nCount / 7 + 1;
 
-        if ((unitindex % 7) == 0)
+        if ((nCount % 7) == 0)
         {
-            PageTotal = PageTotal - 1;
+            nTotalPage = nTotalPage - 1;
         }
 
-        objLandData.GetComponent<csLandData>().gTotalPage = PageTotal;
+        objLandData.GetComponent<csLandData>().gTotalPage = nTotalPage;
         objLandData.GetComponent<csLandData>().gNowPage = 0;
-        objWorldScean.transform.FindChild("3-8-1-NextKingSelectG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = "1/" + PageTotal.ToString();
-        objWorldScean.transform.FindChild("3-8-1-NextKingSelectG").transform.FindChild("LabelPage2").GetComponent<UILabel>().text = unitindex.ToString() + " "+objLocal.GetComponent<csLocal>().sf3_2_8_1Label2;
+        objWorldScean.transform.FindChild("3-8-1-NextKingSelectG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = "1/" + nTotalPage.ToString();
+        objWorldScean.transform.FindChild("3-8-1-NextKingSelectG").transform.FindChild("LabelPage2").GetComponent<UILabel>().text = nCount.ToString() + " "+objLocal.GetComponent<csLocal>().sf3_2_8_1Label2;
 
         // All 7 rows are turned back on first, because an earlier page may have hidden some of
         // them. Rows past the end are hidden again below.
@@ -303,7 +297,7 @@ public partial class csNgui : MonoBehaviour
         for (int i = 0; i < 7; i++)
         {
 
-            if (i < nMyLorGen)
+            if (i < nCount)
             {
 
                 // nNextKingGenerialIdx maps a visible row to a general id. The row buttons read it
@@ -330,22 +324,21 @@ public partial class csNgui : MonoBehaviour
     /// </summary>
     void f3_8_1_NextKingSelect_ArrowL()
     {
-        int unitindex = 0;
+        int nCount = 0;
         for (int i = 0; i < 500; i++) // 사이즈 체크 
         {
             if (objLandData.GetComponent<csLandData>().nNextKingGenerialData[i] != 0)
             {
-                unitindex++;
+                nCount++;
             }
         }
-        int nMyLorGen = unitindex;
-        int PageTotal = unitindex / 7 + 1;
+        int nTotalPage = nCount / 7 + 1;
 
-        if ((unitindex % 7) == 0)
+        if ((nCount % 7) == 0)
         {
-            PageTotal = PageTotal - 1;
+            nTotalPage = nTotalPage - 1;
         }
-        objLandData.GetComponent<csLandData>().gTotalPage = PageTotal;
+        objLandData.GetComponent<csLandData>().gTotalPage = nTotalPage;
 
 
         // Nothing happens on the first page.
@@ -353,10 +346,9 @@ public partial class csNgui : MonoBehaviour
         {
             objLandData.GetComponent<csLandData>().gNowPage--;
 
-            int nNowPageVal = objLandData.GetComponent<csLandData>().gNowPage;
-            int nSelectlandNumer = objData.GetComponent<csData>().nSelectLand;
+            int nPage = objLandData.GetComponent<csLandData>().gNowPage;
 
-            objWorldScean.transform.FindChild("3-8-1-NextKingSelectG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (nNowPageVal + 1) + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
+            objWorldScean.transform.FindChild("3-8-1-NextKingSelectG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (nPage + 1) + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 
             for (int i = 0; i < 7; i++)
             {
@@ -366,12 +358,12 @@ public partial class csNgui : MonoBehaviour
             int index = 0;
 
             // Index of the first entry on the page. Page 2 (gNowPage 1) starts at entry 7.
-            index = 7 * nNowPageVal;
+            index = 7 * nPage;
 
             for (int i = 0; i < 7; i++)
             {
 
-                if (index < nMyLorGen)
+                if (index < nCount)
                 {
 
                     objLandData.GetComponent<csLandData>().nNextKingGenerialIdx[i] = objLandData.GetComponent<csLandData>().nNextKingGenerialData[index];
@@ -397,32 +389,30 @@ public partial class csNgui : MonoBehaviour
     /// </summary>
     void f3_8_1_NextKingSelect_ArrowR()
     {
-        int unitindex = 0;
+        int nCount = 0;
         for (int i = 0; i < 500; i++) // 사이즈 체크 
         {
             if (objLandData.GetComponent<csLandData>().nNextKingGenerialData[i] != 0)
             {
-                unitindex++;
+                nCount++;
             }
         }
-        int nMyLorGen = unitindex;
-        int PageTotal = unitindex / 7 + 1;
+        int nTotalPage = nCount / 7 + 1;
 
-        if ((unitindex % 7) == 0)
+        if ((nCount % 7) == 0)
         {
-            PageTotal = PageTotal - 1;
+            nTotalPage = nTotalPage - 1;
         }
-        objLandData.GetComponent<csLandData>().gTotalPage = PageTotal;
+        objLandData.GetComponent<csLandData>().gTotalPage = nTotalPage;
 
         // Stops on the last page. With 0 candidates the total is 0, so it never moves.
         if ((objLandData.GetComponent<csLandData>().gNowPage + 1) < objLandData.GetComponent<csLandData>().gTotalPage)
         {
             objLandData.GetComponent<csLandData>().gNowPage++;
 
-            int nNowPageVal = objLandData.GetComponent<csLandData>().gNowPage;
-            int nSelectlandNumer = objData.GetComponent<csData>().nSelectLand;
+            int nPage = objLandData.GetComponent<csLandData>().gNowPage;
 
-            objWorldScean.transform.FindChild("3-8-1-NextKingSelectG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (nNowPageVal + 1) + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
+            objWorldScean.transform.FindChild("3-8-1-NextKingSelectG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (nPage + 1) + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 
             for (int i = 0; i < 7; i++)
             {
@@ -430,12 +420,12 @@ public partial class csNgui : MonoBehaviour
             }
 
             int index = 0;
-            index = 7 * nNowPageVal;
+            index = 7 * nPage;
 
             for (int i = 0; i < 7; i++)
             {
                 
-                if (index < nMyLorGen)
+                if (index < nCount)
                 {
 
                     objLandData.GetComponent<csLandData>().nNextKingGenerialIdx[i] = objLandData.GetComponent<csLandData>().nNextKingGenerialData[index];
@@ -493,9 +483,9 @@ public partial class csNgui : MonoBehaviour
         // heir stays the same even if the page changes afterwards.
         objLandData.GetComponent<csLandData>().nNextKingHeirIdx = objLandData.GetComponent<csLandData>().nNextKingGenerialIdx[nSelect];
 
-        string ssMassage = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nNextKingGenerialIdx[nSelect] - 1] + objLocal.GetComponent<csLocal>().sMSG08;                                                   
+        string sMessage = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nNextKingGenerialIdx[nSelect] - 1] + objLocal.GetComponent<csLocal>().sMSG08;                                                   
         objWorldScean.transform.FindChild("3-8-1-NextKingSelectGYN").gameObject.SetActive(true);
-        objWorldScean.transform.FindChild("3-8-1-NextKingSelectGYN").transform.FindChild("Label").GetComponent<UILabel>().text = ssMassage;
+        objWorldScean.transform.FindChild("3-8-1-NextKingSelectGYN").transform.FindChild("Label").GetComponent<UILabel>().text = sMessage;
 
         int nKingIndex = objLandData.GetComponent<csLandData>().nNextKingGenerialIdx[nSelect];
         // 사진 이름 
@@ -548,7 +538,7 @@ public partial class csNgui : MonoBehaviour
             }
         }
         f0_MSGBOX_On(objData.GetComponent<csData>().sName[nHeirIdx - 1] + objLocal.GetComponent<csLocal>().sMSG09, nHeirIdx);
-        int agindex = 0;
+        int nLand = 0;
         // 위치 정보 바꿈 
         for (int i = 0; i < 42; i++)
         {
@@ -556,21 +546,21 @@ public partial class csNgui : MonoBehaviour
             {
                 if (objLandData.GetComponent<csLandData>().cLandGenerialIndex[i].nLandGenerals[j] == nHeirIdx)
                 {
-                    agindex = i + 1;
+                    nLand = i + 1;
                     break;
                 }
             }
         }
 
         // The heir is taken off that land's general list before being set as its ruler.
-        GeneralsDelLand(agindex, nHeirIdx);
-        KingAddLand(agindex, nHeirIdx);
+        GeneralsDelLand(nLand, nHeirIdx);
+        KingAddLand(nLand, nHeirIdx);
 
         // The player's own screens are refreshed only when the heir is now the player's ruler.
         if (objData.GetComponent<csData>().nMyKingIndex == (nHeirIdx - 1))
         {
             MainKingDataUpdate();
-            ClickWorldLandPingPong(agindex, 1);
+            ClickWorldLandPingPong(nLand, 1);
         }
         UpdateData();
     }
@@ -649,11 +639,11 @@ public partial class csNgui : MonoBehaviour
 
         // Turns the 0-based selection into the 1-based general id.
         int nSelectGeneralIdx = objData.GetComponent<csData>().nRulingSelectGeneralIndex + 1;
-        int nSelectlandNumer = objData.GetComponent<csData>().nSelectLand;
+        int nLand = objData.GetComponent<csData>().nSelectLand;
 
         objWorldScean.transform.FindChild("3-8-1-PrisonerSelect").gameObject.SetActive(false); // 3-8-1-PrisonerSelect 끄기
 
-        int nKingIdx = objLandData.GetComponent<csLandData>().nLandKingIdx[nSelectlandNumer]; // 내 장수의 선택한 군주인덱스 
+        int nKingIdx = objLandData.GetComponent<csLandData>().nLandKingIdx[nLand]; // 내 장수의 선택한 군주인덱스 
 
         // When GenerialMatComp is above 20, the officer is handed to f3_8_2_PrisonerSelectGem. At
         // 20 or below, he joins the selected land right away.
@@ -683,23 +673,23 @@ public partial class csNgui : MonoBehaviour
             // later scans that stop at the first zero still see every prisoner.
             for (int i = 0; i < 300; i++)
             {
-                if (nSelectGeneralIdx == objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectlandNumer - 1].nLandGenerals[i])
+                if (nSelectGeneralIdx == objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i])
                 {
-                    objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectlandNumer - 1].nLandGenerals[i] = 0;
+                    objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i] = 0;
                     break;
                 }
             }
             for (int i = 0; i < 300; i++)
             {
-                nGenIndex[i] = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectlandNumer - 1].nLandGenerals[i];
-                objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectlandNumer - 1].nLandGenerals[i] = 0;
+                nGenIndex[i] = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i];
+                objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i] = 0;
             }
             nAddLandGIdx = 0;
             for (int i = 0; i < 300; i++)
             {
                 if (nGenIndex[i] != 0)
                 {
-                    objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectlandNumer - 1].nLandGenerals[nAddLandGIdx] = nGenIndex[i];
+                    objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nAddLandGIdx] = nGenIndex[i];
                     nAddLandGIdx++;
                 }
             }
