@@ -14,9 +14,9 @@ public partial class csNgui : MonoBehaviour {
         objWorldScean.transform.FindChild("3-8-3-PrisonerBeheadYN").gameObject.SetActive(true);
         // 0 marks an empty slot in every nLandGenerals list, so a valid id starts at 1. For
         // example, nRulingSelectGeneralIndex 4 gives id 5, whose name is sName[4].
-        int iIndex = objData.GetComponent<csData>().nRulingSelectGeneralIndex + 1;
-        objWorldScean.transform.FindChild("3-8-3-PrisonerBeheadYN").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(iIndex);
-        objWorldScean.transform.FindChild("3-8-3-PrisonerBeheadYN").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[iIndex - 1];
+        int nGeneralsId = objData.GetComponent<csData>().nRulingSelectGeneralIndex + 1;
+        objWorldScean.transform.FindChild("3-8-3-PrisonerBeheadYN").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+        objWorldScean.transform.FindChild("3-8-3-PrisonerBeheadYN").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralsId - 1];
     }
     void f3_8_1_PrisonerBehead_YN_Close()
     {
@@ -35,47 +35,47 @@ public partial class csNgui : MonoBehaviour {
     /// </summary>
     void f3_8_1_PrisonerSelect_Behead() //반란군 포로 처형
     {
-        int[] sbuff = new int[300];
+        int[] nGenIndex = new int[300];
 
-        // iSelectIndex is the 1-based general id. iLandNumber is 1-based as well, so lists are
-        // indexed with iLandNumber - 1.
-        int iSelectIndex = objData.GetComponent<csData>().nRulingSelectGeneralIndex + 1;
-        int iLandNumber = objData.GetComponent<csData>().nSelectLand;
+        // nGeneralsId is the 1-based general id. nLand is 1-based as well, so lists are
+        // indexed with nLand - 1.
+        int nGeneralsId = objData.GetComponent<csData>().nRulingSelectGeneralIndex + 1;
+        int nLand = objData.GetComponent<csData>().nSelectLand;
 
         // The selection window is closed before the message box opens so that the two never
         // overlap.
         objWorldScean.transform.FindChild("3-8-1-PrisonerSelect").gameObject.SetActive(false);
 
-        f0_MSGBOX_On(objData.GetComponent<csData>().sName[iSelectIndex - 1] + objLocal.GetComponent<csLocal>().sMSG11);//장군처단
+        f0_MSGBOX_On(objData.GetComponent<csData>().sName[nGeneralsId - 1] + objLocal.GetComponent<csLocal>().sMSG11);//장군처단
 
         //데이터에서 제외시킴
         for (int i = 0; i < 300; i++)
         {
             // Only the first matching slot is cleared. If the id is not in the list, nothing
             // changes and the compaction below leaves the order as it was.
-            if (iSelectIndex == objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLandNumber - 1].nLandGenerals[i])
+            if (nGeneralsId == objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i])
             {
-                objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLandNumber - 1].nLandGenerals[i] = 0;
+                objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i] = 0;
                 break;
             }
         }
         //버퍼에 복사하면서 0이 아닌것만 데이터에 기록
         for (int i = 0; i < 300; i++)
         {
-            // The list is copied to sbuff and zeroed in full first, so the pass below can write it
+            // The list is copied to nGenIndex and zeroed in full first, so the pass below can write it
             // back from slot 0 without overwriting entries it has not read yet.
-            sbuff[i] = objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLandNumber - 1].nLandGenerals[i];
-            objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLandNumber - 1].nLandGenerals[i] = 0;
+            nGenIndex[i] = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i];
+            objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i] = 0;
         }
-        int lIndex = 0;
+        int nCount = 0;
         // This closes the gap and keeps the order. For example, [7, 5, 9, 0...] with 5 removed
         // becomes [7, 0, 9, 0...] and is written back as [7, 9, 0...].
         for (int i = 0; i < 300; i++)
         {
-            if (sbuff[i] != 0)
+            if (nGenIndex[i] != 0)
             {
-                objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLandNumber - 1].nLandGenerals[lIndex] = sbuff[i];
-                lIndex++;
+                objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nCount] = nGenIndex[i];
+                nCount++;
             }
         }
 
@@ -95,9 +95,9 @@ public partial class csNgui : MonoBehaviour {
     void f3_8_2_PrisonerSelectGem()
     {
         objWorldScean.transform.FindChild("3-8-2-PrisonerSelectGem").gameObject.SetActive(true);
-        int iIndex = objData.GetComponent<csData>().nRulingSelectGeneralIndex + 1;
-        objWorldScean.transform.FindChild("3-8-2-PrisonerSelectGem").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(iIndex);
-        objWorldScean.transform.FindChild("3-8-2-PrisonerSelectGem").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[iIndex - 1];
+        int nGeneralsId = objData.GetComponent<csData>().nRulingSelectGeneralIndex + 1;
+        objWorldScean.transform.FindChild("3-8-2-PrisonerSelectGem").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+        objWorldScean.transform.FindChild("3-8-2-PrisonerSelectGem").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralsId - 1];
     }
     void f3_8_2_PrisonerSelectGem_Behead()
     {
@@ -112,9 +112,9 @@ public partial class csNgui : MonoBehaviour {
     {
         objWorldScean.transform.FindChild("3-8-2-PrisonerSelectGem").gameObject.SetActive(false);
         objWorldScean.transform.FindChild("3-8-2-PrisonerSelectGemYN").gameObject.SetActive(true);
-        int iIndex = objData.GetComponent<csData>().nRulingSelectGeneralIndex + 1;
-        objWorldScean.transform.FindChild("3-8-2-PrisonerSelectGemYN").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(iIndex);
-        objWorldScean.transform.FindChild("3-8-2-PrisonerSelectGemYN").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[iIndex - 1];
+        int nGeneralsId = objData.GetComponent<csData>().nRulingSelectGeneralIndex + 1;
+        objWorldScean.transform.FindChild("3-8-2-PrisonerSelectGemYN").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+        objWorldScean.transform.FindChild("3-8-2-PrisonerSelectGemYN").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralsId - 1];
 
     }
     /// <summary>
@@ -266,7 +266,7 @@ public partial class csNgui : MonoBehaviour {
     }
 
     /// <summary>
-    /// Each page holds two prisoners, in slots ipage * 2 and ipage * 2 + 1. The page index is
+    /// Each page holds two prisoners, in slots nPage * 2 and nPage * 2 + 1. The page index is
     /// 0-based and is shown 1-based. For example, with 5 prisoners gTotalPage is 3, and page index
     /// 2 is shown as "3/3".
     /// </summary>
@@ -276,20 +276,20 @@ public partial class csNgui : MonoBehaviour {
         if (objLandData.GetComponent<csLandData>().gNowPage + 1 < objLandData.GetComponent<csLandData>().gTotalPage)
         {
             objLandData.GetComponent<csLandData>().gNowPage++;
-            int ipage = objLandData.GetComponent<csLandData>().gNowPage;
-            int iLand = objData.GetComponent<csData>().nSelectLand;
+            int nPage = objLandData.GetComponent<csLandData>().gNowPage;
+            int nLand = objData.GetComponent<csData>().nSelectLand;
 
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (ipage + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (nPage + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 
-            int iIndex = objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2];
+            int nGeneralsId = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2];
 
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(iIndex);
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2] - 1];
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2] - 1];
 
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2] - 1];
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2] - 1].ToString();
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2] - 1].ToString();
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2] - 1].ToString();
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2] - 1];
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
 
             // Box 2 is shown again first because an earlier visit to the last page may have hidden
             // it.
@@ -297,38 +297,38 @@ public partial class csNgui : MonoBehaviour {
 
             // On the last page an odd prisoner count leaves the second box empty. For example, 5
             // prisoners puts slot 4 on page 3 with no slot 5, so box 2 is hidden.
-            if (ipage + 1 == objLandData.GetComponent<csLandData>().gTotalPage)
+            if (nPage + 1 == objLandData.GetComponent<csLandData>().gTotalPage)
             {
-                if (objLandData.GetComponent<csLandData>().nPrisonGenerals[iLand - 1] % 2 == 1)
+                if (objLandData.GetComponent<csLandData>().nPrisonGenerals[nLand - 1] % 2 == 1)
                 {
                     objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").gameObject.SetActive(false);
                 }
                 else
                 {
-                    iIndex = objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1];
+                    nGeneralsId = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1];
 
-                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(iIndex);
-                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1];
+                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1];
 
-                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1];
-                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1].ToString();
-                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1].ToString();
-                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1].ToString();
+                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1];
+                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
+                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
+                    objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
                 }
             }
             else
             {
                 // Pages before the last are always full, so the second slot always holds a
                 // prisoner.
-                iIndex = objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1];
+                nGeneralsId = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1];
 
-                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(iIndex);
-                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1];
+                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1];
 
-                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1];
-                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1].ToString();
-                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1].ToString();
-                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1].ToString();
+                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1];
+                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
+                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
+                objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
             }
         }
     }
@@ -342,33 +342,33 @@ public partial class csNgui : MonoBehaviour {
         if (objLandData.GetComponent<csLandData>().gNowPage > 0)
         {
             objLandData.GetComponent<csLandData>().gNowPage--;
-            int ipage = objLandData.GetComponent<csLandData>().gNowPage;
-            int iLand = objData.GetComponent<csData>().nSelectLand;
+            int nPage = objLandData.GetComponent<csLandData>().gNowPage;
+            int nLand = objData.GetComponent<csData>().nSelectLand;
 
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (ipage + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("LabelPage").GetComponent<UILabel>().text = (nPage + 1).ToString() + "/" + objLandData.GetComponent<csLandData>().gTotalPage.ToString();
 
-            int iIndex = objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2];
+            int nGeneralsId = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2];
 
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(iIndex);
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2] - 1];
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2] - 1];
 
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2] - 1];
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2] - 1].ToString();
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2] - 1].ToString();
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2] - 1].ToString();
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2] - 1];
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box1)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2] - 1].ToString();
 
             // Box 2 is re-enabled because coming from an odd last page leaves it hidden.
             objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").gameObject.SetActive(true);
 
-            iIndex = objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1];
+            nGeneralsId = objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1];
 
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(iIndex);
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1];
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1];
 
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1];
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1].ToString();
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1].ToString();
-            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandPrisonIndex[iLand - 1].nLandGenerals[ipage * 2 + 1] - 1].ToString();
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1];
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
+            objWorldScean.transform.FindChild("3-2-10-1-PrisonG").transform.FindChild("Sprite (box2)").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[nPage * 2 + 1] - 1].ToString();
         }
     }
 
