@@ -185,12 +185,12 @@ public partial class csNgui : MonoBehaviour
 		
 	}
 	//지역별 색상
-	Color LandColor(int nNum)
+	Color LandColor(int nLandCountry)
 	{
 		// Any number outside 0-15 falls through the switch and returns this colour: fully
 		// transparent black. Land with that number does not show.
 		Color color = new Color(0f,0f,0f,0f);
-		switch(nNum)
+		switch(nLandCountry)
 		{
 			// Case 0 is opaque white. Cases 1-15 give each number its own opaque colour.
 			case 0:				
@@ -300,23 +300,23 @@ public partial class csNgui : MonoBehaviour
 		objBattleScean.SetActive(true );		
 		objBattleScean.transform.FindChild("3-1-1:1battle").gameObject.SetActive(true);
 		//내이름 으로 변경..
-		int nLandNumber = GameObject.Find("csLandData").GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectMyLandCommand];
+		int nLandCountry = GameObject.Find("csLandData").GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectMyLandCommand];
 		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("tx-nation01").GetComponent<UILabel>().text = "<" +
-																							objData.GetComponent<csData>().sName[GameObject.Find("csLandData").GetComponent<csLandData>().nLandGovernorNumber[(nLandNumber-1)]] + ">"; 																							
-		nLandNumber = objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectLand];																																								
+																							objData.GetComponent<csData>().sName[GameObject.Find("csLandData").GetComponent<csLandData>().nLandGovernorNumber[(nLandCountry-1)]] + ">"; 																							
+		nLandCountry = objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectLand];																																								
 		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("tx-nation02").GetComponent<UILabel>().text = "<"  + 																							
-																							objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[(nLandNumber-1)]] + ">";
+																							objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[(nLandCountry-1)]] + ">";
 		//반전 전투...Back.
 		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("dlg-1:1").gameObject.SetActive(true);	
 		// Each WaitForSeconds(fSceanSpeed) sets the pace of the duel intro: backdrop, then
 		// attacker, then defender, with one step each.
 		yield return new WaitForSeconds(fSceanSpeed);
-		int nGname = 0;
+		int nGeneralsId = 0;
 		//실행 Y...
-		nGname = objData.GetComponent<csData>().nGeneralsIndex[objData.GetComponent<csData>().nBattleVsAttGenIndex] + 1;
+		nGeneralsId = objData.GetComponent<csData>().nGeneralsIndex[objData.GetComponent<csData>().nBattleVsAttGenIndex] + 1;
 		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("dlg-SpeechBubble1").transform.FindChild
-										("dlg-face1").GetComponent<UISprite>().spriteName = FaceName(nGname);
-		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("bn-battle1").transform.FindChild("Background").GetComponent<UISprite>().spriteName = FaceName(nGname);
+										("dlg-face1").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("bn-battle1").transform.FindChild("Background").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 		//
 		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("dlg-SpeechBubble1").gameObject.SetActive(true);			
 		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("dlg-SpeechBubble1").transform.FindChild
@@ -325,10 +325,10 @@ public partial class csNgui : MonoBehaviour
 		// 상대방...
 		yield return new WaitForSeconds(fSceanSpeed);
 		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("dlg-SpeechBubble2").gameObject.SetActive(true);
-		nGname = objData.GetComponent<csData>().nGeneralsIndex[objData.GetComponent<csData>().nBattleVsDefGenIndex] + 1;
+		nGeneralsId = objData.GetComponent<csData>().nGeneralsIndex[objData.GetComponent<csData>().nBattleVsDefGenIndex] + 1;
 		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("dlg-SpeechBubble2").transform.FindChild
-										("dlg-face2").GetComponent<UISprite>().spriteName = FaceName(nGname);
-		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("bn-battle2").transform.FindChild("Background").GetComponent<UISprite>().spriteName = FaceName(nGname);
+										("dlg-face2").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("bn-battle2").transform.FindChild("Background").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 		objBattleScean.transform.FindChild("3-1-1:1battle").transform.FindChild("dlg-SpeechBubble2").transform.FindChild
 							("Label").GetComponent<UILabel>().text = objLocal.GetComponent<csLocal>().sBMSG00 + 
 							objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[objData.GetComponent<csData>().nBattleVsDefGenIndex]] + objLocal.GetComponent<csLocal>().sBMSG02;
@@ -429,21 +429,21 @@ public partial class csNgui : MonoBehaviour
 		
 		// This UI state is set once the summary panel is active.
 		objData.GetComponent<csData>().sSceanStatUI = "gBattleInfo"; //UI.
-		int nLandNumber = objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectMyLandCommand];
+		int nLandCountry = objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectMyLandCommand];
 		objBattleScean.transform.FindChild("3-2-Battle").transform.FindChild("tx-nation01").GetComponent<UILabel>().text = "<" +
-																							objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[(nLandNumber-1)]] + ">"; 																							
-		nLandNumber = objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectLand];																																								
+																							objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[(nLandCountry-1)]] + ">"; 																							
+		nLandCountry = objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectLand];																																								
 		objBattleScean.transform.FindChild("3-2-Battle").transform.FindChild("tx-nation02").GetComponent<UILabel>().text = "<"  + 																							
-																							objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[(nLandNumber-1)]] + ">";
+																							objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[(nLandCountry-1)]] + ">";
 		
 		//
 		objBattleScean.transform.FindChild("3-2-Battle").transform.FindChild("tx-name01").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[0]];
 		objBattleScean.transform.FindChild("3-2-Battle").transform.FindChild("tx-name02").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[5]];
-		int nGname = 0;
-		nGname = objData.GetComponent<csData>().nGeneralsIndex[0] + 1;
-		objBattleScean.transform.FindChild("3-2-Battle").transform.FindChild("bn-battle1").transform.FindChild("Background").GetComponent<UISprite>().spriteName = FaceName(nGname);
-		nGname = objData.GetComponent<csData>().nGeneralsIndex[5] + 1;
-		objBattleScean.transform.FindChild("3-2-Battle").transform.FindChild("bn-battle2").transform.FindChild("Background").GetComponent<UISprite>().spriteName = FaceName(nGname);
+		int nGeneralsId = 0;
+		nGeneralsId = objData.GetComponent<csData>().nGeneralsIndex[0] + 1;
+		objBattleScean.transform.FindChild("3-2-Battle").transform.FindChild("bn-battle1").transform.FindChild("Background").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
+		nGeneralsId = objData.GetComponent<csData>().nGeneralsIndex[5] + 1;
+		objBattleScean.transform.FindChild("3-2-Battle").transform.FindChild("bn-battle2").transform.FindChild("Background").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 								
 		yield return new WaitForSeconds(fSceanSpeed);
 		//
