@@ -299,46 +299,46 @@ public partial class csNgui : MonoBehaviour {
 		
 		// General indices in the region lists are 1-based, with 0 marking an empty slot, so every
 		// general array is read with index-1.
-		int nGeneralIdx = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand-1].nLandGenerals[nGenerals];
+		int nGeneralsId = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand-1].nLandGenerals[nGenerals];
 		
 		// 훈련시키기
-		objData.GetComponent<csData>().nMenTra[nGeneralIdx-1] += (objData.GetComponent<csData>().nStr[nGeneralIdx-1] * 100);
+		objData.GetComponent<csData>().nMenTra[nGeneralsId-1] += (objData.GetComponent<csData>().nStr[nGeneralsId-1] * 100);
 		// Trained troops can never exceed the general's troop count, so the percentage stays at or
 		// below 100.
-		if(objData.GetComponent<csData>().nMenTra[nGeneralIdx-1] > objData.GetComponent<csData>().nMen[nGeneralIdx-1])
+		if(objData.GetComponent<csData>().nMenTra[nGeneralsId-1] > objData.GetComponent<csData>().nMen[nGeneralsId-1])
 		{
-			objData.GetComponent<csData>().nMenTra[nGeneralIdx-1] = objData.GetComponent<csData>().nMen[nGeneralIdx-1];
+			objData.GetComponent<csData>().nMenTra[nGeneralsId-1] = objData.GetComponent<csData>().nMen[nGeneralsId-1];
 		}
 		
 		// 군사기술 증가
-		objData.GetComponent<csData>().nWea[nGeneralIdx-1] += (objData.GetComponent<csData>().nInt[nGeneralIdx-1] * 100);
-		if(objData.GetComponent<csData>().nWea[nGeneralIdx-1] > objData.GetComponent<csData>().nMen[nGeneralIdx-1])
+		objData.GetComponent<csData>().nWea[nGeneralsId-1] += (objData.GetComponent<csData>().nInt[nGeneralsId-1] * 100);
+		if(objData.GetComponent<csData>().nWea[nGeneralsId-1] > objData.GetComponent<csData>().nMen[nGeneralsId-1])
 		{
-			objData.GetComponent<csData>().nWea[nGeneralIdx-1] = objData.GetComponent<csData>().nMen[nGeneralIdx-1];
+			objData.GetComponent<csData>().nWea[nGeneralsId-1] = objData.GetComponent<csData>().nMen[nGeneralsId-1];
 		}
 		
 		// 모병
-		if(objData.GetComponent<csData>().nMen[nGeneralIdx-1] < 20000)
+		if(objData.GetComponent<csData>().nMen[nGeneralsId-1] < 20000)
 		{
 			// Recruiting draws charisma*100 from the region's population, with no check that the
 			// population covers it.
-			objData.GetComponent<csData>().nMen[nGeneralIdx-1] += (objData.GetComponent<csData>().nCha[nGeneralIdx-1] * 100);
+			objData.GetComponent<csData>().nMen[nGeneralsId-1] += (objData.GetComponent<csData>().nCha[nGeneralsId-1] * 100);
 			
 			// 지역에서 차감
-			objLandData.GetComponent<csLandData>().nPopulation[nSelectLand-1] -= (objData.GetComponent<csData>().nCha[nGeneralIdx-1] * 100);
+			objLandData.GetComponent<csLandData>().nPopulation[nSelectLand-1] -= (objData.GetComponent<csData>().nCha[nGeneralsId-1] * 100);
 			// Any troops over the 20000 cap go back to the region's population, so the sum of
 			// troops and population stays the same.
-			if(objData.GetComponent<csData>().nMen[nGeneralIdx-1] > 20000)
+			if(objData.GetComponent<csData>().nMen[nGeneralsId-1] > 20000)
 			{
 				// 지역에 반환
-				objLandData.GetComponent<csLandData>().nPopulation[nSelectLand-1] += (objData.GetComponent<csData>().nMen[nGeneralIdx-1] - 20000);
-				objData.GetComponent<csData>().nMen[nGeneralIdx-1] = 20000;
+				objLandData.GetComponent<csLandData>().nPopulation[nSelectLand-1] += (objData.GetComponent<csData>().nMen[nGeneralsId-1] - 20000);
+				objData.GetComponent<csData>().nMen[nGeneralsId-1] = 20000;
 			}
 		}
 		
 		// 훈련 군사기술 백분률 값
-		objData.GetComponent<csData>().nTra[nGeneralIdx-1] = objData.GetComponent<csData>().nMenTra[nGeneralIdx-1] * 100 / objData.GetComponent<csData>().nMen[nGeneralIdx-1];
-		objData.GetComponent<csData>().nArm[nGeneralIdx-1] = objData.GetComponent<csData>().nWea[nGeneralIdx-1] * 100 / objData.GetComponent<csData>().nMen[nGeneralIdx-1];
+		objData.GetComponent<csData>().nTra[nGeneralsId-1] = objData.GetComponent<csData>().nMenTra[nGeneralsId-1] * 100 / objData.GetComponent<csData>().nMen[nGeneralsId-1];
+		objData.GetComponent<csData>().nArm[nGeneralsId-1] = objData.GetComponent<csData>().nWea[nGeneralsId-1] * 100 / objData.GetComponent<csData>().nMen[nGeneralsId-1];
 	}
 	#endregion
 	
@@ -350,12 +350,12 @@ public partial class csNgui : MonoBehaviour {
 		for(int i=1; i<43; i++)
 		{
 			// 군주찾기
-			int nApl = objLandData.GetComponent<csLandData>().nLandKingIdx[i];
+			int nKingIdx = objLandData.GetComponent<csLandData>().nLandKingIdx[i];
 			
 			for(int j=0; j<objLandData.GetComponent<csLandData>().nGenerals[i-1]; j++)
 			{
 				// 군주 통솔
-				nCompareMat = objData.GetComponent<csData>().nMat[nApl-1];
+				nCompareMat = objData.GetComponent<csData>().nMat[nKingIdx-1];
 				
 				// 장수 - 군주 의 통솔 차이
 				nCompareMat -= objData.GetComponent<csData>().nMat[objLandData.GetComponent<csLandData>().cLandGenerialIndex[i-1].nLandGenerals[j]-1];
@@ -517,9 +517,9 @@ public partial class csNgui : MonoBehaviour {
 			}
 		}
 		
-		int LandNumber	= objLandData.GetComponent<csLandData>().nLandNumber[nThisLand];
+		int nLandCountry	= objLandData.GetComponent<csLandData>().nLandNumber[nThisLand];
 				
-		Color color		= LandColor(LandNumber);
+		Color color		= LandColor(nLandCountry);
 
 		objWorldScean.transform.FindChild("0-Main").transform.FindChild("0-MainColor").GetComponent<UISprite>().color = color;
 	}
@@ -653,20 +653,20 @@ public partial class csNgui : MonoBehaviour {
 			
 			
 			// 해당지역 땅으로 화면회면이동
-			int LandIdx	= 1;
+			int nLand	= 1;
 			// Moves the view to the first region owned by the player. If the player owns no
-			// region, LandIdx ends at 43.
-			while(LandIdx < 43)
+			// region, nLand ends at 43.
+			while(nLand < 43)
 			{
-				if(objLandData.GetComponent<csLandData>().nLandKingIdx[LandIdx] == objData.GetComponent<csData>().nMyKingIndex+1)
+				if(objLandData.GetComponent<csLandData>().nLandKingIdx[nLand] == objData.GetComponent<csData>().nMyKingIndex+1)
 				{
 					break;
 				}
 				
-				LandIdx++;
+				nLand++;
 			}
 
-			ClickWorldLandPingPong(LandIdx,1);			
+			ClickWorldLandPingPong(nLand,1);			
 			// 해당지역 땅으로 화면회면이동
 			
 			
