@@ -6,7 +6,7 @@ public partial class csNgui : MonoBehaviour
 	{
 		string sTempName=objData.GetComponent<csData>().sSelectLand;
 		string sTempNameBefore=objData.GetComponent<csData>().sSelectLandBefore;
-		int nTempLandNumber=objData.GetComponent<csData>().nSelectLand;
+		int nLand=objData.GetComponent<csData>().nSelectLand;
 		//	신규시작중에 주 선택
 		if(objData.GetComponent<csData>().sSceanState=="sSelectNewLand")
 		{
@@ -31,10 +31,10 @@ public partial class csNgui : MonoBehaviour
 			// nLandNumber is indexed by province from 1 to 42 and holds the owner number for that
 			// province. Every province that shares this owner starts pulsing, so the player's
 			// whole starting realm is highlighted and not just the clicked province.
-			int nSelectLand=objLandData.GetComponent<csLandData>().nLandNumber[nTempLandNumber];
+			int nLandCountry=objLandData.GetComponent<csLandData>().nLandNumber[nLand];
 			for(i=1;i<43;i++)
 			{
-				if(nSelectLand==objLandData.GetComponent<csLandData>().nLandNumber[i])
+				if(nLandCountry==objLandData.GetComponent<csLandData>().nLandNumber[i])
 				{
 					
 					if(i<10)
@@ -54,24 +54,24 @@ public partial class csNgui : MonoBehaviour
 			objWorldScean.transform.FindChild("2-0-3-SelectKing").gameObject.SetActive(true);
 			
 			//	신규시작의 영주 선택.
-			int nKingNumber=objLandData.GetComponent<csLandData>().nLandGovernorNumber[nSelectLand-1]+1;
+			int nKingNumber=objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]+1;
 			objWorldScean.transform.FindChild("2-0-3-SelectKing").transform.FindChild("Face").GetComponent<UISprite>().spriteName=FaceName(nKingNumber);
 			
 			objWorldScean.transform.FindChild("2-0-3-SelectKing").transform.FindChild("sample-input").transform.FindChild("Label").GetComponent<UILabel>().text
-				=objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nSelectLand-1]];
+				=objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]];
 			
 			objWorldScean.transform.FindChild("2-0-3-SelectKing").transform.FindChild("sample-data").transform.FindChild("Label").GetComponent<UILabel>().text
-				=objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nSelectLand-1]].ToString();
+				=objData.GetComponent<csData>().nInt[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]].ToString();
 			
 			objWorldScean.transform.FindChild("2-0-3-SelectKing").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text
-				=objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nSelectLand-1]].ToString();
+				=objData.GetComponent<csData>().nStr[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]].ToString();
 			
 			objWorldScean.transform.FindChild("2-0-3-SelectKing").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text
-				=objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nSelectLand-1]].ToString();
+				=objData.GetComponent<csData>().nCha[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]].ToString();
 			
 			// This records the player's ruler as the governor of the chosen realm. The ownership
 			// test in the province-info branch compares against this value.
-			objData.GetComponent<csData>().nMyKingIndex=objLandData.GetComponent<csLandData>().nLandGovernorNumber[nSelectLand-1];
+			objData.GetComponent<csData>().nMyKingIndex=objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1];
 		}
 		//	내주 영지 수치 보기.
 		else if(objData.GetComponent<csData>().sSceanState=="sWorldLandInfo")
@@ -101,68 +101,68 @@ public partial class csNgui : MonoBehaviour
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").gameObject.SetActive(true);
 			// The clicked province is stored here, and the move and attack branches later read
 			// gold, food and generals from it.
-			objData.GetComponent<csData>().nSelectMyLandCommand=nTempLandNumber;
-			// In this branch nTempLandNumber is used both as a 1-based index into nLandNumber and,
+			objData.GetComponent<csData>().nSelectMyLandCommand=nLand;
+			// In this branch nLand is used both as a 1-based index into nLandNumber and,
 			// after subtracting 1, as a 0-based index into the per-province arrays.
-			int nSelectLand=objLandData.GetComponent<csLandData>().nLandNumber[nTempLandNumber];
+			int nLandCountry=objLandData.GetComponent<csLandData>().nLandNumber[nLand];
 			
-			int nKingNumber=objLandData.GetComponent<csLandData>().nLandGovernorNumber[nSelectLand-1]+1;
+			int nGeneralsId=objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]+1;
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("Face").GetComponent<UISprite>().spriteName
-				=FaceName(nKingNumber);
+				=FaceName(nGeneralsId);
 			
 			
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data-name").transform.FindChild("Label").GetComponent<UILabel>().text=
-				objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nSelectLand-1]];
+				objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]];
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data-king").transform.FindChild("Label").GetComponent<UILabel>().text=
-				objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nSelectLand-1]];
+				objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]];
 			//	성주 장수 모습.
-			nKingNumber=objLandData.GetComponent<csLandData>().cLandGenerialIndex[nTempLandNumber-1].nLandGenerals[0];
+			nGeneralsId=objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0];
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("FaceGav").GetComponent<UISprite>().spriteName
-				=FaceName(nKingNumber);
+				=FaceName(nGeneralsId);
 			
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data-gav").transform.FindChild("Label").GetComponent<UILabel>().text=
-				objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nTempLandNumber-1].nLandGenerals[0]-1];
+				objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[0]-1];
 			
 			
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data0").transform.FindChild("Label").GetComponent<UILabel>().text=
-				objLandData.GetComponent<csLandData>().nPopulation[nTempLandNumber-1].ToString();
+				objLandData.GetComponent<csLandData>().nPopulation[nLand-1].ToString();
 			
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data1").transform.FindChild("Label").GetComponent<UILabel>().text=
-				objLandData.GetComponent<csLandData>().nTotalSoldier[nTempLandNumber-1].ToString();
+				objLandData.GetComponent<csLandData>().nTotalSoldier[nLand-1].ToString();
 			
 			//	장수 수를 센다.
 			int nCurrntGenerals=0;
 			// This counts generals by scanning until it finds the first 0 entry, so the list must
 			// be packed from index 0 with a 0 after the last general. A full list with no 0 would
 			// run past the end of the array.
-			while(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nTempLandNumber-1].nLandGenerals[nCurrntGenerals]!=0)
+			while(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nCurrntGenerals]!=0)
 			{
 				nCurrntGenerals++;
 			}
 			// The counted value is written back to nGenerals, so opening this panel also refreshes
 			// the stored count.
-			objLandData.GetComponent<csLandData>().nGenerals[nTempLandNumber-1]=nCurrntGenerals;
-			if(objLandData.GetComponent<csLandData>().nGenerals[nTempLandNumber-1]==0)Debug.Log("장수 수가 0되었다!!!");
+			objLandData.GetComponent<csLandData>().nGenerals[nLand-1]=nCurrntGenerals;
+			if(objLandData.GetComponent<csLandData>().nGenerals[nLand-1]==0)Debug.Log("장수 수가 0되었다!!!");
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text=
 				nCurrntGenerals.ToString();
 			//	포로 장수 수를 센다.
 			nCurrntGenerals=0;
 			// Prisoners are counted the same way, and the same rule applies: the prisoner list
 			// needs a 0 after the last entry.
-			while(objLandData.GetComponent<csLandData>().cLandPrisonIndex[nTempLandNumber-1].nLandGenerals[nCurrntGenerals]!=0)
+			while(objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand-1].nLandGenerals[nCurrntGenerals]!=0)
 			{
 				nCurrntGenerals++;
 			}
-			objLandData.GetComponent<csLandData>().nPrisonGenerals[nTempLandNumber-1]=nCurrntGenerals;
+			objLandData.GetComponent<csLandData>().nPrisonGenerals[nLand-1]=nCurrntGenerals;
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data3").transform.FindChild("Label").GetComponent<UILabel>().text=
 				nCurrntGenerals.ToString();
 			
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data4").transform.FindChild("Label").GetComponent<UILabel>().text=
-				objLandData.GetComponent<csLandData>().nLoy[nTempLandNumber-1].ToString();
+				objLandData.GetComponent<csLandData>().nLoy[nLand-1].ToString();
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data5").transform.FindChild("Label").GetComponent<UILabel>().text=
-				objLandData.GetComponent<csLandData>().nGold[nTempLandNumber-1].ToString();
+				objLandData.GetComponent<csLandData>().nGold[nLand-1].ToString();
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data6").transform.FindChild("Label").GetComponent<UILabel>().text=
-				objLandData.GetComponent<csLandData>().nFood[nTempLandNumber-1].ToString();
+				objLandData.GetComponent<csLandData>().nFood[nLand-1].ToString();
 			
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("bn-Image Button").gameObject.SetActive(false);
 			
@@ -175,7 +175,7 @@ public partial class csNgui : MonoBehaviour
 			objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("bn-Image Button11").gameObject.SetActive(true);
 			
 			//	다른 주군의 영지를 클릭. 
-			if(objLandData.GetComponent<csLandData>().nLandGovernorNumber[nSelectLand-1]!=objData.GetComponent<csData>().nMyKingIndex&&!bTestMode)
+			if(objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]!=objData.GetComponent<csData>().nMyKingIndex&&!bTestMode)
 			{
 				objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data1").transform.FindChild("Label").GetComponent<UILabel>().text="---";
 				objWorldScean.transform.FindChild("3-0-LandInfoMenu").transform.FindChild("sample-data2").transform.FindChild("Label").GetComponent<UILabel>().text="---";
@@ -352,15 +352,15 @@ public partial class csNgui : MonoBehaviour
 		// from it.
 		objData.GetComponent<csData>().sSceanState="sSelectNewLand";//	시작후 주영역 선택가능.
 		int i=0;
-		int nTempNumber=0;
+		int nLandCountry=0;
 		for(i=1;i<43;i++)//	지역 landnumber초기화.
 		{
-			nTempNumber=objLandData.GetComponent<csLandData>().nLandNumber[i];
+			nLandCountry=objLandData.GetComponent<csLandData>().nLandNumber[i];
 			
 			Color cTemp;
 			// Each sprite's base colour and the start colour of its tween both take the owner
 			// colour, so PlayReverse fades back to that colour and not to black.
-			cTemp=LandColor(nTempNumber);
+			cTemp=LandColor(nLandCountry);
 			if(i<10)
 			{
 				objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g0"+i+")").GetComponent<UISprite>().color=cTemp;
@@ -410,13 +410,13 @@ public partial class csNgui : MonoBehaviour
 		
 		//	영역수치를 저장한 정보에서 불러온다.
 		int i=0;
-		int nTempNumber=0;
+		int nLandCountry=0;
 		for(i=1;i<43;i++)//	지역 landnumber초기화.
 		{
-			nTempNumber=objLandData.GetComponent<csLandData>().nLandNumber[i];
+			nLandCountry=objLandData.GetComponent<csLandData>().nLandNumber[i];
 			
 			Color cTemp;
-			cTemp=LandColor(nTempNumber);
+			cTemp=LandColor(nLandCountry);
 			if(i<10)
 			{
 				objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g0"+i+")").GetComponent<UISprite>().color=cTemp;
