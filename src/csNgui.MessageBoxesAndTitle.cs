@@ -130,9 +130,9 @@ public partial class csNgui : MonoBehaviour
 		// different keys.
 		if(nGameVictory == 1)
 		{
-			// oo counts how many generals were collected and is the next free slot in
+			// nCount counts how many generals were collected and is the next free slot in
 			// nNextKingGenerialData.
-			int oo = 0;
+			int nCount = 0;
 			// Clears all 500 slots first, so entries from an earlier run cannot be picked. A 0
 			// marks an empty slot.
 			for(int i=0;i<500;i++)
@@ -153,8 +153,8 @@ public partial class csNgui : MonoBehaviour
 						if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[i-1].nLandGenerals[j] != 0
 							&& objLandData.GetComponent<csLandData>().cLandGenerialIndex[i-1].nLandGenerals[j] != objData.GetComponent<csData>().nMyKingIndex + 1)
 						{
-							objLandData.GetComponent<csLandData>().nNextKingGenerialData[oo] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[i-1].nLandGenerals[j];
-							oo++;
+							objLandData.GetComponent<csLandData>().nNextKingGenerialData[nCount] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[i-1].nLandGenerals[j];
+							nCount++;
 						}
 					}
 				}
@@ -262,17 +262,16 @@ public partial class csNgui : MonoBehaviour
 	}		
 
 	/// <summary>
-	/// nGidx is a general number starting at 1; the name is read at nGidx-1.
+	/// nGeneralsId is a general number starting at 1; the name is read at nGeneralsId-1.
 	/// </summary>
-	void	f0_MSGBOX_On(string sMsg, int nGidx)
+	void	f0_MSGBOX_On(string sMsg, int nGeneralsId)
 	{
 		objWorldScean.transform.FindChild("0-MSGBOX-G").gameObject.SetActive(true);		
 		objWorldScean.transform.FindChild("0-MSGBOX-G").transform.FindChild("Label").GetComponent<UILabel>().text = sMsg;		
 		
-		int nGIndex = nGidx;
-		objWorldScean.transform.FindChild("0-MSGBOX-G").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGIndex);
+		objWorldScean.transform.FindChild("0-MSGBOX-G").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 		
-		objWorldScean.transform.FindChild("0-MSGBOX-G").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGIndex-1];
+		objWorldScean.transform.FindChild("0-MSGBOX-G").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralsId-1];
 		
 		// During auto play the box is closed immediately, so it never waits for the player.
 		if(objData.GetComponent<csData>().bLandAuto)
@@ -288,15 +287,14 @@ public partial class csNgui : MonoBehaviour
 	}		
 	
 	
-	void	f0_MSGBOX_G2(string sMsg, int nGidx)
+	void	f0_MSGBOX_G2(string sMsg, int nGeneralsId)
 	{
 		objWorldScean.transform.FindChild("0-MSGBOX-G2").gameObject.SetActive(true);		
 		objWorldScean.transform.FindChild("0-MSGBOX-G2").transform.FindChild("Label").GetComponent<UILabel>().text = sMsg;		
 		
-		int nGIndex = nGidx;
-		objWorldScean.transform.FindChild("0-MSGBOX-G2").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGIndex);
+		objWorldScean.transform.FindChild("0-MSGBOX-G2").transform.FindChild("Face").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId);
 		
-		objWorldScean.transform.FindChild("0-MSGBOX-G2").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGIndex-1];	
+		objWorldScean.transform.FindChild("0-MSGBOX-G2").transform.FindChild("Name").transform.FindChild("Label").GetComponent<UILabel>().text = objData.GetComponent<csData>().sName[nGeneralsId-1];	
 	}
 
 
@@ -471,8 +469,8 @@ public partial class csNgui : MonoBehaviour
 		objWorldScean.transform.FindChild("2-0-2-LoginOK").transform.FindChild("Face").GetComponent<UISprite>().spriteName = "m00";
 		
 		// The credits list is written into sName starting at index 0. It replaces as many leading
-		// names as the list holds, so sName must have at least texts.Length entries.
-		string[] texts = {
+		// names as the list holds, so sName must have at least sBackerNames.Length entries.
+		string[] sBackerNames = {
 							"Backer 01",
 							"Backer 02",
 							"Backer 03",
@@ -531,9 +529,9 @@ public partial class csNgui : MonoBehaviour
 							"Backer 55"
 						};	
 		
-		for(int i=0; i<texts.Length; i++)
+		for(int i=0; i<sBackerNames.Length; i++)
 		{
-			objData.GetComponent<csData>().sName[i] = texts[i];
+			objData.GetComponent<csData>().sName[i] = sBackerNames[i];
 		}
 	}	
 	
