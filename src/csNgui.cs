@@ -380,10 +380,10 @@ public partial class csNgui : MonoBehaviour {
 	//대장이 잡히면 상대 승리, 공격측이 본성을 차지하면 공격측 승리
 	bool BattleEndCheck()
 	{
-		int nCastle = GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[GameObject.Find("csPlay").GetComponent<csPlay>().nCastleTile];
+		int nCastleSlot = GameObject.Find("csPlay").GetComponent<csPlay>().TileGenerals[GameObject.Find("csPlay").GetComponent<csPlay>().nCastleTile];
 		if(objData.GetComponent<csData>().nAlive[0] == 0) BattleEnd(false, objLocal.GetComponent<csLocal>().sBMSG11 + objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[0]] + objLocal.GetComponent<csLocal>().sBMSG08);
 		else if(objData.GetComponent<csData>().nAlive[5] == 0) BattleEnd(true, objLocal.GetComponent<csLocal>().sBMSG11 + objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[5]] + objLocal.GetComponent<csLocal>().sBMSG08);
-		else if(nCastle < 5) BattleEnd(true, "\"" + objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[nCastle]] + objLocal.GetComponent<csLocal>().sBMSG09);
+		else if(nCastleSlot < 5) BattleEnd(true, "\"" + objData.GetComponent<csData>().sName[objData.GetComponent<csData>().nGeneralsIndex[nCastleSlot]] + objLocal.GetComponent<csLocal>().sBMSG09);
 		else return false;
 		return true;
 	}
@@ -418,35 +418,35 @@ public partial class csNgui : MonoBehaviour {
 	void GeneralsDelLand(int nLand, int nGeneralsId)
 	{
 		int[] nList = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals;
-		int n = 0;
+		int nNextSlot = 0;
 		for(int i=0; i<nList.Length; i++)
 		{
-			if(nList[i] != 0 && nList[i] != nGeneralsId) nList[n++] = nList[i];
+			if(nList[i] != 0 && nList[i] != nGeneralsId) nList[nNextSlot++] = nList[i];
 		}
-		for(; n<nList.Length; n++) nList[n] = 0;
+		for(; nNextSlot<nList.Length; nNextSlot++) nList[nNextSlot] = 0;
 	}
 
 	#region //최초실행 기능함수
 
 	//왕과 장수의 성향값을 반환
-	private int GenerialMatComp(int nKingIdx, int nGeneralsIdx)
+	private int GenerialMatComp(int nKingId, int nGeneralsId)
 	{
 		// Tendency arrays are 1-based by id, like the stats.
-		int a = objData.GetComponent<csData>().nMat[nKingIdx-1];
-		int b = objData.GetComponent<csData>().nMat[nGeneralsIdx-1];
+		int nKingMat = objData.GetComponent<csData>().nMat[nKingId-1];
+		int nGeneralsMat = objData.GetComponent<csData>().nMat[nGeneralsId-1];
 		// Absolute difference: a king at 5 and a general at 8 give 3, as do 8 and 5.
-		int nMatValue = a-b;
+		int nMatValue = nKingMat-nGeneralsMat;
 		if(nMatValue <0) nMatValue *= -1;
-		Debug.Log("왕성향:" + a  + " 장수 성향:" + b + " 차이값:" +nMatValue);
+		Debug.Log("왕성향:" + nKingMat  + " 장수 성향:" + nGeneralsMat + " 차이값:" +nMatValue);
 		return nMatValue;
 	}
 
-	internal void NextKingGSorting(int nNum) //국가별 지장,무장,체력,충성 순으로 정렬
+	internal void NextKingGSorting(int nSortStat) //국가별 지장,무장,체력,충성 순으로 정렬
 	{
 		// Array.Sort needs the id array to be at least as long as this key array. Both hold 500
 		// slots here.
 		int[] nGeneScoreTemp = new int[500];
-		if(nNum == 1) //지장
+		if(nSortStat == 1) //지장
 		{
 			for(int nGeneNum = 0 ; nGeneNum < 500 ; nGeneNum ++) // 바~~~꼼꼼하게 내용 데이터 가져 옴! 2014-02-22
 			{    
@@ -464,7 +464,7 @@ public partial class csNgui : MonoBehaviour {
 			System.Array.Reverse (objLandData.GetComponent<csLandData>().nNextKingGenerialData);
 		}
 
-		else if(nNum == 2)//무장
+		else if(nSortStat == 2)//무장
 		{
 			for(int nGeneNum = 0 ; nGeneNum < 500 ; nGeneNum ++) // 바~~~꼼꼼하게 내용 데이터 가져 옴! 2014-02-22
 			{    
@@ -478,7 +478,7 @@ public partial class csNgui : MonoBehaviour {
 			System.Array.Reverse (objLandData.GetComponent<csLandData>().nNextKingGenerialData);
 		}
 
-		else if(nNum == 3)//무력
+		else if(nSortStat == 3)//무력
 		{
 			for(int nGeneNum = 0 ; nGeneNum < 500 ; nGeneNum ++) // 바~~~꼼꼼하게 내용 데이터 가져 옴! 2014-02-22
 			{    
@@ -492,7 +492,7 @@ public partial class csNgui : MonoBehaviour {
 			System.Array.Reverse (objLandData.GetComponent<csLandData>().nNextKingGenerialData);
 		}
 
-		else if(nNum == 4)//충성도
+		else if(nSortStat == 4)//충성도
 		{
 			for(int nGeneNum = 0 ; nGeneNum < 500 ; nGeneNum ++) // 바~~~꼼꼼하게 내용 데이터 가져 옴! 2014-02-22
 			{    
@@ -508,84 +508,83 @@ public partial class csNgui : MonoBehaviour {
 
 	}
 
-	internal void GeneralsInfoSorting(int nNum) //현재 선택 지역의 장수를 지장,무장,무력,충성 순으로 정렬
+	internal void GeneralsInfoSorting(int nSortStat) //현재 선택 지역의 장수를 지장,무장,무력,충성 순으로 정렬
 	{
-		int nGTrans01 = 0;
-		int nSelect = objData.GetComponent<csData>().nSelectLand;
+		int nNextSlot = 0;
+		int nLand = objData.GetComponent<csData>().nSelectLand;
 		// Must match the length of nLandGenerals. Array.Sort throws if the items array is shorter
 		// than the keys.
 		int[] nGeneScoreTemp = new int[300];
-		if(nNum == 1) //지장
+		if(nSortStat == 1) //지장
 		{
 			for(int nGeneNum = 0 ; nGeneNum < 300 ; nGeneNum ++) // 바~~~꼼꼼하게 내용 데이터 가져 옴! 2014-02-22
 			{    
 				// Land slots in cLandGenerialIndex are 0-based, so the selected land is read at
-				// nSelect-1.
-				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum]-1 > -1)
+				// nLand-1.
+				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum]-1 > -1)
 				{
 					nGeneScoreTemp[nGeneNum] 
-					= objData.GetComponent<csData>().nInt[(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum])-1];
+					= objData.GetComponent<csData>().nInt[(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum])-1];
 				}
 			}
-			System.Array.Sort(nGeneScoreTemp,objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals); 
-			System.Array.Reverse (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals);
+			System.Array.Sort(nGeneScoreTemp,objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals); 
+			System.Array.Reverse (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals);
 		}
 		
-		else if(nNum == 2)//무장
+		else if(nSortStat == 2)//무장
 		{
 			for(int nGeneNum = 0 ; nGeneNum < 300 ; nGeneNum ++) // 바~~~꼼꼼하게 내용 데이터 가져 옴! 2014-02-22
 			{    
-				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum]-1 > -1)
+				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum]-1 > -1)
 				{
 					nGeneScoreTemp[nGeneNum] 
-					= objData.GetComponent<csData>().nStr[(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum])-1];
+					= objData.GetComponent<csData>().nStr[(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum])-1];
 				}
 			}
-			System.Array.Sort(nGeneScoreTemp,objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals); 
-			System.Array.Reverse (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals);
+			System.Array.Sort(nGeneScoreTemp,objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals); 
+			System.Array.Reverse (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals);
 		}
 		
-		else if(nNum == 3)//무력
+		else if(nSortStat == 3)//무력
 		{
 			for(int nGeneNum = 0 ; nGeneNum < 300 ; nGeneNum ++) // 바~~~꼼꼼하게 내용 데이터 가져 옴! 2014-02-22
 			{    
-				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum]-1 > -1)
+				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum]-1 > -1)
 				{
 					nGeneScoreTemp[nGeneNum] 
-					= objData.GetComponent<csData>().nCha[(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum])-1];
+					= objData.GetComponent<csData>().nCha[(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum])-1];
 				}
 			}
-			System.Array.Sort(nGeneScoreTemp,objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals); 
-			System.Array.Reverse (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals);
+			System.Array.Sort(nGeneScoreTemp,objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals); 
+			System.Array.Reverse (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals);
 		}
 		
-		else if(nNum == 4)//충성도
+		else if(nSortStat == 4)//충성도
 		{
 			for(int nGeneNum = 0 ; nGeneNum < 300 ; nGeneNum ++) // 바~~~꼼꼼하게 내용 데이터 가져 옴! 2014-02-22
 			{    
-				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum]-1 > -1)
+				if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum]-1 > -1)
 				{
 					nGeneScoreTemp[nGeneNum] 
-					= objData.GetComponent<csData>().nLoy[(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum])-1];
+					= objData.GetComponent<csData>().nLoy[(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum])-1];
 				}
 			}
-			System.Array.Sort(nGeneScoreTemp,objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals);
-			System.Array.Reverse (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals);
+			System.Array.Sort(nGeneScoreTemp,objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals);
+			System.Array.Reverse (objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals);
 		}
 		// nLandNumber is read at the land number itself, without -1. The country number is 1-based
 		// and looks up its governor at country-1.
-		int nKingCertainty = objLandData.GetComponent<csLandData>().nLandNumber[nSelect]; // 국가 번호 2014-3-29 
+		int nLandCountry = objLandData.GetComponent<csLandData>().nLandNumber[nLand]; // 국가 번호 2014-3-29 
 		// The governor entry plus one gives the ruler's general id, which is the form stored in
 		// nLandGenerals.
-		int nGeneOwnerIdx = objLandData.GetComponent<csLandData>().nLandGovernorNumber[nKingCertainty-1]+1; // 국가번호에 맞는 군주 번호값 2014-3-29 
-		int nGeneMemberIdx = objLandData.GetComponent<csLandData>().nLandGovernorNumber[nKingCertainty-1];
+		int nKingId = objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandCountry-1]+1; // 국가번호에 맞는 군주 번호값 2014-3-29 
 		bool bKingCheck = false;
 		// Clears every copy of the ruler from the sorted list so it can be put first below.
 		for(int nGeneNum = 0 ; nGeneNum < 300 ; nGeneNum ++)
 		{    
-			if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum]==nGeneOwnerIdx)
+			if(objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum]==nKingId)
 			{
-				objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum] = 0;
+				objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum] = 0;
 				bKingCheck = true;
 			}
 		}
@@ -596,20 +595,20 @@ public partial class csNgui : MonoBehaviour {
 			// rebuilt from the start.
 			for(int nGeneNum = 0 ; nGeneNum < 300 ; nGeneNum ++)
 			{
-				nGeneScoreTemp[nGeneNum] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum];
-				objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals[nGeneNum] = 0;
+				nGeneScoreTemp[nGeneNum] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum];
+				objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nGeneNum] = 0;
 			}
-			objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals [0] = nGeneOwnerIdx;
+			objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals [0] = nKingId;
 			// Slot 0 is kept for the ruler, so the others are written from slot 1.
-			nGTrans01 = 1; // 정렬값 초기화 2014-3-29 
+			nNextSlot = 1; // 정렬값 초기화 2014-3-29 
 			for(int nGeneNum = 0 ; nGeneNum < 300 ; nGeneNum ++)
 			{    
 				// Skipping zeros packs the list with no gaps and keeps the sorted order. For
 				// example, with ruler 3, [7,0,3,5] becomes [3,7,5,0].
 				if(nGeneScoreTemp[nGeneNum]!= 0)
 				{
-					objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelect-1].nLandGenerals [nGTrans01] = nGeneScoreTemp[nGeneNum];
-					nGTrans01+= 1;
+					objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals [nNextSlot] = nGeneScoreTemp[nGeneNum];
+					nNextSlot+= 1;
 				}
 			}
 		}
@@ -633,8 +632,8 @@ public partial class csNgui : MonoBehaviour {
 		}
 		// nGeneralsIndex holds a 0-based id. The stat arrays use it directly, while the portrait
 		// lookup takes it plus one.
-		int nTempGene = objData.GetComponent<csData>().nGeneralsIndex[nGeneralsSelect] + 1;
-		objBattleGeneralsScean.transform.FindChild("bn-battle1").transform.FindChild("Background").GetComponent<UISprite>().spriteName = FaceName(nTempGene); 
+		int nGeneralsId = objData.GetComponent<csData>().nGeneralsIndex[nGeneralsSelect] + 1;
+		objBattleGeneralsScean.transform.FindChild("bn-battle1").transform.FindChild("Background").GetComponent<UISprite>().spriteName = FaceName(nGeneralsId); 
 		objBattleGeneralsScean.transform.FindChild("tx-name02").GetComponentInChildren<UILabel>().text = objData.GetComponent<csData>().sName [objData.GetComponent<csData>().nGeneralsIndex [nGeneralsSelect]];
 		objBattleGeneralsScean.transform.FindChild("tx-int02").GetComponentInChildren<UILabel>().text = objData.GetComponent<csData>().nInt [objData.GetComponent<csData>().nGeneralsIndex [nGeneralsSelect]].ToString();
 		objBattleGeneralsScean.transform.FindChild("tx-str02").GetComponentInChildren<UILabel>().text = objData.GetComponent<csData>().nStr [objData.GetComponent<csData>().nGeneralsIndex [nGeneralsSelect]].ToString();
@@ -651,7 +650,7 @@ public partial class csNgui : MonoBehaviour {
 	#endregion
 
 	#region //월드맵 화면 초기 갱신
-	private void ClickWorldLandPingPong(int nSelectLand, int nMode)
+	private void ClickWorldLandPingPong(int nLand, int nMode)
 	{
 		if(nMode == 0) // 지역 랜드 선택시
 		{
@@ -672,14 +671,14 @@ public partial class csNgui : MonoBehaviour {
 					objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g" + (nLandNum) + ")").GetComponent<TweenColor>().PlayReverse();
 				}
 			}
-			string sTemp;
+			string sLand;
 			// The same two-digit padding, built as a string for the single selected land.
-			if(nSelectLand<10)
-			{sTemp = "0"+nSelectLand.ToString();} else {sTemp = nSelectLand.ToString();}
+			if(nLand<10)
+			{sLand = "0"+nLand.ToString();} else {sLand = nLand.ToString();}
 			// PingPong with PlayForward makes the selected land pulse until the next reset sets it
 			// back to Once.
-			objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g" + (sTemp) + ")").GetComponent<TweenColor>().style = UITweener.Style.PingPong;
-			objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g" + (sTemp) + ")").GetComponent<TweenColor>().PlayForward();
+			objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g" + (sLand) + ")").GetComponent<TweenColor>().style = UITweener.Style.PingPong;
+			objWorldScean.transform.FindChild("5_Land").transform.FindChild("Sprite (g" + (sLand) + ")").GetComponent<TweenColor>().PlayForward();
 		}
 
 		else if(nMode == 1) // 국가선택시(nLandIndex로 확인)
@@ -699,11 +698,11 @@ public partial class csNgui : MonoBehaviour {
 			}
 			// The country that owns the selected land. Every land with the same country number
 			// pulses below.
-			int nTemp =objLandData.GetComponent<csLandData>().nLandNumber[nSelectLand];
+			int nLandCountry =objLandData.GetComponent<csLandData>().nLandNumber[nLand];
 			for(int nLandNum = 1 ; nLandNum < 43 ; nLandNum ++)
 			{
 				// nLandNumber is read at the land number, so slot 0 is never compared.
-				if(nTemp == objLandData.GetComponent<csLandData>().nLandNumber[nLandNum])
+				if(nLandCountry == objLandData.GetComponent<csLandData>().nLandNumber[nLandNum])
 				{
 					if(nLandNum < 10)
 					{
