@@ -21,11 +21,11 @@ public class csClickBattleEnd : MonoBehaviour {
 	
 	}
 
-	Color LandColor( int nNum ){
+	Color LandColor( int nLandCountry ){
 
 		Color colorRGBA;
 
-		switch (nNum) {
+		switch (nLandCountry) {
 		case 0:
 			colorRGBA.r = 1f;
 			colorRGBA.g = 1f;
@@ -169,40 +169,40 @@ public class csClickBattleEnd : MonoBehaviour {
 				// back.
 				if(objData.GetComponent<csData>().nGeneralsIndex[i] > -1)
 				{
-					int gidx = objData.GetComponent<csData>().nGeneralsIndex[i];
-					// nTemp is the number of men lost in battle: the general's strength before the
+					int nGeneralsIndex = objData.GetComponent<csData>().nGeneralsIndex[i];
+					// nMenLost is the number of men lost in battle: the general's strength before the
 					// battle minus what his unit had left on the field.
-					int nTemp = objData.GetComponent<csData>().nMen[objData.GetComponent<csData>().nGeneralsIndex[i]] - objData.GetComponent<csData>().nGeneralsTileMen[i];
+					int nMenLost = objData.GetComponent<csData>().nMen[objData.GetComponent<csData>().nGeneralsIndex[i]] - objData.GetComponent<csData>().nGeneralsTileMen[i];
 					
 					objData.GetComponent<csData>().nMen[objData.GetComponent<csData>().nGeneralsIndex[i]] = objData.GetComponent<csData>().nGeneralsTileMen[i];
 					
 					// Training points fall in proportion to losses at the old per-man rate, e.g.
 					// 400 lost at nTra 50 removes 200; then nTra is recomputed from the new
 					// totals.
-					objData.GetComponent<csData>().nMenTra[gidx] -= nTemp * objData.GetComponent<csData>().nTra[gidx] /100;
-					if(objData.GetComponent<csData>().nMenTra[gidx] <0)
+					objData.GetComponent<csData>().nMenTra[nGeneralsIndex] -= nMenLost * objData.GetComponent<csData>().nTra[nGeneralsIndex] /100;
+					if(objData.GetComponent<csData>().nMenTra[nGeneralsIndex] <0)
 					{
-						objData.GetComponent<csData>().nMenTra[gidx] = 0;
+						objData.GetComponent<csData>().nMenTra[nGeneralsIndex] = 0;
 					}
 					
-					if(objData.GetComponent<csData>().nMen[gidx] >0)
+					if(objData.GetComponent<csData>().nMen[nGeneralsIndex] >0)
 					{
 						// Guarded so a general left with zero men keeps his old rates instead of
 						// dividing by zero; integer division truncates, so 333 points over 1000
 						// men gives 33.
-						objData.GetComponent<csData>().nTra[gidx] = objData.GetComponent<csData>().nMenTra[gidx] * 100 / objData.GetComponent<csData>().nMen[gidx];
+						objData.GetComponent<csData>().nTra[nGeneralsIndex] = objData.GetComponent<csData>().nMenTra[nGeneralsIndex] * 100 / objData.GetComponent<csData>().nMen[nGeneralsIndex];
 					}
 					
 					// Weapons are reduced the same way using nArm as the per-man rate, then nArm
 					// is recomputed from what is left.
-					objData.GetComponent<csData>().nWea[gidx] -= nTemp *  objData.GetComponent<csData>().nArm[gidx] /100;
-					if(objData.GetComponent<csData>().nWea[gidx] < 0)
+					objData.GetComponent<csData>().nWea[nGeneralsIndex] -= nMenLost *  objData.GetComponent<csData>().nArm[nGeneralsIndex] /100;
+					if(objData.GetComponent<csData>().nWea[nGeneralsIndex] < 0)
 					{
-						objData.GetComponent<csData>().nWea[gidx] = 0;
+						objData.GetComponent<csData>().nWea[nGeneralsIndex] = 0;
 					}
-					if( objData.GetComponent<csData>().nMen[gidx] >0)
+					if( objData.GetComponent<csData>().nMen[nGeneralsIndex] >0)
 					{
-						objData.GetComponent<csData>().nArm[gidx] = objData.GetComponent<csData>().nWea[gidx] * 100 / objData.GetComponent<csData>().nMen[gidx];
+						objData.GetComponent<csData>().nArm[nGeneralsIndex] = objData.GetComponent<csData>().nWea[nGeneralsIndex] * 100 / objData.GetComponent<csData>().nMen[nGeneralsIndex];
 					}
 					
 				}
@@ -212,9 +212,9 @@ public class csClickBattleEnd : MonoBehaviour {
 			if(objData.GetComponent<csData>().sSceanState == "sBattleRedWin")
 			{
 				
-				int nLandNumberIdx = objLandData.GetComponent<csLandData>().nLandNumber[nSelectMyLandCommand];
+				int nWinCountry = objLandData.GetComponent<csLandData>().nLandNumber[nSelectMyLandCommand];
 				
-				GameObject.Find ("Main Camera").GetComponent<csNgui>().f0_MSGBOXbnX_On (nSelectLand + GameObject.Find ("csLocal").GetComponent<csLocal> ().sMSG27 + "\n" + objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandNumberIdx-1]] + GameObject.Find ("csLocal").GetComponent<csLocal> ().sMSG28);
+				GameObject.Find ("Main Camera").GetComponent<csNgui>().f0_MSGBOXbnX_On (nSelectLand + GameObject.Find ("csLocal").GetComponent<csLocal> ().sMSG27 + "\n" + objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nWinCountry-1]] + GameObject.Find ("csLocal").GetComponent<csLocal> ().sMSG28);
 				
 				objData.GetComponent<csData>().sBattleState = "sBattleRedWin"; 
 				
@@ -223,13 +223,13 @@ public class csClickBattleEnd : MonoBehaviour {
 				objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectLand] = objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectMyLandCommand];
 				objLandData.GetComponent<csLandData>().nLandKingIdx[objData.GetComponent<csData>().nSelectLand] = objLandData.GetComponent<csLandData>().nLandKingIdx[objData.GetComponent<csData>().nSelectMyLandCommand];
 				
-				int nNumber = 0;
+				int nLandCountry = 0;
 				// Provinces are numbered 1 to 42; sprite names are zero-padded to two digits, so 7
 				// becomes "Sprite (g07)" and 12 becomes "Sprite (g12)".
 				for(int i=1;i<43;i++){
-					nNumber = objLandData.GetComponent<csLandData>().nLandNumber[i];
+					nLandCountry = objLandData.GetComponent<csLandData>().nLandNumber[i];
 					// An owner number outside 0 to 15 gets a fully transparent colour.
-					Color colorRGB = LandColor(nNumber);
+					Color colorRGB = LandColor(nLandCountry);
 					if(i<10){
 						NGUIworldScene.transform.FindChild("5_Land").transform.FindChild("Sprite (g0"+ i +")").GetComponent<UISprite>().color = colorRGB;
 
@@ -244,14 +244,14 @@ public class csClickBattleEnd : MonoBehaviour {
 					
 				}
 				
-				int[] gtemp = new int[300];
+				int[] nGeneralsCopy = new int[300];
 				
-				int nTempIndex = 0;
+				int nNextSlot = 0;
 				for(int i=0;i<300;i++)
 				{
 					// Every defending general in the lost province is copied out and its slot
 					// emptied, so the new occupants can be written from slot 0.
-					gtemp[i] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectLand-1].nLandGenerals[i];
+					nGeneralsCopy[i] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectLand-1].nLandGenerals[i];
 					
 					objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectLand-1].nLandGenerals[i] = 0;
 					
@@ -264,30 +264,30 @@ public class csClickBattleEnd : MonoBehaviour {
 				{
 					if( objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand-1].nLandGenerals[i] != 0 )
 					{
-						nTempIndex ++;
+						nNextSlot ++;
 					}
 				}
 				
 				for(int i=0;i<300;i++)
 				{
-					if(gtemp[i] !=0)
+					if(nGeneralsCopy[i] !=0)
 					{
-						objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand-1].nLandGenerals[nTempIndex] = gtemp[i];
-						nTempIndex ++;
+						objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand-1].nLandGenerals[nNextSlot] = nGeneralsCopy[i];
+						nNextSlot ++;
 						// Stored general numbers are one-based, so one is subtracted to get the
 						// index for MenClear.
-						MenClear(gtemp[i]-1);
+						MenClear(nGeneralsCopy[i]-1);
 					}
 				}
 				
 				
-				nTempIndex = 0;
+				nNextSlot = 0;
 				for(int i=0;i<5;i++)
 				{
 					// The five red slots (0 to 4) become the province's garrison, stored
 					// one-based; an empty slot of -1 is stored as 0.
-					objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectLand-1].nLandGenerals[nTempIndex] = objData.GetComponent<csData>().nGeneralsIndex[i]+1;
-					nTempIndex ++;
+					objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectLand-1].nLandGenerals[nNextSlot] = objData.GetComponent<csData>().nGeneralsIndex[i]+1;
+					nNextSlot ++;
 				}
 				
 				
@@ -308,16 +308,16 @@ public class csClickBattleEnd : MonoBehaviour {
 				// from slot 0 with no zero gaps.
 				for(int i=0;i<300;i++)
 				{
-					gtemp[i] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[i];
+					nGeneralsCopy[i] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[i];
 					objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[i]=0;
 				}
-				nTempIndex = 0;
+				nNextSlot = 0;
 				for(int i=0;i<300;i++)
 				{
-					if(gtemp[i] !=0)
+					if(nGeneralsCopy[i] !=0)
 					{
-						objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[nTempIndex] = gtemp[i];
-						nTempIndex ++;
+						objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[nNextSlot] = nGeneralsCopy[i];
+						nNextSlot ++;
 					}
 				}
 				
@@ -327,8 +327,8 @@ public class csClickBattleEnd : MonoBehaviour {
 			if(objData.GetComponent<csData>().sSceanState == "sBattleBlueWin")
 			{
 				
-				int nLandNumberIdx = objLandData.GetComponent<csLandData>().nLandNumber[nSelectLand];
-				GameObject.Find ("Main Camera").GetComponent<csNgui>().f0_MSGBOXbnX_On (nSelectLand + GameObject.Find ("csLocal").GetComponent<csLocal> ().sMSG27 +"\n" + objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nLandNumberIdx-1]] + GameObject.Find ("csLocal").GetComponent<csLocal> ().sMSG29);
+				int nWinCountry = objLandData.GetComponent<csLandData>().nLandNumber[nSelectLand];
+				GameObject.Find ("Main Camera").GetComponent<csNgui>().f0_MSGBOXbnX_On (nSelectLand + GameObject.Find ("csLocal").GetComponent<csLocal> ().sMSG27 +"\n" + objData.GetComponent<csData>().sName[objLandData.GetComponent<csLandData>().nLandGovernorNumber[nWinCountry-1]] + GameObject.Find ("csLocal").GetComponent<csLocal> ().sMSG29);
 				objData.GetComponent<csData>().sBattleState = "sBattleBlueWin"; 
 				
 				
@@ -355,7 +355,7 @@ public class csClickBattleEnd : MonoBehaviour {
 					}
 				}
 				
-				int[] gtemp_my = new int[300];
+				int[] nGeneralsCopy = new int[300];
 				
 				// Removes the defeated attackers from their home province, then compacts that list
 				// as in the red-win branch.
@@ -371,16 +371,16 @@ public class csClickBattleEnd : MonoBehaviour {
 				}
 				for(int k=0;k<300;k++)
 				{
-					gtemp_my[k] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[k];
+					nGeneralsCopy[k] = objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[k];
 					objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[k]=0;
 				}
-				int nTempIndex2 = 0;
+				int nNextSlot = 0;
 				for(int k=0;k<300;k++)
 				{
-					if(gtemp_my[k] !=0)
+					if(nGeneralsCopy[k] !=0)
 					{
-						objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[nTempIndex2] = gtemp_my[k];
-						nTempIndex2 ++;
+						objLandData.GetComponent<csLandData>().cLandGenerialIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandGenerals[nNextSlot] = nGeneralsCopy[k];
+						nNextSlot ++;
 					}
 				}
 				
