@@ -57,8 +57,8 @@ public class csSaveData : MonoBehaviour
     internal bool LoadCheckData()
     {
         // A missing key reads as 0, so this returns false until SaveCheckData has run once.
-        int @int = PlayerPrefs.GetInt("CheckData");
-        return @int == 1;
+        int nCheck = PlayerPrefs.GetInt("CheckData");
+        return nCheck == 1;
     }
 
     internal void SaveCheckLanguage(int nLang)
@@ -72,24 +72,24 @@ public class csSaveData : MonoBehaviour
     /// </summary>
     internal int LoadCheckLanguage()
     {
-        int @int = PlayerPrefs.GetInt("CheckLanguage");
-        if (@int == 1)
+        int nLang = PlayerPrefs.GetInt("CheckLanguage");
+        if (nLang == 1)
         {
-            @int = 1;
+            nLang = 1;
         }
-        else if (@int == 2)
+        else if (nLang == 2)
         {
-            @int = 2;
+            nLang = 2;
         }
-        else if (@int == 3)
+        else if (nLang == 3)
         {
-            @int = 3;
+            nLang = 3;
         }
         else
         {
-            @int = 0;
+            nLang = 0;
         }
-        return @int;
+        return nLang;
     }
 
     internal void ResetTimeData()
@@ -266,19 +266,19 @@ public class csSaveData : MonoBehaviour
     /// </summary>
     internal void SaveLandColorData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objLandData.GetComponent<csLandData>().nLandNumber.Length; i++)
         {
-            text += this.objLandData.GetComponent<csLandData>().nLandNumber[i];
+            sValues += this.objLandData.GetComponent<csLandData>().nLandNumber[i];
             // This condition holds for every index, so every value, the last one included, is
             // followed by a comma. Split then yields one trailing empty piece, which the loaders
             // skip.
             if (i < this.objLandData.GetComponent<csLandData>().nLandNumber.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("nLandNumber", text);
+        PlayerPrefs.SetString("nLandNumber", sValues);
     }
 
     /// <summary>
@@ -330,22 +330,22 @@ public class csSaveData : MonoBehaviour
     }
 
     /// <summary>
-    /// nSelectLand is 1-based (1 to 42), and the array index is nSelectLand - 1. The key is also
+    /// nLand is 1-based (1 to 42), and the array index is nLand - 1. The key is also
     /// 1-based, for example "cLandGenerialIndex1" for index 0.
     /// </summary>
-    private void SaveLandGenerialIndex(int nSelectLand)
+    private void SaveLandGenerialIndex(int nLand)
     {
-        string text = string.Empty;
-        for (int i = 0; i < this.objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals.Length; i++)
+        string sValues = string.Empty;
+        for (int i = 0; i < this.objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand - 1].nLandGenerals.Length; i++)
         {
-            text += this.objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[i];
-            if (i < this.objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals.Length)
+            sValues += this.objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand - 1].nLandGenerals[i];
+            if (i < this.objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand - 1].nLandGenerals.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        string key = "cLandGenerialIndex" + nSelectLand.ToString();
-        PlayerPrefs.SetString(key, text);
+        string key = "cLandGenerialIndex" + nLand.ToString();
+        PlayerPrefs.SetString(key, sValues);
     }
 
     internal void LoadLandGenerialIndexData()
@@ -360,9 +360,9 @@ public class csSaveData : MonoBehaviour
     /// Uses the same 1-based key as SaveLandGenerialIndex. Slots with no stored piece keep their
     /// current values, so a shorter stored list leaves the higher slots untouched.
     /// </summary>
-    private void LoadLandGenerialIndex(int nSelectLand)
+    private void LoadLandGenerialIndex(int nLand)
     {
-        string key = "cLandGenerialIndex" + nSelectLand.ToString();
+        string key = "cLandGenerialIndex" + nLand.ToString();
         string[] array = PlayerPrefs.GetString(key).Split(new char[]
         {
             ','
@@ -371,7 +371,7 @@ public class csSaveData : MonoBehaviour
         {
             if (array[i] != string.Empty)
             {
-                this.objLandData.GetComponent<csLandData>().cLandGenerialIndex[nSelectLand - 1].nLandGenerals[i] = int.Parse(array[i]);
+                this.objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand - 1].nLandGenerals[i] = int.Parse(array[i]);
             }
         }
     }
@@ -400,19 +400,19 @@ public class csSaveData : MonoBehaviour
         }
     }
 
-    private void SaveLandPrisonIndex(int nSelectLand)
+    private void SaveLandPrisonIndex(int nLand)
     {
-        string text = string.Empty;
-        for (int i = 0; i < this.objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals.Length; i++)
+        string sValues = string.Empty;
+        for (int i = 0; i < this.objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals.Length; i++)
         {
-            text += this.objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[i];
-            if (i < this.objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals.Length)
+            sValues += this.objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i];
+            if (i < this.objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        string key = "cLandPrisonIndex" + nSelectLand.ToString();
-        PlayerPrefs.SetString(key, text);
+        string key = "cLandPrisonIndex" + nLand.ToString();
+        PlayerPrefs.SetString(key, sValues);
     }
 
     internal void LoadLandPrisonIndexData()
@@ -423,9 +423,9 @@ public class csSaveData : MonoBehaviour
         }
     }
 
-    private void LoadLandPrisonIndex(int nSelectLand)
+    private void LoadLandPrisonIndex(int nLand)
     {
-        string key = "cLandPrisonIndex" + nSelectLand.ToString();
+        string key = "cLandPrisonIndex" + nLand.ToString();
         string[] array = PlayerPrefs.GetString(key).Split(new char[]
         {
             ','
@@ -434,7 +434,7 @@ public class csSaveData : MonoBehaviour
         {
             if (array[i] != string.Empty)
             {
-                this.objLandData.GetComponent<csLandData>().cLandPrisonIndex[nSelectLand - 1].nLandGenerals[i] = int.Parse(array[i]);
+                this.objLandData.GetComponent<csLandData>().cLandPrisonIndex[nLand - 1].nLandGenerals[i] = int.Parse(array[i]);
             }
         }
     }
@@ -475,16 +475,16 @@ public class csSaveData : MonoBehaviour
 
     internal void SaveLandGovernorNumberData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objLandData.GetComponent<csLandData>().nLandGovernorNumber.Length; i++)
         {
-            text += this.objLandData.GetComponent<csLandData>().nLandGovernorNumber[i];
+            sValues += this.objLandData.GetComponent<csLandData>().nLandGovernorNumber[i];
             if (i < this.objLandData.GetComponent<csLandData>().nLandGovernorNumber.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("nLandGovernorNumber", text);
+        PlayerPrefs.SetString("nLandGovernorNumber", sValues);
     }
 
     internal void LoadLandGovernorNumberData()
@@ -523,16 +523,16 @@ public class csSaveData : MonoBehaviour
 
     internal void SaveLandKingIdxData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objLandData.GetComponent<csLandData>().nLandKingIdx.Length; i++)
         {
-            text += this.objLandData.GetComponent<csLandData>().nLandKingIdx[i];
+            sValues += this.objLandData.GetComponent<csLandData>().nLandKingIdx[i];
             if (i < this.objLandData.GetComponent<csLandData>().nLandKingIdx.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("nLandKingIdx", text);
+        PlayerPrefs.SetString("nLandKingIdx", sValues);
     }
 
     internal void LoadLandKingIdxData()
@@ -567,16 +567,16 @@ public class csSaveData : MonoBehaviour
     /// </summary>
     internal void SaveNameData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objData.GetComponent<csData>().sName.Length; i++)
         {
-            text += this.objData.GetComponent<csData>().sName[i];
+            sValues += this.objData.GetComponent<csData>().sName[i];
             if (i < this.objData.GetComponent<csData>().sName.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("sName", text);
+        PlayerPrefs.SetString("sName", sValues);
     }
 
     internal void LoadNameData()
@@ -610,16 +610,16 @@ public class csSaveData : MonoBehaviour
 
     internal void SavePopulationData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objLandData.GetComponent<csLandData>().nPopulation.Length; i++)
         {
-            text += this.objLandData.GetComponent<csLandData>().nPopulation[i];
+            sValues += this.objLandData.GetComponent<csLandData>().nPopulation[i];
             if (i < this.objLandData.GetComponent<csLandData>().nPopulation.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("nPopulation", text);
+        PlayerPrefs.SetString("nPopulation", sValues);
     }
 
     internal void LoadPopulationData()
@@ -647,16 +647,16 @@ public class csSaveData : MonoBehaviour
 
     internal void SaveGoldData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objLandData.GetComponent<csLandData>().nGold.Length; i++)
         {
-            text += this.objLandData.GetComponent<csLandData>().nGold[i];
+            sValues += this.objLandData.GetComponent<csLandData>().nGold[i];
             if (i < this.objLandData.GetComponent<csLandData>().nGold.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("nGold", text);
+        PlayerPrefs.SetString("nGold", sValues);
     }
 
     internal void LoadGoldData()
@@ -684,16 +684,16 @@ public class csSaveData : MonoBehaviour
 
     internal void SaveFoodData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objLandData.GetComponent<csLandData>().nFood.Length; i++)
         {
-            text += this.objLandData.GetComponent<csLandData>().nFood[i];
+            sValues += this.objLandData.GetComponent<csLandData>().nFood[i];
             if (i < this.objLandData.GetComponent<csLandData>().nFood.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("nFood", text);
+        PlayerPrefs.SetString("nFood", sValues);
     }
 
     internal void LoadFoodData()
@@ -724,16 +724,16 @@ public class csSaveData : MonoBehaviour
 
     internal void SaveMenData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objData.GetComponent<csData>().nMen.Length; i++)
         {
-            text += this.objData.GetComponent<csData>().nMen[i];
+            sValues += this.objData.GetComponent<csData>().nMen[i];
             if (i < this.objData.GetComponent<csData>().nMen.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("nMen", text);
+        PlayerPrefs.SetString("nMen", sValues);
     }
 
     internal void LoadMenData()
@@ -761,16 +761,16 @@ public class csSaveData : MonoBehaviour
 
     internal void SaveMenTraData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objData.GetComponent<csData>().nMenTra.Length; i++)
         {
-            text += this.objData.GetComponent<csData>().nMenTra[i];
+            sValues += this.objData.GetComponent<csData>().nMenTra[i];
             if (i < this.objData.GetComponent<csData>().nMenTra.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("nMenTra", text);
+        PlayerPrefs.SetString("nMenTra", sValues);
     }
 
     internal void LoadMenTraData()
@@ -798,16 +798,16 @@ public class csSaveData : MonoBehaviour
 
     internal void SaveWeaData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objData.GetComponent<csData>().nWea.Length; i++)
         {
-            text += this.objData.GetComponent<csData>().nWea[i];
+            sValues += this.objData.GetComponent<csData>().nWea[i];
             if (i < this.objData.GetComponent<csData>().nWea.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("nWea", text);
+        PlayerPrefs.SetString("nWea", sValues);
     }
 
     internal void LoadWeaData()
@@ -838,16 +838,16 @@ public class csSaveData : MonoBehaviour
 
     internal void SaveTraData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objData.GetComponent<csData>().nTra.Length; i++)
         {
-            text += this.objData.GetComponent<csData>().nTra[i];
+            sValues += this.objData.GetComponent<csData>().nTra[i];
             if (i < this.objData.GetComponent<csData>().nTra.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("nTra", text);
+        PlayerPrefs.SetString("nTra", sValues);
     }
 
     internal void LoadTraData()
@@ -875,16 +875,16 @@ public class csSaveData : MonoBehaviour
 
     internal void SaveArmData()
     {
-        string text = string.Empty;
+        string sValues = string.Empty;
         for (int i = 0; i < this.objData.GetComponent<csData>().nArm.Length; i++)
         {
-            text += this.objData.GetComponent<csData>().nArm[i];
+            sValues += this.objData.GetComponent<csData>().nArm[i];
             if (i < this.objData.GetComponent<csData>().nArm.Length)
             {
-                text += ",";
+                sValues += ",";
             }
         }
-        PlayerPrefs.SetString("nArm", text);
+        PlayerPrefs.SetString("nArm", sValues);
     }
 
     internal void LoadArmData()
