@@ -311,44 +311,44 @@ public class csRankXml : MonoBehaviour
     /// </summary>
     private void CreateChildNode(XmlNode rootNode)
     {
-        XmlNode confessionNode = xmlFile.CreateNode(XmlNodeType.Element, "generals", string.Empty);
-        rootNode.AppendChild(confessionNode);
+        XmlNode generalsNode = xmlFile.CreateNode(XmlNodeType.Element, "generals", string.Empty);
+        rootNode.AppendChild(generalsNode);
 
-        XmlElement csNameValue = xmlFile.CreateElement("sName");
+        XmlElement sNameValue = xmlFile.CreateElement("sName");
         // The name is the OLE Automation date number as text, such as 45000.5 for midday, not a
         // readable name.
-        csNameValue.InnerText = OLEdate.ToString();
-        confessionNode.AppendChild(csNameValue);
+        sNameValue.InnerText = OLEdate.ToString();
+        generalsNode.AppendChild(sNameValue);
 
-        XmlElement ColorValue = xmlFile.CreateElement("nInt");
+        XmlElement nIntValue = xmlFile.CreateElement("nInt");
         // The values are strings because InnerText holds text; they must stay integers for
         // int.Parse in xmlLoad.
-        ColorValue.InnerText = "999";
-        confessionNode.AppendChild(ColorValue);
+        nIntValue.InnerText = "999";
+        generalsNode.AppendChild(nIntValue);
 
         XmlElement nStrValue = xmlFile.CreateElement("nStr");
         nStrValue.InnerText = "200";
-        confessionNode.AppendChild(nStrValue);
+        generalsNode.AppendChild(nStrValue);
 
         XmlElement nChaValue = xmlFile.CreateElement("nCha");
         nChaValue.InnerText = "200";
-        confessionNode.AppendChild(nChaValue);
+        generalsNode.AppendChild(nChaValue);
 
         XmlElement nJusValue = xmlFile.CreateElement("nJus");
         nJusValue.InnerText = "200";
-        confessionNode.AppendChild(nJusValue);
+        generalsNode.AppendChild(nJusValue);
 
         XmlElement nHonValue = xmlFile.CreateElement("nHon");
         nHonValue.InnerText = "200";
-        confessionNode.AppendChild(nHonValue);
+        generalsNode.AppendChild(nHonValue);
 
         XmlElement nAmbValue = xmlFile.CreateElement("nAmb");
         nAmbValue.InnerText = "200";
-        confessionNode.AppendChild(nAmbValue);
+        generalsNode.AppendChild(nAmbValue);
 
         XmlElement nMatValue = xmlFile.CreateElement("nMat");
         nMatValue.InnerText = "200";
-        confessionNode.AppendChild(nMatValue);
+        generalsNode.AppendChild(nMatValue);
     }
 
 
