@@ -143,9 +143,9 @@ public class csPlay : MonoBehaviour {
 	}
 
 	//두 타일 사이의 칸 수
-	internal int TileGap(int nA, int nB)
+	internal int TileGap(int nTileA, int nTileB)
 	{
-		return System.Math.Abs(nA % nTileWidth - nB % nTileWidth) + System.Math.Abs(nA / nTileWidth - nB / nTileWidth);
+		return System.Math.Abs(nTileA % nTileWidth - nTileB % nTileWidth) + System.Math.Abs(nTileA / nTileWidth - nTileB / nTileWidth);
 	}
 
 	internal bool Enemy(int nSlot, int nOther)
