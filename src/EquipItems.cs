@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 [AddComponentMenu("NGUI/Examples/Equip Items")]
@@ -21,17 +20,17 @@ public class EquipItems : MonoBehaviour
 				// have somewhere to go.
 				invEquipment = base.gameObject.AddComponent<InvEquipment>();
 			}
-			int num = 12;
+			int qualityLevels = 12;
 			int i = 0;
-			int num2 = this.itemIDs.Length;
-			while (i < num2)
+			int itemCount = this.itemIDs.Length;
+			while (i < itemCount)
 			{
-				int num3 = this.itemIDs[i];
-				InvBaseItem invBaseItem = InvDatabase.FindByID(num3);
+				int itemID = this.itemIDs[i];
+				InvBaseItem invBaseItem = InvDatabase.FindByID(itemID);
 				if (invBaseItem != null)
 				{
-					InvGameItem invGameItem = new InvGameItem(num3, invBaseItem);
-					invGameItem.quality = (InvGameItem.Quality)UnityEngine.Random.Range(0, num);
+					InvGameItem invGameItem = new InvGameItem(itemID, invBaseItem);
+					invGameItem.quality = (InvGameItem.Quality)UnityEngine.Random.Range(0, qualityLevels);
 					invGameItem.itemLevel = NGUITools.RandomRange(invBaseItem.minItemLevel, invBaseItem.maxItemLevel);
 					invEquipment.Equip(invGameItem);
 				}
@@ -39,7 +38,7 @@ public class EquipItems : MonoBehaviour
 				{
 					// An unknown ID is logged and skipped, and the remaining IDs are still
 					// equipped.
-					UnityEngine.Debug.LogWarning("Can't resolve the item ID of " + num3);
+					UnityEngine.Debug.LogWarning("Can't resolve the item ID of " + itemID);
 				}
 				i++;
 			}

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -22,12 +21,12 @@ public class EquipRandomItem : MonoBehaviour
 		{
 			return;
 		}
-		int num = 12;
+		int qualityLevels = 12;
 		// The upper bound is exclusive, so the index is always valid for the list.
-		int num2 = UnityEngine.Random.Range(0, items.Count);
-		InvBaseItem invBaseItem = items[num2];
-		InvGameItem invGameItem = new InvGameItem(num2, invBaseItem);
-		invGameItem.quality = (InvGameItem.Quality)UnityEngine.Random.Range(0, num);
+		int itemIndex = UnityEngine.Random.Range(0, items.Count);
+		InvBaseItem invBaseItem = items[itemIndex];
+		InvGameItem invGameItem = new InvGameItem(itemIndex, invBaseItem);
+		invGameItem.quality = (InvGameItem.Quality)UnityEngine.Random.Range(0, qualityLevels);
 		invGameItem.itemLevel = NGUITools.RandomRange(invBaseItem.minItemLevel, invBaseItem.maxItemLevel);
 		this.equipment.Equip(invGameItem);
 	}

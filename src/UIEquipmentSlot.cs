@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 [AddComponentMenu("NGUI/Examples/UI Equipment Slot")]
@@ -13,13 +12,13 @@ public class UIEquipmentSlot : UIItemSlot
 		get
 		{
 			// With no equipment assigned, the slot shows nothing.
-			return (!(this.equipment != null)) ? null : this.equipment.GetItem(this.slot);
+			return (this.equipment != null) ? this.equipment.GetItem(this.slot) : null;
 		}
 	}
 
 	protected override InvGameItem Replace(InvGameItem item)
 	{
 		// With no equipment assigned, the incoming item is handed back unchanged.
-		return (!(this.equipment != null)) ? item : this.equipment.Replace(this.slot, item);
+		return (this.equipment != null) ? this.equipment.Replace(this.slot, item) : item;
 	}
 }
