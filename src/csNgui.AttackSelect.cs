@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class csNgui : MonoBehaviour {
 
+	//************Screen***********
 	//화면버튼눌렀을때
 	//현재위치의 무장을 보여줄수있는 장수의 초상화를 눌렀을때 우선명령을 세팅한다.
 	private void f3_2_1_AttackG_ArrowL()
@@ -12,6 +13,7 @@ public partial class csNgui : MonoBehaviour {
 		{
 			//총 Page 보다 작을때
 			objLandData.GetComponent<csLandData>().gNowPage--;
+			//****Page Number***
 			int nNowPage = objLandData.GetComponent<csLandData>().gNowPage;
 			// nLand is used directly for nLandNumber but as nLand-1 for
 			// cLandGenerialIndex, so those two arrays are offset by one. Keep that offset when
@@ -26,6 +28,7 @@ public partial class csNgui : MonoBehaviour {
 			int nGeneralCode = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2];
 			//API세팅이 0 부터 시작해서...	
 			
+			//*****General1****
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box1)").FindChild("Face").GetComponent<UISprite>()
 				.spriteName = FaceName(nGeneralCode);
 			
@@ -86,6 +89,7 @@ public partial class csNgui : MonoBehaviour {
 				.gameObject.SetActive(true);
 			// The second box uses the odd slot of the same page. For page 2 that is slot 5.
 			nGeneralCode = objLandData.GetComponent<csLandData>().cLandGenerialIndex[nLand-1].nLandGenerals[nNowPage*2+1];
+			//********General2******
 			objWorldScean.transform.FindChild("3-2-1-AttackG").FindChild("Sprite (box2)").FindChild("Face").GetComponent<UISprite>()
 				.spriteName = FaceName(nGeneralCode);
 			if(objData.GetComponent<csData>().bSelectGeneralsNumber[objLandData.GetComponent<csLandData>().gNowPage*2+1])
@@ -276,6 +280,7 @@ public partial class csNgui : MonoBehaviour {
 			sMsg ="error 1";
 		}
 		
+		//********inputdata Check ********
 		int nOtherLinks = 0;
 		// The links of the commanding land are read with nSelectMyLandCommand-1, but owners below
 		// are read with nSelectMyLandCommand. This is the same one-place offset as in the arrow
@@ -301,6 +306,7 @@ public partial class csNgui : MonoBehaviour {
 			sMsg ="error 2"; //국가인데 ai 국가로 되어있는경우 (보드에서는 국가이지만 api에서는 ai일수있음으로 체크함)
 		}
 		
+		//*************inputData Check
 		
 		if(sMsg !=string.Empty)
 		{

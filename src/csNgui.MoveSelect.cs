@@ -125,6 +125,7 @@ public partial class csNgui : MonoBehaviour
 				}	
 				// The count runs after the toggle, so it already includes this change.
 				int nCount = 0;
+				//=========== Count Select ==========//
 				for (int i = 0; i < 300; i++) {
 						if (objData.GetComponent<csData> ().bSelectGeneralsNumber [i]) {
 								nCount++;
@@ -158,6 +159,7 @@ public partial class csNgui : MonoBehaviour
 		/// </summary>
 		void f3_1_1_MoveG_Toggle2 ()
 		{
+				//=========== Count Select ==========//
 				int nCount = 0;
 				objData.GetComponent<csData> ().bSelectGeneralsNumber [objLandData.GetComponent<csLandData> ().gNowPage * 2 + 1] = 
 						bToggle (objData.GetComponent<csData> ().bSelectGeneralsNumber [objLandData.GetComponent<csLandData> ().gNowPage * 2 + 1]); 
