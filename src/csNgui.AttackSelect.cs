@@ -285,9 +285,9 @@ public partial class csNgui : MonoBehaviour {
 		// The links of the commanding land are read with nSelectMyLandCommand-1, but owners below
 		// are read with nSelectMyLandCommand. This is the same one-place offset as in the arrow
 		// code.
-		int linkLen = objLandData.GetComponent<csLandData>().cLandLinkIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandLinks.Length;
+		int nLinkCount = objLandData.GetComponent<csLandData>().cLandLinkIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandLinks.Length;
 		
-		for(int i=0;i<linkLen;i++)
+		for(int i=0;i<nLinkCount;i++)
 		{
 			// Link entries are indices into nLandNumber, compared against the commanding land's
 			// owner.
@@ -350,9 +350,9 @@ public partial class csNgui : MonoBehaviour {
 
 			// The same link list as the validation loop is used, so a button is shown exactly for
 			// each neighbour that was counted in nOtherLinks.
-			int tmpL = objLandData.GetComponent<csLandData>().cLandLinkIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandLinks.Length;
+			int nLinks = objLandData.GetComponent<csLandData>().cLandLinkIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandLinks.Length;
 			// At least one button is enabled here, since nOtherLinks was above zero.
-			for(int i=0;i<tmpL;i++)
+			for(int i=0;i<nLinks;i++)
 			{
 				int nCheckLand = objLandData.GetComponent<csLandData>().cLandLinkIndex[objData.GetComponent<csData>().nSelectMyLandCommand-1].nLandLinks[i];
 				if(objLandData.GetComponent<csLandData>().nLandNumber[objData.GetComponent<csData>().nSelectMyLandCommand] 
